@@ -1,0 +1,729 @@
+using System;
+
+namespace IxreNo
+{
+    /// <summary>
+    /// Holds a device ID and a four-byte version number that is read as a decimal number, major
+    /// times 100 plus minor.
+    /// </summary>
+    class FirmwareVersion
+    {
+        private byte deviceID;
+        private byte majorLow;
+        private byte majorHigh;
+        private byte minorLow;
+        private byte minorHigh;
+        private int minorVersion;
+        private int majorVersion;
+        private long version;
+
+        public byte DeviceID
+        {
+            get { return deviceID; }
+        }
+
+        public string DeviceString
+        {
+            get { return Platforms.PlatformIDToDeviceDescription(deviceID); }
+        }
+
+        public byte MajorLow
+        {
+            get { return this.majorLow; }
+            set { this.majorLow = value; }
+        }
+
+        public byte MajorHigh
+        {
+            get { return this.majorHigh; }
+            set { this.majorHigh = value; }
+        }
+
+        public byte MinorLow
+        {
+            get { return this.minorLow; }
+            set { this.minorLow = value; }
+        }
+
+        public byte MinorHigh
+        {
+            get { return this.minorHigh; }
+            set { this.minorHigh = value; }
+        }
+
+        public int MinorVersion
+        {
+            get { return this.minorVersion; }
+            set { this.minorVersion = value; }
+        }
+
+        public int MajorVersion
+        {
+            get { return this.majorVersion; }
+            set { this.majorVersion = value; }
+        }
+
+        public long Version
+        {
+            get { return this.version; }
+            set { this.version = value; }
+        }
+
+        public string VersionStringProperty
+        { 
+            get { return VersionString(); } 
+        }
+
+        // Constructor 
+        public FirmwareVersion(byte deviceID, byte majorLow, byte majorHigh, byte minorLow, byte minorHigh)
+        {
+            // The bytes form a 32-bit number, high bytes first; the shift is done in int, so a
+            // majorHigh of 0x80 or more gives a negative value.
+            version = (majorHigh << 24) + (majorLow << 16) + (minorHigh << 8) + minorLow;
+            
+            this.deviceID = deviceID;
+            this.majorLow = majorLow;
+            this.majorHigh = majorHigh;
+            this.minorLow = minorLow;
+            this.minorHigh = minorHigh;
+            
+            // Major and minor come from decimal digits, not from the byte pairs; e.g. bytes
+            // 0,0,0x01,0xF9 give 505, so v5.05.
+            majorVersion = (int)(version / 100);
+            minorVersion = (int)(version - (majorVersion * 100));
+        }
+
+        public FirmwareVersion(byte deviceID, string version_str)
+        {
+            // Takes a decimal string such as "505" and splits it back into the four bytes it would
+            // be stored as in the image.
+            version = Int32.Parse(version_str);
+
+            this.deviceID = deviceID;
+            
+            minorLow = (byte)(version & 0xff);
+            minorHigh = (byte)((version >> 8) & 0xff);
+            majorLow = (byte)((version >> 16) & 0xff);
+            majorHigh = (byte)((version >> 24) & 0xff);
+
+            majorVersion = (int)(version / 100);
+            minorVersion = (int)(version - (majorVersion * 100));
+        }
+
+        public int Major()
+        {
+            return this.majorVersion;
+        }
+
+        public int Minor()
+        {
+            return this.minorVersion;
+        }
+
+        public String VersionString()
+        {
+            // The minor part is padded to two digits, so 5 and 5 give "v5.05".
+            return ("v" + this.Major().ToString() + "." + String.Format("{0:D2}", this.Minor()));
+        }
+
+        /// <summary>
+        /// Reads the version embedded in the image for a device ID. Returns false and leaves a zero
+        /// version when the ID is unknown, the image is too short, or the marker byte does not
+        /// match the device ID.
+        /// </summary>
+        public static bool VersionInCodeImage(byte deviceID, byte[] codeImage, out FirmwareVersion version)
+        {
+            int[] versionLocation = new int[] { 20, 21, 22, 23 };
+            int[] versionLocation2 = new int[] { 101880, 101881, 101882, 101883 };
+            int[] versionLocation4 = new int[] { 16320, 16324, 16325, 16326, 16327 };
+            int[] versionLocation5 = new int[] { 8128, 8132, 8133, 8134, 8135 };
+            int[] versionLocation6 = new int[] { 32704, 32708, 32709, 32710, 32711 };
+            int[] versionLocation7 = new int[] { 24512, 24516, 24517, 24518, 24519 };
+            int[] versionLocation8 = new int[] { 98304, 98308, 98309, 98310, 98311 };
+
+
+
+            version = new FirmwareVersion(deviceID, 0x00, 0x00, 0x00, 0x00);
+
+            switch (deviceID)
+            {
+                case 129:
+                    if (codeImage.Length > 23)
+                    {
+                        // The marker byte sits 4 bytes before the version, at offset 16.
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 128:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 132:
+                case 138:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 133:
+                case 139:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+
+                    // These devices have a second layout that is tried when the marker at offset
+                    // 16 does not match, with the marker at 101876.
+                    if (codeImage.Length > 101885)
+                    {
+                        if (codeImage[101876] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation2[0]];
+                            version.minorHigh = codeImage[versionLocation2[1]];
+                            version.majorLow = codeImage[versionLocation2[2]];
+                            version.majorHigh = codeImage[versionLocation2[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+
+                    return false;
+
+                case 131:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 130:
+                case 137:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 134:
+                case 140:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 135:
+                case 141:
+                    // This case needs a far longer image than the offset 16 to 23 that it reads.
+                    if (codeImage.Length > 24599)
+                    {
+                        if (codeImage[16] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 136:
+                case 142:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[16] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 64:
+                    if (codeImage.Length > 16327)
+                    {
+                        if (codeImage[16320] == deviceID)
+                        {
+                            // In these layouts the first entry is the marker position, so the
+                            // version bytes are entries 1 to 4, starting 4 bytes after the marker.
+                            version.minorLow = codeImage[versionLocation4[1]];
+                            version.minorHigh = codeImage[versionLocation4[2]];
+                            version.majorLow = codeImage[versionLocation4[3]];
+                            version.majorHigh = codeImage[versionLocation4[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 65:
+                    if (codeImage.Length > 16327)
+                    {
+                        if (codeImage[16320] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation4[1]];
+                            version.minorHigh = codeImage[versionLocation4[2]];
+                            version.majorLow = codeImage[versionLocation4[3]];
+                            version.majorHigh = codeImage[versionLocation4[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 66:
+                case 73:
+                    if (codeImage.Length > 8135)
+                    {
+                        if (codeImage[8128] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation5[1]];
+                            version.minorHigh = codeImage[versionLocation5[2]];
+                            version.majorLow = codeImage[versionLocation5[3]];
+                            version.majorHigh = codeImage[versionLocation5[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 67:
+                    if (codeImage.Length > 16327)
+                    {
+                        if (codeImage[16320] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation4[1]];
+                            version.minorHigh = codeImage[versionLocation4[2]];
+                            version.majorLow = codeImage[versionLocation4[3]];
+                            version.majorHigh = codeImage[versionLocation4[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 68:
+                case 74:
+                    if (codeImage.Length > 32711)
+                    {
+                        if (codeImage[32704] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation6[1]];
+                            version.minorHigh = codeImage[versionLocation6[2]];
+                            version.majorLow = codeImage[versionLocation6[3]];
+                            version.majorHigh = codeImage[versionLocation6[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 69:
+                case 75:
+                    if (codeImage.Length > 32711)
+                    {
+                        if (codeImage[32704] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation6[1]];
+                            version.minorHigh = codeImage[versionLocation6[2]];
+                            version.majorLow = codeImage[versionLocation6[3]];
+                            version.majorHigh = codeImage[versionLocation6[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 70:
+                case 76:
+                case 79:
+                    if (codeImage.Length > 24519)
+                    {
+                        if (codeImage[24512] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation7[1]];
+                            version.minorHigh = codeImage[versionLocation7[2]];
+                            version.majorLow = codeImage[versionLocation7[3]];
+                            version.majorHigh = codeImage[versionLocation7[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 71:
+                case 77:
+                    if (codeImage.Length > 24519)
+                    {
+                        if (codeImage[24512] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation7[1]];
+                            version.minorHigh = codeImage[versionLocation7[2]];
+                            version.majorLow = codeImage[versionLocation7[3]];
+                            version.majorHigh = codeImage[versionLocation7[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 72:
+                case 78:
+                    if (codeImage.Length > 32711)
+                    {
+                        if (codeImage[32704] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation6[1]];
+                            version.minorHigh = codeImage[versionLocation6[2]];
+                            version.majorLow = codeImage[versionLocation6[3]];
+                            version.majorHigh = codeImage[versionLocation6[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                case 144:
+                    if (codeImage.Length > 23)
+                    {
+                        if (codeImage[versionLocation[0] - 4] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation[0]];
+                            version.minorHigh = codeImage[versionLocation[1]];
+                            version.majorLow = codeImage[versionLocation[2]];
+                            version.majorHigh = codeImage[versionLocation[3]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+                case 80:
+                    // The length check is the marker offset itself, so reading offsets up to 98311
+                    // relies on the image being longer than that.
+                    if (codeImage.Length > 98304)
+                    {
+                        if (codeImage[98304] == deviceID)
+                        {
+                            version.minorLow = codeImage[versionLocation8[1]];
+                            version.minorHigh = codeImage[versionLocation8[2]];
+                            version.majorLow = codeImage[versionLocation8[3]];
+                            version.majorHigh = codeImage[versionLocation8[4]];
+
+                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+
+                            version.majorVersion = (int)(version.version / 100);
+                            version.minorVersion = (int)(version.version - (version.majorVersion * 100));
+
+                            return true;
+                        }
+                    }
+                    return false;
+
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// The operators compare only major and minor. The raw bytes and the device ID are ignored,
+        /// and a null operand throws.
+        /// </summary>
+        public static bool operator >(FirmwareVersion version1, FirmwareVersion version2)
+        {
+            int majorVersion1, majorVersion2;
+            int minorVersion1, minorVersion2;
+
+            majorVersion1 = version1.majorVersion;
+            minorVersion1 = version1.minorVersion;
+
+            majorVersion2 = version2.majorVersion;
+            minorVersion2 = version2.minorVersion;
+
+            if (majorVersion1 > majorVersion2)
+            {
+                return true;
+            }
+            else if (majorVersion1 == majorVersion2)
+            {
+                if (minorVersion1 > minorVersion2)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        public static bool operator <(FirmwareVersion version1, FirmwareVersion version2)
+        {
+            int majorVersion1, majorVersion2;
+            int minorVersion1, minorVersion2;
+
+            majorVersion1 = version1.majorVersion;
+            minorVersion1 = version1.minorVersion;
+
+            majorVersion2 = version2.majorVersion;
+            minorVersion2 = version2.minorVersion;
+
+            if (majorVersion1 < majorVersion2)
+            {
+                return true;
+            }
+            else if (majorVersion1 == majorVersion2)
+            {
+                if (minorVersion1 < minorVersion2)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Overriding == this way means a null check with == on this type throws rather than
+        /// returning false.
+        /// </summary>
+        public static bool operator ==(FirmwareVersion version1, FirmwareVersion version2)
+        {
+            int majorVersion1, majorVersion2;
+            int minorVersion1, minorVersion2;
+
+            majorVersion1 = version1.majorVersion;
+            minorVersion1 = version1.minorVersion;
+
+            majorVersion2 = version2.majorVersion;
+            minorVersion2 = version2.minorVersion;
+
+            if (majorVersion1 != majorVersion2)
+            {
+                return false;
+            }
+            if (minorVersion1 != minorVersion2)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        public static bool operator !=(FirmwareVersion version1, FirmwareVersion version2)
+        {
+            int majorVersion1, majorVersion2;
+            int minorVersion1, minorVersion2;
+
+            majorVersion1 = version1.majorVersion;
+            minorVersion1 = version1.minorVersion;
+
+            majorVersion2 = version2.majorVersion;
+            minorVersion2 = version2.minorVersion;
+
+            if (majorVersion1 != majorVersion2)
+            {
+                return true;
+            }
+            if (minorVersion1 != minorVersion2)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        public static bool operator >=(FirmwareVersion version1, FirmwareVersion version2)
+        {
+            if (version1 > version2)
+            {
+                return true;
+            }
+            if (version1 == version2)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        public static bool operator <=(FirmwareVersion version1, FirmwareVersion version2)
+        {
+            if (version1 < version2)
+            {
+                return true;
+            }
+            if (version1 == version2)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+    }
+}
