@@ -59,13 +59,13 @@ namespace IxreNo
 							lastBlockReceived = (uint) whatIReceived[8];
 							retVal = true;
 							break;
-						case (byte)_NetworkResponse.FILE_OPEN_ERROR:
+						case (byte)NETWORK_CONFIGURE_ERRORS.FILE_OPEN_ERROR:
 							LoaderApplication.ShowMessage("File Open Error");
 							break;
-						case (byte)_NetworkResponse.FILE_READ_WRITE_ERROR:
+						case (byte)NETWORK_CONFIGURE_ERRORS.FILE_READ_WRITE_ERROR:
 							LoaderApplication.ShowMessage("File Read/Write Error");
 							break;
-						case (byte)_NetworkResponse.COMMAND_SEQUENCE_ERROR:
+						case (byte)NETWORK_CONFIGURE_ERRORS.COMMAND_SEQUENCE_ERROR:
 							LoaderApplication.ShowMessage("Command Sequence Error");
 							break;
 						default:

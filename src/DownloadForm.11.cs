@@ -376,8 +376,8 @@ namespace IxreNo
             // An empty response means the device did not answer the query. The number of code
             // blocks the connection already reports then decides between the single-block and
             // multi-block paths.
-            firmwareStatus = responsePacket.Length == 0 ? FirmwareStatus.NoQueryAnswer : FirmwareStatus.QueryAnswered;
-            if (firmwareStatus == FirmwareStatus.NoQueryAnswer)
+            firmwareStatus = responsePacket.Length == 0 ? FirmwareStatus.QueryNotAnswered : FirmwareStatus.QueryAnswered;
+            if (firmwareStatus == FirmwareStatus.QueryNotAnswered)
             {
                 firmwareStatus = connection.AvailableCodeBlocks.NumberSupported > 1 ? FirmwareStatus.MultipleBlocks : FirmwareStatus.SingleBlock;
             }

@@ -93,6 +93,11 @@ namespace IxreNo
 			FOR_READING,
 			FOR_WRITING
 		}
+		/// <summary>
+		/// One enum serves many separate operations. Each operation keeps its own state field of
+		/// this type, so one running operation does not overwrite another's progress. Not every
+		/// value applies to every field.
+		/// </summary>
 		enum CONNECTION_STATE
 		{
 			FIND_USB_CONNECTION,

@@ -17,7 +17,8 @@ namespace IxreNo
             ASKING_FOR_LATEST_VERSIONS,
             WAITING_FOR_LATEST_VERSIONS,
             CHECKING_FOR_UPDATES,
-            DEVICE_NOT_FOUND
+            DEVICE_NOT_FOUND,
+            UPDATE_SUCCESSFUL
         }
 
         private enum FileUploadState
@@ -94,9 +95,6 @@ namespace IxreNo
             GAME_CLOCK
         }
 
-        private delegate void MQTTConnectionState(bool status);
-        private delegate void MQTTDisconnect();
-        private delegate void MQTTMessageRecieved(string topic, string message);
         private delegate void PopulateVersionPanelCallback(Panel panel, SerialPortConnection connection);
 
         private struct RemoteUpdateDevice
@@ -196,9 +194,20 @@ namespace IxreNo
         private delegate void SetTextBoxTextCallback(TextBox textBox, string text);
         private delegate void SetVersionProgressBarCallback(ProgressBar bar, int value);
 
+        /// <summary>
+        /// Calveria update-page slots, in DeviceType order: each value indexes PathNames and DeviceIdArray.
+        /// </summary>
+        private enum FILE_TASK { ETN, DISPLAY, SCORE, KEYBOARD, HANDHELD, RADIO, MINI_HANDHELD, MINI_HANDHELD3, PORTABLE }
+
+        /// <summary>
+        /// Line flags of the gas-sign configuration: 0 for a normal line, 4 for the message-line box.
+        /// </summary>
+        private enum DOWNLOAD_FLAGS : byte { MESSAGE_LINE = 4 }
+
         private enum SystemHealthSelections
         {
-            GetFileDirectory
+            GetFileDirectory,
+            readIndexFileSelection
         }
 
         /// <summary>

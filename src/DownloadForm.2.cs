@@ -24,15 +24,15 @@ namespace IxreNo
 
             this.deviceToAppCode = new Dictionary<DeviceIDs, TextBox>
             {
-                {DeviceIDs.DEVICE_ID_RADIO, this.txtRadioFile},
-                {DeviceIDs.DEVICE_ID_SCOREBOARD, this.txtScoreboardFile},
-                {DeviceIDs.DEVICE_ID_KEYBOARD, this.txtKeyboardFile},
-                {DeviceIDs.DEVICE_ID_MINI_HANDHELD_3, this.txtMiniHandheld3File},
-                {DeviceIDs.DEVICE_ID_MINI_HANDHELD, this.txtMiniHandheldFile},
-                {DeviceIDs.DEVICE_ID_ST_SCOREBOARD, this.txtSTScoreboardFile},
-                {DeviceIDs.DEVICE_ID_ST_KEYBOARD, this.txtSTKeyboardFile},
-                {DeviceIDs.DEVICE_ID_ST_MHH, this.txtSTMHHFile},
-                {DeviceIDs.DEVICE_ID_ST_KEYPAD_USB, this.txtSTKeypadUSBFile}
+                {DeviceIDs.Radio, this.txtRadioFile},
+                {DeviceIDs.Scoreboard, this.txtScoreboardFile},
+                {DeviceIDs.Keyboard, this.txtKeyboardFile},
+                {DeviceIDs.MiniHandheld3, this.txtMiniHandheld3File},
+                {DeviceIDs.MiniHandheld, this.txtMiniHandheldFile},
+                {DeviceIDs.STScoreboard, this.txtSTScoreboardFile},
+                {DeviceIDs.STKeyboard, this.txtSTKeyboardFile},
+                {DeviceIDs.STMHH, this.txtSTMHHFile},
+                {DeviceIDs.STKeypadUSB, this.txtSTKeypadUSBFile}
             };
         }
 

@@ -236,8 +236,8 @@ namespace IxreNo
         {
             // Halt operation if out of sync with active controller.
             if (!this.validDevice(new byte[] {
-                (byte)DeviceIDs.DEVICE_ID_SCOREBOARD,
-                (byte)DeviceIDs.DEVICE_ID_ST_SCOREBOARD })
+                (byte)DeviceIDs.Scoreboard,
+                (byte)DeviceIDs.STScoreboard })
                 )
                 return;
 
@@ -330,7 +330,7 @@ namespace IxreNo
         private void readDataOpt()
         {
             //Halt operation if out of sync with active controller.
-            if (!this.validDevice(new byte[] { (byte)DeviceIDs.DEVICE_ID_SCOREBOARD, (byte)DeviceIDs.DEVICE_ID_ST_SCOREBOARD }))
+            if (!this.validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard }))
             {
                 return;
             }

@@ -1,6 +1,5 @@
 using Flurl.Http;
 using Newtonsoft.Json;
-using Semtech;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

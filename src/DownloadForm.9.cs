@@ -12,16 +12,6 @@ namespace IxreNo
 {
 	public partial class DownloadForm : Form, IStatusListener
 	{
-		private enum SP_EXP_CONNECTION_STATE
-		{
-			SP_EXP_FIND_USB_CONNECTION,
-			SP_EXP_USB_FIND_EXPANSION,
-			SP_EXP_DISCOVER_PORT,
-			SP_EXP_FIND_NEXT_PORT,
-			SP_EXP_CHECK_PORT,
-			SP_EXP_DEVICE_FOUND,
-			SP_EXP_DEVICE_NOT_FOUND
-		}
 
 
 		#region loader_to_pico_signals
@@ -687,7 +677,7 @@ namespace IxreNo
 			uint platform = 0;
 			bool deviceFound = false;
 
-			string selectedDevice = (typeOfSetup == TYPE_OF_SETUP.NORMAL_SETUP ? cboNotSetup : cboAlreadySetup).SelectedItem.ToString();
+			string selectedDevice = (typeOfSetup == TYPE_OF_SETUP.SETUP ? cboNotSetup : cboAlreadySetup).SelectedItem.ToString();
 
 			for (int i = 0; i < siteSurvey.Devices.Count; i++)
 			{

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Net;
 using System.IO;
 using Flurl.Http;
-using IxreNo.HelperClasses;
 using MQTTnet.Protocol;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -16,26 +15,13 @@ namespace IxreNo
     public partial class DownloadForm : Form,IStatusListener
     {
         /// <summary>
-        /// One enum serves many separate operations. Each operation keeps its own state field of
-        /// this type, so one running operation does not overwrite another's progress. Not every
-        /// value applies to every field.
-        /// </summary>
-        private enum CONNECTION_STATE 
-        {
-            WAITING_FOR_DEVICE, PREPARE_CONNECTION, WAITING_FOR_CHECKSUM, CHECKING_CHECKSUM,
-            CONNECTED, DOWNLOADING, DOWNLOADING_MESSAGE_CENTER, DOWNLOADING_MESSAGE_CENTER_ERROR, DISCONNECTING, 
-            DOWNLOAD_COMPLETE, DOWNLOAD_ERROR, CONVERSION_COMPLETE, ERROR_SERIAL_PORT_FAILURE, SET_BORN_ON_TIME
-        };
-        /// <summary>
         /// Conversion keeps its own state and operation fields, apart from the other connection
         /// states.
         /// </summary>
         DownloadForm.CONNECTION_STATE conversionConnectionState;
         DeviceIDs toPlatform;
         DeviceIDs fromPlatform;
-        enum ConversionOperation { Initialization, Open, Start, Read, Process, Cleanup};
         ConversionOperation conversionOperation;
-        Dictionary<DeviceIDs, TextBox> deviceToAppCode;
 
         /// <summary>
         /// Sixteen matches the designer's per-line controls, numbered 1 to 16: cboFont, cboGroup,
@@ -207,7 +193,7 @@ namespace IxreNo
         private SystemHealthSelections systemHealthSelection = SystemHealthSelections.readIndexFileSelection;
 
         private bool buildingDirectory = false;
-        private FileUploadState fileUploadState = FileUploadState.idleState;
+        private FileUploadState fileUploadState = FileUploadState.UPLOADING_NOTHING;
 
         private int healthFileIndex;
         IndexFile currentIndexFile;

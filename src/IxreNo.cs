@@ -1,7 +1,4 @@
 using Flurl;
-using MQTTnet;
-using MQTTnet.Client;
-using MQTTnet.Protocol;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections.Concurrent;

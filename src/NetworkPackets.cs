@@ -59,6 +59,34 @@ namespace IxreNo
             FIRMWARE_DOWNLOAD_STATUS_REPLY = 10,
         }
 
+        /// <summary>
+        /// Byte [1] of the gas queries: the index of the packet's checksum byte.
+        /// </summary>
+        public enum DOWNLOAD_TYPES : byte
+        {
+            BOARD_CONFIG = 13,
+            GET_POSITION = 17
+        }
+
+        // The gas serial number travels as a scoreboard message with the gas sub-type command.
+        public enum CreatePacketValues : byte
+        {
+            MHH_SOURCE = TypeChars.SCORE_BOARD
+        }
+
+        public enum _GasCommand : byte
+        {
+            READ_WRITE_SERIAL_NUMBER_COMMAND = 0x07
+        }
+
+        public enum _DeviceType : byte
+        {
+            AR8P,
+            ARBC1,
+            ARPITCH,
+            ART10
+        }
+
         public static bool CheckSumOK(byte[] packet)
         {
             byte sum = 0;
