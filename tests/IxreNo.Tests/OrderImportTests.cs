@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using IxreNo;
+using Xunit;
+
+namespace IxreNo.Tests
+{
+    public class OrderImportTests
+    {
+        // A loopback order server that accepts one user and answers every order with one board.
+        static HttpListener StartOrderServer()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            server.Start();
+            IxreNo.Properties.Settings.Default.OrderServerURL = "http://127.0.0.1:" + port + "/";
+            Task.Run(() =>
+            {
+                while (server.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = server.GetContext(); } catch { return; }
+                    string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                    string reply = "";
+                    if (!body.Contains("\"username\":\"tech@example.com\",\"password\":\"secret\""))
+                        context.Response.StatusCode = 401;
+                    else if (context.Request.Url.AbsolutePath == "/order")
+                        reply = "{\"quote_number\":\"Q-1\",\"boards\":[{\"id\":\"{SHIP_MONTH}01\",\"sport\":\"football\"}]}";
+                    byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+            });
+            return server;
+        }
+
+        [Fact]
+        public void AnOrderIsImportedOnlyAfterTheServerAcceptedTheLogin()
+        {
+            HttpListener server = StartOrderServer();
+            try
+            {
+                Assert.False(FenvedorDRMOrder.login("tech@example.com", "guess"));
+                Assert.ThrowsAny<Exception>(() => FenvedorDRMOrder.import_order("1234"));
+
+                Assert.True(FenvedorDRMOrder.login("tech@example.com", "secret"));
+                Order order = FenvedorDRMOrder.import_order("1234");
+                Assert.Equal("Q-1", order.quote_number);
+                Assert.Equal("{SHIP_MONTH}01", order.boards[0].id);
+                Assert.Equal("football", order.boards[0].sport);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    }
+}
