@@ -328,7 +328,7 @@ namespace IxreNo
                 port = Properties.Settings.Default.HTTPPort
             };
 
-            // A line picks one of the positions, which the position table names "Group 1" on.
+            // A line's group is one of the MAX_GAS_POSITIONS positions, named as in the position table.
             GroupDataSource = new List<string>();
             for (int i = 1; i <= MAX_GAS_POSITIONS; i++)
             {
