@@ -57,3 +57,28 @@ namespace IxreNo.Tests
         }
     }
 }
+
+namespace IxreNo.Tests
+{
+    public class FrameTests
+    {
+        [Fact]
+        public void VersionQueryAndDataFramesCarryLengthAndChecksum()
+        {
+            IxreNo.Properties.Settings.Default.OldDownloadProtocol = false;
+            IxreNo.Properties.Settings.Default.SendToRadio = false;
+            Assert.Equal(new byte[] { 0xF6, 0x07, 0xFE, 0xFF, 0x01, 0x00, 0x00, 0xA5 }, NetworkPackets.VersionQueryPacket());
+
+            byte[] image = new byte[300];
+            for (int i = 0; i < image.Length; i++) image[i] = (byte)i;
+            Block last = new FirmwareBlocks(image, 300, 213).GetBlock(1);
+            byte[] frame = NetworkPackets.FirmwareDownloadDataPacket(last, 213);
+
+            Assert.Equal(12 + 87, frame.Length);
+            Assert.Equal(frame.Length - 1, frame[1]);
+            Assert.Equal(new byte[] { 0x01, 0x02, 0xFF, 213, 0, 0, 0, 213 }, new[] { frame[4], frame[5], frame[6], frame[7], frame[8], frame[9], frame[10], frame[11] });
+            Assert.Equal((byte)(299 & 0xFF), frame[frame.Length - 2]);
+            Assert.True(NetworkPackets.CheckSumOK(frame));
+        }
+    }
+}
