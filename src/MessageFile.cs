@@ -141,19 +141,14 @@ namespace IxreNo
 
         internal static void putUint(byte[] data, ref int offset, uint value)
         {
-            for (int i = 0; i < 4; i++)
-            {
-                data[offset++] = (byte)(value >> (8 * i));
-            }
+            Array.Copy(NetworkPackets.UintToLittleEndian(value), 0, data, offset, 4);
+            offset += 4;
         }
 
         internal static uint getUint(byte[] data, ref int offset)
         {
-            uint value = 0;
-            for (int i = 0; i < 4; i++)
-            {
-                value |= (uint)data[offset++] << (8 * i);
-            }
+            uint value = NetworkPackets.LittleEndianToUint(data, offset);
+            offset += 4;
             return value;
         }
     }
