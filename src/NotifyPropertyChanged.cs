@@ -5,6 +5,7 @@ namespace IxreNo
     /// <summary>
     /// Base of the data-binding models: raises PropertyChanged with the changed property's name.
     /// </summary>
+    [TypeDescriptionProvider(typeof(NotifyPropertyChangedEvents))]
     public abstract class NotifyPropertyChanged : INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
