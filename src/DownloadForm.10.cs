@@ -1,6 +1,5 @@
 using MQTTnet;
 using MQTTnet.Client;
-using MQTTnet.Protocol;
 using System;
 using System.IO;
 using System.IO.Ports;

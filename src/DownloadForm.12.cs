@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MQTTnet;
-using MQTTnet.Extensions.ManagedClient;
 using Newtonsoft.Json;
 using System.Net.Http;
 using IxreNo;

@@ -15,7 +15,6 @@ using Flurl;
 using System.Linq;
 using MQTTnet;
 using MQTTnet.Client;
-using MQTTnet.Formatter;
 using static System.Net.WebRequestMethods;
 using System.Globalization;
 

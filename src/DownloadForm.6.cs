@@ -4,14 +4,12 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Linq;
-using MQTTnet.Extensions.ManagedClient;
 using Newtonsoft.Json.Linq;
 using Flurl.Http;
 using Flurl;
 using System.Threading;
 using MQTTnet;
 using MQTTnet.Client;
-using MQTTnet.Protocol;
 using System.IO.Ports;
 using Newtonsoft.Json;
 
@@ -883,7 +881,7 @@ namespace IxreNo
                 switch (Properties.Settings.Default.LocationRemote)
                 {
                     case 1:
-                        return httpClient;
+                        return httpClient = new MC1HttpClient(Properties.Settings.Default.HTTPHost, Properties.Settings.Default.HTTPPort);
                     case 2:
                         return MQTTClient;
                     default:

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Net;
 using System.IO;
 using Flurl.Http;
-using MQTTnet.Protocol;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using IxreNo.Properties;

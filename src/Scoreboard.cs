@@ -4,11 +4,9 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using MQTTnet;
-using MQTTnet.Exceptions;
 using Newtonsoft.Json.Linq;
 using System.Linq;
 using MQTTnet.Client;
-using MQTTnet.Extensions.ManagedClient;
 using MQTTnet.Packets;
 
 namespace IxreNo

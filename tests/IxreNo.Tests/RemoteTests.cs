@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using IxreNo;
+using Xunit;
+
+namespace IxreNo.Tests
+{
+    public class RemoteTests
+    {
+        [Fact]
+        public void BoardStatusIsRoutedByTopicIntoThePopupsModel()
+        {
+            // As DownloadForm routes "{customer}/{serial}/out/...": the board by serial, the rest to it,
+            // and binds the popup to the board's model.
+            var customer = new FenvedorMqttClient("cust");
+            customer.AddBoard("SN7");
+            FenvedorMqttBoard board = customer.GetBoard("SN7");
+            var popup = new ScoreboardTelemetryPopup();
+            popup.LoopStats.SetDataBindings(board.Scoreboard.LoopStats,
+                new[] { "LastSec", "LastPass", "LongestPass", "Cnt", "Max", "Min", "Index", "Sum", "FirstSec", "Hist" });
+            popup.Show();
+            string[] topic = "out/st_scoreboard/status/loop_stats".Split('/');
+
+            board.ParseTopic(topic, "{\"last_sec\":12,\"last_pass\":3,\"longest_pass\":40,\"cnt\":900,\"max\":41," +
+                                    "\"min\":1,\"index\":5,\"sum\":2700,\"first_sec\":2,\"hist\":[7,8,9]}");
+            Application.DoEvents();
+            Assert.Equal("40", popup.Controls.Find("txtLongestPass", true)[0].Text);
+            Assert.Equal(3, ((ListBox)popup.Controls.Find("lbxHistory", true)[0]).Items.Count);
+            Assert.Equal(0, board.MC1.Core0.LongestPass);
+
+            board.ParseTopic(topic, "{\"last_sec\":13,\"longest_pass\":");
+            Assert.Equal(12, board.Scoreboard.LoopStats.LastSec);
+            popup.Close();
+        }
+
+        [Fact]
+        public void CommandGoesThroughTheBrokerAndTheReplyComesBack()
+        {
+            using (var broker = new Mosquitto("user", "secret"))
+            {
+                var app = new MQTTClient("ixreno-test", "127.0.0.1", broker.Port);
+                Assert.False(app.Open("user", "wrong"));
+
+                var replies = new BlockingCollection<string>();
+                app.OnMessageReceived += (topic, message) => replies.Add(topic + " " + message);
+                Assert.True(app.Open("user", "secret"));
+                app.Subscribe("cust/+/out/#");
+                app.dest_username = "cust";
+                app.dest_serialNumber = "SN7";
+
+                // The board answers each command under its out topic.
+                var board = new MQTTClient("board", "127.0.0.1", broker.Port) { dest_username = "cust", dest_serialNumber = "SN7" };
+                board.OnMessageReceived += (topic, message) => board.Send("out/pico/status/command", message);
+                Assert.True(board.Open("user", "secret"));
+                board.Subscribe("cust/SN7/in/#");
+
+                // Subscriptions are not confirmed, so the command is repeated until one gets through.
+                string reply = null;
+                for (int i = 0; i < 50 && reply == null; i++)
+                {
+                    Assert.True(MC1Api.RemoteConnectionMC1Command("0a 1b", app));
+                    replies.TryTake(out reply, 100);
+                }
+                Assert.Equal("cust/SN7/out/pico/status/command {\"command\":\"0a 1b\"}", reply);
+
+                app.Close();
+                Assert.False(app.IsOpen());
+                Assert.False(MC1Api.RemoteConnectionMC1Command("0a 1b", app));
+                board.Close();
+            }
+        }
+
+        [Fact]
+        public async Task OverHttpTheCommandIsPostedToItsTopicPath()
+        {
+            int port = FreePort();
+            using (var mc1 = new HttpListener())
+            {
+                mc1.Prefixes.Add($"http://127.0.0.1:{port}/");
+                mc1.Start();
+                var request = mc1.GetContextAsync();
+
+                var sent = Task.Run(() => MC1Api.UpdateScoreboardEtnLength(8, new MC1HttpClient("127.0.0.1", port)));
+                HttpListenerContext context = await request;
+                string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                context.Response.StatusCode = 200;
+                context.Response.Close();
+
+                Assert.True(await sent);
+                Assert.Equal("/in/scoreboard/settings/etn_length", context.Request.Url.AbsolutePath);
+                Assert.Equal("{\"length\":8}", body);
+            }
+            Assert.False(MC1Api.UpdateScoreboardEtnLength(8, new MC1HttpClient("127.0.0.1", port)));
+        }
+
+        static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Debian's mosquitto on a free loopback port, with a password file and no anonymous access.
+        /// </summary>
+        class Mosquitto : IDisposable
+        {
+            readonly Process process;
+            readonly string dir = Path.Combine(Path.GetTempPath(), "ixreno-mqtt-" + Guid.NewGuid().ToString("N"));
+            public readonly int Port;
+
+            public Mosquitto(string user, string password)
+            {
+                Port = FreePort();
+                Directory.CreateDirectory(dir);
+                string passwd = Path.Combine(dir, "passwd");
+                Process.Start(new ProcessStartInfo("mosquitto_passwd", $"-b -c {passwd} {user} {password}") { UseShellExecute = false }).WaitForExit();
+                string conf = Path.Combine(dir, "mosquitto.conf");
+                File.WriteAllText(conf, $"listener {Port} 127.0.0.1\nallow_anonymous false\npassword_file {passwd}\nlog_dest none\n");
+                process = Process.Start(new ProcessStartInfo(File.Exists("/usr/sbin/mosquitto") ? "/usr/sbin/mosquitto" : "mosquitto", "-c " + conf) { UseShellExecute = false });
+
+                for (int i = 0; i < 50; i++)
+                {
+                    try { using (new TcpClient("127.0.0.1", Port)) return; }
+                    catch (SocketException) { Thread.Sleep(100); }
+                }
+                process.Kill();
+                throw new Exception("mosquitto did not start");
+            }
+
+            public void Dispose()
+            {
+                process.Kill();
+                process.WaitForExit();
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
