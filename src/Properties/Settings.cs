@@ -179,8 +179,23 @@ namespace IxreNo.Properties {
             }
         }
         
+        /// <summary>
+        /// Root address of the order server that FenvedorDRMOrder logs in to and imports orders
+        /// from.
+        /// </summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8088/")]
+        public string OrderServerURL {
+            get {
+                return ((string)(this["OrderServerURL"]));
+            }
+            set {
+                this["OrderServerURL"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("mqtt.vendor.example")]
         public string MQTTHost {
             get {
                 return ((string)(this["MQTTHost"]));
