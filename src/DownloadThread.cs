@@ -134,12 +134,11 @@ namespace IxreNo
         }
 
         /// <summary>
-        /// Moves the tab's download bar and the progress of the file box the settings' tab names.
+        /// Moves the current tab's download bar.
         /// </summary>
         private void ReportProgress(int percent)
         {
             listener.OnStatus(STATUS_FIELD.PROGRESS_BAR, false, "", percent, 0);
-            listener.OnStatus(STATUS_FIELD.FILE_PROGESS, false, "", options.settings.tab, percent);
         }
     }
 }
