@@ -84,7 +84,7 @@ namespace IxreNo
         /// Always returns true, even when SendBytes throws; the exception is only shown. Send
         /// success has to be judged from the reply in GetNetworkResponse.
         /// </summary>
-        private bool SendWriteNetworkStartQuery(NetworkBlock firstBlock) 
+        private bool SendWriteNetworkStartQuery(Block firstBlock) 
 		{
 			byte[] packetToSend = WriteNetworkStartQueryPacket(
 				(uint) this.networkImage.Length,
@@ -106,7 +106,7 @@ namespace IxreNo
 		/// The block number sent is one past the last block the device confirmed, so a block the
 		/// device did not acknowledge is sent again under the same number.
 		/// </summary>
-		private bool SendWriteNetworkBlockQuery(NetworkBlock nextBlock)
+		private bool SendWriteNetworkBlockQuery(Block nextBlock)
         {
 			byte[] packetToSend = WriteNetworkBlockQueryPacket(
 				lastBlockReceived + 1,

@@ -729,7 +729,7 @@ namespace IxreNo
 									return;
 								}
 								// send current network values to device
-								NetworkBlocks networkBlocks = new NetworkBlocks(networkImage, (uint)networkImage.Length, 48);
+								FirmwareBlocks networkBlocks = new FirmwareBlocks(networkImage, (uint)networkImage.Length, 48);
 								// start storing network blocks
 								SendWriteNetworkStartQuery(networkBlocks.GetBlock(0));
 								retrys = 0;
@@ -841,7 +841,7 @@ namespace IxreNo
 				return;
 			}
 			uint actualBlockOffset = 0, retrys = 0;
-			NetworkBlocks networkBlocks = new NetworkBlocks(networkImage, (uint)networkImage.Length, 48);
+			FirmwareBlocks networkBlocks = new FirmwareBlocks(networkImage, (uint)networkImage.Length, 48);
 			connection.StatusListener.OnStatus(STATUS_FIELD.STATUS_MESSAGE, false, "Configuring Network...", 0, 0);
 			// start storing network blocks
 			SendWriteNetworkStartQuery(networkBlocks.GetBlock(0));

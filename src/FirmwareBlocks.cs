@@ -26,8 +26,8 @@ namespace IxreNo
                 numberOfBlocks++;
             }           
 
-            //load the whole code image into blocks
-            int currentBlockSize = blockSize;
+            //load the whole code image into blocks; an image of one block is that block's length
+            int currentBlockSize = numberOfBlocks > 1 ? blockSize : (int)codeImageSize;
             for (int i = 0; i < numberOfBlocks; i++)
             {
                 Block b = new Block(codeImage, i * blockSize, blockSize, (int)currentBlockSize);

@@ -212,7 +212,7 @@ namespace IxreNo
         }
 
 
-        public static byte[] WriteNetworkStartQueryPacket(uint totalFileLength, NetworkBlock firstBlock)
+        public static byte[] WriteNetworkStartQueryPacket(uint totalFileLength, Block firstBlock)
         {
             byte[] packet = new byte[11 + firstBlock.ByteCount];
             byte[] length = UintToLittleEndian(totalFileLength);
@@ -269,7 +269,7 @@ namespace IxreNo
         /****************************************************************/
 
 
-        public static byte[] WriteNetworkBlockQueryPacket(uint blocksReported, NetworkBlock nextBlock)
+        public static byte[] WriteNetworkBlockQueryPacket(uint blocksReported, Block nextBlock)
         {
             byte[] packet = new byte[8 + nextBlock.ByteCount];
 

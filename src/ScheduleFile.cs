@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 
 namespace IxreNo
@@ -18,7 +19,7 @@ namespace IxreNo
 
         public string name = "";
         public int message_type;
-        public List<ScheduleItems> scheduleItems = new List<ScheduleItems>();
+        public BindingList<ScheduleItems> scheduleItems = new BindingList<ScheduleItems>();
 
         public int number_of_items
         {
@@ -31,7 +32,7 @@ namespace IxreNo
         public void addItem(ScheduleItems item)
         {
             item.line_id = (uint)scheduleItems.Count;
-            message_type = item.schedule_type;
+            message_type = (int)item.schedule_type;
             scheduleItems.Add(item);
         }
 
@@ -79,7 +80,7 @@ namespace IxreNo
             for (uint i = 0; i < count; i++)
             {
                 ScheduleItems item = new ScheduleItems();
-                item.schedule_type = (byte)file.message_type;
+                item.schedule_type = (ScheduleMessageType)file.message_type;
                 item.file_id = MessageFile.getUint(data, ref offset);
                 item.line_id = MessageFile.getUint(data, ref offset);
                 int year = data[offset] | (data[offset + 1] << 8);

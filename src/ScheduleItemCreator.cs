@@ -44,7 +44,7 @@ namespace IxreNo
 
         protected override void setTime(ScheduleItems item)
         {
-            item.schedule_type = ScheduleItems.ONCE;
+            item.schedule_type = ScheduleMessageType.ONCE;
             item.time = date.Value.Date.Add(timeOfDay(time).TimeOfDay);
         }
     }
@@ -60,7 +60,7 @@ namespace IxreNo
 
         protected override void setTime(ScheduleItems item)
         {
-            item.schedule_type = ScheduleItems.DAILY;
+            item.schedule_type = ScheduleMessageType.DAILY;
             item.time = timeOfDay(time);
         }
     }
@@ -81,7 +81,7 @@ namespace IxreNo
 
         protected override void setTime(ScheduleItems item)
         {
-            item.schedule_type = ScheduleItems.WEEKLY;
+            item.schedule_type = ScheduleMessageType.WEEKLY;
             item.week_day = (byte)day.SelectedIndex;
             item.time = timeOfDay(time);
         }

@@ -9,13 +9,9 @@ namespace IxreNo
     /// </summary>
     class ScheduleItems
     {
-        public const byte ONCE = 0;
-        public const byte DAILY = 1;
-        public const byte WEEKLY = 2;
-
         public uint file_id;
         public string file_name = "";
-        public byte schedule_type;
+        public ScheduleMessageType schedule_type;
         public byte week_day;
         public DateTime time;
 
@@ -28,9 +24,9 @@ namespace IxreNo
             {
                 switch (schedule_type)
                 {
-                    case ONCE:
+                    case ScheduleMessageType.ONCE:
                         return time.ToString("yyyy-MM-dd HH:mm") + "  " + file_name;
-                    case WEEKLY:
+                    case ScheduleMessageType.WEEKLY:
                         return ((DayOfWeek)week_day).ToString() + " " + time.ToString("HH:mm") + "  " + file_name;
                     default:
                         return "Daily " + time.ToString("HH:mm") + "  " + file_name;

@@ -195,7 +195,7 @@ namespace IxreNo.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("mqtt.vendor.example")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string MQTTHost {
             get {
                 return ((string)(this["MQTTHost"]));
