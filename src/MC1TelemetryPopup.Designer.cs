@@ -78,7 +78,6 @@ namespace IxreNo
             this.Name = "MC1TelemetryPopup";
             this.ShowIcon = false;
             this.Text = "MC1 Telemetry";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Popup_FormClosing);
             this.grpCore0.ResumeLayout(false);
             this.grpCore1.ResumeLayout(false);
             this.grpMemory.ResumeLayout(false);

@@ -6,7 +6,7 @@ namespace IxreNo
     /// Loop timing of the MC1's two cores and its memory figures. The form is shown again after it
     /// is closed, so closing only hides it.
     /// </summary>
-    internal partial class MC1TelemetryPopup : Form
+    internal partial class MC1TelemetryPopup : PopupForm
     {
         public LoopStatsUserControl Core0LoopStats { get { return core0LoopStats; } }
         public LoopStatsUserControl Core1LoopStats { get { return core1LoopStats; } }
@@ -15,15 +15,6 @@ namespace IxreNo
         public MC1TelemetryPopup()
         {
             InitializeComponent();
-        }
-
-        private void Popup_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
-            }
         }
     }
 }

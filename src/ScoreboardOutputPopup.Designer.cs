@@ -24,7 +24,6 @@ namespace IxreNo
             this.Name = "ScoreboardOutputPopup";
             this.ShowIcon = false;
             this.Text = "Scoreboard Output";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Popup_FormClosing);
             this.ResumeLayout(false);
 
         }

@@ -6,20 +6,11 @@ namespace IxreNo
     /// The scoreboard's face drawn from its segment buffer. The form is shown again after it is
     /// closed, so closing only hides it.
     /// </summary>
-    internal partial class ScoreboardOutputPopup : Form
+    internal partial class ScoreboardOutputPopup : PopupForm
     {
         public ScoreboardOutputPopup()
         {
             InitializeComponent();
-        }
-
-        private void Popup_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
-            }
         }
     }
 }

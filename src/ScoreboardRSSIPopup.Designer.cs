@@ -79,7 +79,6 @@ namespace IxreNo
             this.Name = "ScoreboardRSSIPopup";
             this.ShowIcon = false;
             this.Text = "RSSI (dBm)";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Popup_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

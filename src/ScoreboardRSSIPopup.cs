@@ -6,7 +6,7 @@ namespace IxreNo
     /// The radio signal strength the scoreboard sees. The form is shown again after it is closed,
     /// so closing only hides it.
     /// </summary>
-    internal partial class ScoreboardRSSIPopup : Form
+    internal partial class ScoreboardRSSIPopup : PopupForm
     {
         public ScoreboardRSSI rssi;
 
@@ -29,15 +29,6 @@ namespace IxreNo
         {
             textBox.DataBindings.Clear();
             textBox.DataBindings.Add("Text", rssi, dataMember, true);
-        }
-
-        private void Popup_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
-            }
         }
     }
 }

@@ -57,7 +57,6 @@ namespace IxreNo
             this.Name = "ScoreboardTelemetryPopup";
             this.ShowIcon = false;
             this.Text = "Scoreboard Telemetry";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Popup_FormClosing);
             this.grpLoopStats.ResumeLayout(false);
             this.grpMemory.ResumeLayout(false);
             this.ResumeLayout(false);

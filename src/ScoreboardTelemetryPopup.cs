@@ -6,7 +6,7 @@ namespace IxreNo
     /// Loop timing and memory figures of the scoreboard. The form is shown again after it is
     /// closed, so closing only hides it.
     /// </summary>
-    internal partial class ScoreboardTelemetryPopup : Form
+    internal partial class ScoreboardTelemetryPopup : PopupForm
     {
         public LoopStatsUserControl LoopStats { get { return loopStats; } }
         public MemStatsUserControl MemoryStats { get { return memoryStats; } }
@@ -14,15 +14,6 @@ namespace IxreNo
         public ScoreboardTelemetryPopup()
         {
             InitializeComponent();
-        }
-
-        private void Popup_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
-            }
         }
     }
 }

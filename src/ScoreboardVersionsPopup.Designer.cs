@@ -42,7 +42,6 @@ namespace IxreNo
             this.Name = "ScoreboardVersionsPopup";
             this.ShowIcon = false;
             this.Text = "Versions";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Popup_FormClosing);
             this.ResumeLayout(false);
 
         }

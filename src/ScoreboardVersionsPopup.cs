@@ -7,7 +7,7 @@ namespace IxreNo
     /// The firmware versions a board reports. The form is shown again after it is closed, so
     /// closing only hides it.
     /// </summary>
-    internal partial class ScoreboardVersionsPopup : Form
+    internal partial class ScoreboardVersionsPopup : PopupForm
     {
         public List<ScoreboardVersion> versions;
 
@@ -22,15 +22,6 @@ namespace IxreNo
             foreach (ScoreboardVersion version in versions)
             {
                 lsvVersions.Items.Add(new ListViewItem(new string[] { version.platform, version.version }));
-            }
-        }
-
-        private void Popup_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
             }
         }
     }
