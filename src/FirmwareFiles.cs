@@ -53,11 +53,10 @@ namespace IxreNo
 
                                     if (address + devOffset < baseAddress)
                                     {
+                                        // When the base moves down the image grows by the same
+                                        // amount; its end, the end of the highest record, stays.
+                                        codeImageSize = (UInt32)(codeImageSize + baseAddress - (address + devOffset));
                                         baseAddress = (UInt32)(address + devOffset);
-                                        // When the base moves down the size is recomputed from
-                                        // maxAddress alone, so the length of the highest record is
-                                        // not included again here.
-                                        codeImageSize = (UInt32)(maxAddress - baseAddress);
                                     }
 
                                     continue;

@@ -32,6 +32,13 @@ namespace IxreNo.Tests
 
             Assert.Equal(0x10010u, baseAddress);
             Assert.Equal(new byte[] { 1, 2, 3, 4, 0xFF, 0xFF, 0xFF, 0xFF, 9, 8 }, image);
+
+            // Records need not come in address order: a lower one after a higher one moves the base down.
+            path = WriteTemp(Record(4, 0, 0x00, 0x01) + Record(0, 0x0018, 9, 8) +
+                             Record(0, 0x0010, 1, 2, 3, 4) + Record(1, 0));
+            baseAddress = 0;
+            Assert.Equal(image, FirmwareFiles.ReadFirmwareFileIntoCodeImage(path, ref baseAddress, false));
+            Assert.Equal(0x10010u, baseAddress);
         }
 
         [Fact]
