@@ -731,6 +731,13 @@ namespace IxreNo
         }
 
 
+        private void toolStripESPUpdateSettings_Click(object sender, EventArgs e)
+        {
+            ESPUpdateSettingsPopup espUpdateSettingsPopup = new ESPUpdateSettingsPopup();
+
+            espUpdateSettingsPopup.ShowDialog();
+        }
+
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutBox aboutBox = new AboutBox();

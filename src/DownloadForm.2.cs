@@ -52,6 +52,11 @@ namespace IxreNo
             this.disableDownloadButtons();
         }
 
+        private void btnConvert_Click(object sender, EventArgs e)
+        {
+            this.conversionStart();
+        }
+
         /// <summary>
         /// Each restart drops the USB link, so every step starts again from connection discovery.
         /// </summary>

@@ -40,6 +40,7 @@ namespace IxreNo
             eTNToolStripMenuItem2 = new ToolStripMenuItem();
             picoToolStripMenuItem = new ToolStripMenuItem();
             toolStripESPUpdateSettings = new ToolStripMenuItem();
+            loginToolStripMenuItem = new ToolStripMenuItem();
             picoFactoryResetToolStripMenuItem = new ToolStripMenuItem();
             optionsToolStripMenuItem = new ToolStripMenuItem();
             helpToolStripMenuItem = new ToolStripMenuItem();
@@ -992,7 +993,7 @@ namespace IxreNo
             //
             // toolsToolStripMenuItem
             //
-            toolsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { clearFilesToolStripMenuItem, toolStripESPUpdateSettings, picoFactoryResetToolStripMenuItem });
+            toolsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { clearFilesToolStripMenuItem, toolStripESPUpdateSettings, picoFactoryResetToolStripMenuItem, loginToolStripMenuItem });
             toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             toolsToolStripMenuItem.Text = "&Tools";
             //
@@ -1053,12 +1054,19 @@ namespace IxreNo
             //
             toolStripESPUpdateSettings.Name = "toolStripESPUpdateSettings";
             toolStripESPUpdateSettings.Text = "ESP Update Settings";
+            toolStripESPUpdateSettings.Click += toolStripESPUpdateSettings_Click;
             //
             // picoFactoryResetToolStripMenuItem
             //
             picoFactoryResetToolStripMenuItem.Name = "picoFactoryResetToolStripMenuItem";
             picoFactoryResetToolStripMenuItem.Text = "Pico Factory Reset";
             picoFactoryResetToolStripMenuItem.Click += picoFactoryResetToolStripMenuItem_Click;
+            //
+            // loginToolStripMenuItem
+            //
+            loginToolStripMenuItem.Name = "loginToolStripMenuItem";
+            loginToolStripMenuItem.Text = "Login";
+            loginToolStripMenuItem.Click += loginToolStripMenuItem_Click;
             //
             // optionsToolStripMenuItem
             //
@@ -2094,6 +2102,7 @@ namespace IxreNo
             rdoDataOut.Name = "rdoDataOut";
             rdoDataOut.TabIndex = 24;
             rdoDataOut.Text = "Data Out";
+            rdoDataOut.CheckedChanged += rdoRadio_CheckedChanged;
             //
             // txtDataOutFile
             //
@@ -2118,6 +2127,7 @@ namespace IxreNo
             rdoPicoExpansion.Name = "rdoPicoExpansion";
             rdoPicoExpansion.TabIndex = 27;
             rdoPicoExpansion.Text = "Pico Expansion";
+            rdoPicoExpansion.CheckedChanged += rdoRadio_CheckedChanged;
             //
             // txtPicoExpansion
             //
@@ -3272,6 +3282,7 @@ namespace IxreNo
             btnConvert.Size = new Size(120, 23);
             btnConvert.TabIndex = 1;
             btnConvert.Text = "Convert";
+            btnConvert.Click += btnConvert_Click;
             //
             // richTextBox1
             //
@@ -8692,6 +8703,7 @@ namespace IxreNo
         private Button btnRefresh;
         private Button btnUpdateEsp32;
         private ToolStripMenuItem toolStripESPUpdateSettings;
+        private ToolStripMenuItem loginToolStripMenuItem;
         private Button btnEsp32Version;
         private TextBox txtPicoReadFileChecksum;
         private Button btnPicoReadCodeFile;
