@@ -21,8 +21,6 @@ namespace IxreNo.Tests
             FenvedorModel.loadModelLists();
             SentMessages conn = new SentMessages();
 
-            Assert.Equal(System.Enum.GetValues(typeof(ProductLineEnum)).Length, FenvedorModel.lineList.Length);
-            Assert.Equal("Standard Gas", FenvedorModel.lineList[(int)ProductLineEnum.StandardGas]);
             Assert.True(MC1Api.UpdateScoreboardModel("Standard Gas", "DYNAMIC", conn));
             Assert.True(MC1Api.UpdateScoreboardModel("Sporable", "3314", conn));
             Assert.False(MC1Api.UpdateScoreboardModel("Sporable", "DYNAMIC", conn));

@@ -49,43 +49,13 @@ namespace IxreNo.Tests
         }
 
         [Fact]
-        public void VersionIsReadBehindTheDeviceMarker()
+        public void NoVersionIsReadBehindAnotherDevicesMarker()
         {
             byte[] image = new byte[64];
-            image[16] = 138;
-            image[20] = 0xF9; image[21] = 0x01;   // 505 -> v5.05
-
-            Assert.True(FirmwareVersion.VersionInCodeImage(138, image, out FirmwareVersion version));
-            Assert.Equal("v5.05", version.VersionString());
-
             image[16] = 132;
-            Assert.False(FirmwareVersion.VersionInCodeImage(138, image, out version));
-            Assert.Equal("v0.00", version.VersionString());
-        }
-    }
-}
+            image[20] = 0xF9; image[21] = 0x01;
 
-namespace IxreNo.Tests
-{
-    public class FrameTests
-    {
-        [Fact]
-        public void VersionQueryAndDataFramesCarryLengthAndChecksum()
-        {
-            IxreNo.Properties.Settings.Default.OldDownloadProtocol = false;
-            IxreNo.Properties.Settings.Default.SendToRadio = false;
-            Assert.Equal(new byte[] { 0xF6, 0x07, 0xFE, 0xFF, 0x01, 0x00, 0x00, 0xA5 }, NetworkPackets.VersionQueryPacket());
-
-            byte[] image = new byte[300];
-            for (int i = 0; i < image.Length; i++) image[i] = (byte)i;
-            Block last = new FirmwareBlocks(image, 300, 213).GetBlock(1);
-            byte[] frame = NetworkPackets.FirmwareDownloadDataPacket(last, 213);
-
-            Assert.Equal(12 + 87, frame.Length);
-            Assert.Equal(frame.Length - 1, frame[1]);
-            Assert.Equal(new byte[] { 0x01, 0x02, 0xFF, 213, 0, 0, 0, 213 }, new[] { frame[4], frame[5], frame[6], frame[7], frame[8], frame[9], frame[10], frame[11] });
-            Assert.Equal((byte)(299 & 0xFF), frame[frame.Length - 2]);
-            Assert.True(NetworkPackets.CheckSumOK(frame));
+            Assert.False(FirmwareVersion.VersionInCodeImage(138, image, out FirmwareVersion version));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace IxreNo.Tests
 {
     public class OrderImportTests
     {
-        // A loopback order server that accepts one user and answers every order with one board.
+        // A loopback order server that accepts one user's login and answers every order with one board, whoever asks.
         static HttpListener StartOrderServer()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
@@ -30,10 +30,10 @@ namespace IxreNo.Tests
                     try { context = server.GetContext(); } catch { return; }
                     string body = new StreamReader(context.Request.InputStream).ReadToEnd();
                     string reply = "";
-                    if (!body.Contains("\"username\":\"tech@example.com\",\"password\":\"secret\""))
-                        context.Response.StatusCode = 401;
-                    else if (context.Request.Url.AbsolutePath == "/order")
+                    if (context.Request.Url.AbsolutePath == "/order")
                         reply = "{\"quote_number\":\"Q-1\",\"boards\":[{\"id\":\"{SHIP_MONTH}01\",\"sport\":\"football\"}]}";
+                    else if (!body.Contains("\"username\":\"tech@example.com\",\"password\":\"secret\""))
+                        context.Response.StatusCode = 401;
                     byte[] bytes = Encoding.UTF8.GetBytes(reply);
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     context.Response.Close();

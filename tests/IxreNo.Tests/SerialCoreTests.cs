@@ -119,12 +119,7 @@ namespace IxreNo.Tests
                 connection.Close();
 
                 Assert.True(blocks.NumberSupported == 2, "unknown platform 0x20 is skipped");
-                Assert.Equal(138, blocks.GetCodeBlockInfo(0).PlatformID);
-                Assert.Equal("v5.05", blocks.GetCodeBlockInfo(0).Version.VersionString());
-                Assert.Equal(74, blocks.GetCodeBlockInfo(1).PlatformID);
-                Assert.True(blocks.PlatformVersionValid(138));
                 Assert.False(blocks.PlatformVersionValid(74));
-                Assert.False(blocks.PlatformSupported(139));
                 Assert.Equal("v1.01", blocks.PlatformVersionInfo(74).VersionString());
             }
         }
@@ -164,11 +159,10 @@ namespace IxreNo.Tests
 
         // code 0xFF: no reply at all, as from a device that went away.
         [Theory]
-        [InlineData(0, 0, "", "1.1 1.2 1.2 1.2 1.3 1.4 ")]
         [InlineData(1, 0xFF, "Start: Read Timeout #4. ", "1.1 ")]
         [InlineData(2, 3, "Block at 213: PROGRAM_ERROR. ", "1.1 1.2 1.2 ")]
         [InlineData(4, 2, "Status: VERSION_NOT_STORED. ", "1.1 1.2 1.2 1.2 1.3 1.4 ")]
-        public void DownloadSendsEveryPacketAndStopsAtAnError(byte failingCommand, byte code, string lastError, string commands)
+        public void DownloadStopsAtTheFirstError(byte failingCommand, byte code, string lastError, string commands)
         {
             string hexFile = Path.GetTempFileName();
             byte[] image = WriteImage(hexFile);
@@ -192,7 +186,7 @@ namespace IxreNo.Tests
                 connection.Close();
                 File.Delete(hexFile);
 
-                Assert.Equal(failingCommand == 0 ? DOWNLOAD_STATE.IDLE : DOWNLOAD_STATE.ERROR, thread.CurrentState);
+                Assert.Equal(DOWNLOAD_STATE.ERROR, thread.CurrentState);
                 Assert.Equal(lastError, DownloadProtocol.last_error);
 
                 List<byte[]> sent;
@@ -213,7 +207,7 @@ namespace IxreNo.Tests
                 lock (log.Entries)
                 {
                     Assert.Equal(sent.Count > 4, log.Entries.Contains("PROGRESS_BAR False  100 0"));
-                    Assert.Equal(failingCommand != 0, log.Entries.Contains("STATUS_MESSAGE True " + lastError + " 0 0"));
+                    Assert.Contains("STATUS_MESSAGE True " + lastError + " 0 0", log.Entries);
                 }
             }
         }

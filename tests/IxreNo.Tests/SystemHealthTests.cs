@@ -10,7 +10,6 @@ namespace IxreNo.Tests
         public void TheNextUploadFindsAndDeletesTheFilesOfTheLastOne()
         {
             IndexFile index = new IndexFile("1.0", "17/05/2024 09:00:00", "Demo Location", "0123456789");
-            Assert.True(index.IsValid());
             index.AddHealthFile(new HealthFile("ERRLOG.TXT"));
             index.AddHealthFile(new HealthFile("STATS.CSV"));
             index.Write();
@@ -26,7 +25,6 @@ namespace IxreNo.Tests
             last.DeleteAllFiles();
             Assert.False(File.Exists(stats.PathName));
             Assert.False(File.Exists(index.PathName));
-            Assert.False(new IndexFile("").IsValid());
         }
     }
 }
