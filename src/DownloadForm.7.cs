@@ -25,7 +25,7 @@ namespace IxreNo
         public void InitRemoteMonitoring()
         {
             var rnd = new Random();
-            MQTTClient = new MQTTClient("ixreno-" + rnd.Next(1000), Properties.Settings.Default.MQTTHost, 1883);
+            MQTTClient = new MQTTClient("ixreno-" + rnd.Next(1000), "mqtt.vendor.example", 1883);
             MQTTClient.OnConnectionDisconnect += OnMQTTConnectionDisconnect;
             MQTTClient.OnConnectionState += OnMQTTConnectionState;
             MQTTClient.OnMessageReceived += OnMQTTMessageRecieved;

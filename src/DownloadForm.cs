@@ -232,11 +232,6 @@ namespace IxreNo
         private bool configurationSuccess;
 
         /// <summary>
-        /// The access level the program was started with. Nothing in the form depends on it.
-        /// </summary>
-        private LoaderAccess loaderAccess;
-
-        /// <summary>
         /// Eleven is also CONFIG_SET_GAS_SIGN, the sub-command setGasModeFlag sends, and the index
         /// of the twelfth caption row.
         /// </summary>
@@ -357,8 +352,6 @@ namespace IxreNo
             }
 
             InitializeComponent();
-
-            loaderAccess = access;
 
             // Calveria slots follow DeviceType, Semtech slots DeviceTypeSemtech and Pico slots
             // DeviceTypePico; the last Calveria and Semtech slot is the boot block.

@@ -5,15 +5,12 @@ namespace IxreNo
     /// </summary>
     class FileInformation
     {
-        private byte deviceId;
-
         public bool FileExists;
         public bool VersionInCodeImage;
         public FirmwareVersion FirmwareVersion;
 
         public FileInformation(byte deviceId)
         {
-            this.deviceId = deviceId;
         }
     }
 
@@ -22,15 +19,12 @@ namespace IxreNo
     /// </summary>
     class DeviceInformation
     {
-        private byte deviceId;
-
         public bool DeviceSupported;
         public bool FirmwareIsValid;
         public FirmwareVersion FirmwareVersion;
 
         public DeviceInformation(byte deviceId)
         {
-            this.deviceId = deviceId;
         }
     }
 }

@@ -19,12 +19,35 @@ namespace IxreNo
 
         // The registry answers {"id": n} for a registry entry (-1 or no id: none), and
         // {"products": [{"id", "serial_number", "password"}, ...]} for a product search.
-        public static JObject find_registry(Dictionary<string, object> entry, string adminPassword) { return post(mqtt_find_registry_path, entry, adminPassword); }
-        public static JObject create_registry(Dictionary<string, object> entry, string adminPassword) { return post(mqtt_create_registry_path, entry, adminPassword); }
-        public static JObject edit_registry(Dictionary<string, object> entry, string adminPassword) { return post(mqtt_edit_registry_path, entry, adminPassword); }
-        public static JObject find_product_registry(Dictionary<string, object> entry, string adminPassword) { return post(mqtt_find_product_registry_path, entry, adminPassword); }
-        public static JObject add_product_registry(Dictionary<string, object> entry, string adminPassword) { return post(mqtt_add_product_registry_path, entry, adminPassword); }
-        public static JObject edit_product_registry(Dictionary<string, object> entry, string adminPassword) { return post(mqtt_edit_product_registry_path, entry, adminPassword); }
+        public static JObject find_registry(Dictionary<string, object> entry, string adminPassword)
+        {
+            return post(mqtt_find_registry_path, entry, adminPassword);
+        }
+
+        public static JObject create_registry(Dictionary<string, object> entry, string adminPassword)
+        {
+            return post(mqtt_create_registry_path, entry, adminPassword);
+        }
+
+        public static JObject edit_registry(Dictionary<string, object> entry, string adminPassword)
+        {
+            return post(mqtt_edit_registry_path, entry, adminPassword);
+        }
+
+        public static JObject find_product_registry(Dictionary<string, object> entry, string adminPassword)
+        {
+            return post(mqtt_find_product_registry_path, entry, adminPassword);
+        }
+
+        public static JObject add_product_registry(Dictionary<string, object> entry, string adminPassword)
+        {
+            return post(mqtt_add_product_registry_path, entry, adminPassword);
+        }
+
+        public static JObject edit_product_registry(Dictionary<string, object> entry, string adminPassword)
+        {
+            return post(mqtt_edit_product_registry_path, entry, adminPassword);
+        }
 
         /// <summary>
         /// The "id" of a reply, or -1 when there is none (no entry, or no reply).

@@ -195,17 +195,6 @@ namespace IxreNo.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
-        public string MQTTHost {
-            get {
-                return ((string)(this["MQTTHost"]));
-            }
-            set {
-                this["MQTTHost"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string MQTTClientId {
             get {

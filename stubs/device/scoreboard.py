@@ -1,9 +1,10 @@
 #!/usr/bin/env python3
-"""Stand-in for an ST-generation scoreboard on a serial link (IxreNo issue 7). Not the device.
+"""Stand-in for an ST-generation scoreboard on a serial link. Not the device.
 
 It answers, on a pty that socat links as /dev/ttyUSB<n>, what IxreNo's own code sends a device:
 the version query (type 1 cmd 0), the device query (type 0 cmd 2) and the firmware download
-(type 1 cmds 1-4 as in notes/PROTOCOL.md). It keeps the image received for each platform and
+(type 1 cmds 1-4, framed as NetworkPackets builds them and answered as DownloadProtocol and
+DownloadThread read the replies). It keeps the image received for each platform and
 reports the version found inside it by the rule of FirmwareVersion.VersionInCodeImage. Besides its
 own application and boot blocks it holds those of the devices it passes images on to (keyboard,
 radio, keypad, mini-handheld) and lists them in its version reply as further code blocks. After a
