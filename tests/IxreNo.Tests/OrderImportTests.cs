@@ -12,7 +12,7 @@ namespace IxreNo.Tests
     public class OrderImportTests
     {
         // A loopback order server that accepts one user's login and answers every order with one board, whoever asks.
-        static HttpListener StartOrderServer()
+        internal static HttpListener StartOrderServer()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();

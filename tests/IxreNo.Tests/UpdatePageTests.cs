@@ -66,12 +66,13 @@ namespace IxreNo.Tests
 
         string Status => Field<Label>("lblStatusMessageSemtech").Text;
 
-        // Clicks a button and runs the message loop until the job enables the button again at its end.
-        void Click(string button, int seconds)
+        // Clicks a button and runs the message loop until the job enables the button (or the one it names) again at its end.
+        // PerformClick clicks only a button on sight, and Load removes the other pages: the click goes through OnClick.
+        void Click(string button, int seconds, string enabledAtEnd = null)
         {
-            Field<Button>(button).PerformClick();
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(button), new object[] { EventArgs.Empty });
             Stopwatch clock = Stopwatch.StartNew();
-            while (!Field<Button>(button).Enabled)
+            while (!Field<Button>(enabledAtEnd ?? button).Enabled)
             {
                 Assert.True(clock.Elapsed.TotalSeconds < seconds, button + " did not finish; status: " + Status + "\n" + Log);
                 Application.DoEvents();
@@ -123,6 +124,16 @@ namespace IxreNo.Tests
             Assert.EndsWith("version query -> 138 STScoreboard v3.12, 74 STScoreboardBoot v1.04, 137 STRadio v1.15, 139 STKeyboard v2.07, " +
                             "75 STKeyboardBoot v1.03, 140 STKeypadUSB v1.30, 76 STKeypadUSBBoot v1.02, 141 STMHH v2.21, 77 STMHHBoot v1.06",
                             Log.Split('\n').Last(l => l.Contains("version query")));
+        }
+
+        [Fact]
+        public void ConvertFindsTheDeviceAndLooksForTheOtherPlatformsApplication()
+        {
+            Start("");
+
+            // The ST scoreboard converts to a Scoreboard, whose file (the Calveria page's) is not set.
+            Click("btnConvert", 60, "btnDownloadAllFirmwareSemtech");
+            Assert.Equal("Device app code(s) cannot found for Scoreboard", Status);
         }
 
         [Fact]
