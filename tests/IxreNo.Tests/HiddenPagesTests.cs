@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using IxreNo;
 using Xunit;
@@ -27,11 +26,6 @@ namespace IxreNo.Tests
             form.Dispose();
         }
 
-        T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         // Answers the dialog of type T that the next click opens, from inside its modal loop.
         static void Answer<T>(Action<T> answer) where T : Form
         {
@@ -49,13 +43,13 @@ namespace IxreNo.Tests
         [Fact]
         public void DataOutAndPicoExpansionBecomeTheCalveriaSlotThatIsDownloaded()
         {
-            Field<RadioButton>(form, "rdoScoreboard").PerformClick();
-            Assert.Equal(2, Field<int>(form, "deviceIndex"));
+            StartTests.Field<RadioButton>(form, "rdoScoreboard").PerformClick();
+            Assert.Equal(2, StartTests.Field<int>(form, "deviceIndex"));
 
-            Field<RadioButton>(form, "rdoDataOut").Checked = true;
-            Assert.Equal(8, Field<int>(form, "deviceIndex"));
-            Field<RadioButton>(form, "rdoPicoExpansion").Checked = true;
-            Assert.Equal(9, Field<int>(form, "deviceIndex"));
+            StartTests.Field<RadioButton>(form, "rdoDataOut").Checked = true;
+            Assert.Equal(8, StartTests.Field<int>(form, "deviceIndex"));
+            StartTests.Field<RadioButton>(form, "rdoPicoExpansion").Checked = true;
+            Assert.Equal(9, StartTests.Field<int>(form, "deviceIndex"));
         }
 
         [Fact]
@@ -64,11 +58,11 @@ namespace IxreNo.Tests
             Properties.Settings.Default.ESP32UpdateSSID = "";
             Answer<ESPUpdateSettingsPopup>(popup =>
             {
-                Field<TextBox>(popup, "txtEspUsername").Text = "Stadium";
-                Field<TextBox>(popup, "txtEspPassword").Text = "secret";
-                Field<Button>(popup, "btnSave").PerformClick();
+                StartTests.Field<TextBox>(popup, "txtEspUsername").Text = "Stadium";
+                StartTests.Field<TextBox>(popup, "txtEspPassword").Text = "secret";
+                StartTests.Field<Button>(popup, "btnSave").PerformClick();
             });
-            Field<ToolStripMenuItem>(form, "toolStripESPUpdateSettings").PerformClick();
+            StartTests.Field<ToolStripMenuItem>(form, "toolStripESPUpdateSettings").PerformClick();
 
             Assert.Equal("Stadium", Properties.Settings.Default.ESP32UpdateSSID);
             Assert.Equal("secret", Properties.Settings.Default.ESP32UpdatePWD);
@@ -82,14 +76,14 @@ namespace IxreNo.Tests
             {
                 Answer<LoginForm>(login =>
                 {
-                    Field<TextBox>(login, "txtEmail").Text = "tech@example.com";
-                    Field<TextBox>(login, "txtPassword").Text = "secret";
-                    Field<Button>(login, "btnOK").PerformClick();
+                    StartTests.Field<TextBox>(login, "txtEmail").Text = "tech@example.com";
+                    StartTests.Field<TextBox>(login, "txtPassword").Text = "secret";
+                    StartTests.Field<Button>(login, "btnOK").PerformClick();
                 });
-                Field<ToolStripMenuItem>(form, "loginToolStripMenuItem").PerformClick();
+                StartTests.Field<ToolStripMenuItem>(form, "loginToolStripMenuItem").PerformClick();
 
-                Assert.Equal("Logged In", Field<ToolStripStatusLabel>(form, "toolStripStatusLoggedIn").Text);
-                Assert.True(Field<GroupBox>(form, "grpSearchOrderNumber").Enabled);
+                Assert.Equal("Logged In", StartTests.Field<ToolStripStatusLabel>(form, "toolStripStatusLoggedIn").Text);
+                Assert.True(StartTests.Field<GroupBox>(form, "grpSearchOrderNumber").Enabled);
             }
             finally
             {
