@@ -36,10 +36,6 @@ namespace IxreNo
         #endregion
 
         #region Construstion
-        /// <summary>
-        /// The handler attached to the list stays attached after the dialog closes, because nothing
-        /// here detaches it.
-        /// </summary>
         public SystemHealthBrowser(MQTTClient client, List<NetworkDevice> devices, LogFileUploadStatus status, LogFileListStatus list)
         {
             InitializeComponent();
@@ -47,6 +43,7 @@ namespace IxreNo
             setBindings(devices, status);
             fileList = list;
             list.PropertyChanged +=ListFileListChanged;
+            FormClosed += (s, e) => list.PropertyChanged -= ListFileListChanged;
             updateFileList();
         }
         private void updateFileList()
@@ -225,7 +222,7 @@ namespace IxreNo
                             else
                             {
                                 progress = 0;
-                                statusMessage = string.Format("Downloading File {0} of {1} {2} bytes read", currentItem, lsvUploadList.Items.Count, 0);
+                                statusMessage = string.Format("Downloading File {0} of {1} {2} bytes read", currentItem + 1, lsvUploadList.Items.Count, 0);
                                 MC1Api.LogFileCollectStart(lsvUploadList.Items[currentItem].SubItems[3].Text, lsvUploadList.Items[currentItem].SubItems[2].Text, Client);
                                 lblFileNumber.Text = statusMessage;
                                 operationState = OperationState.REQUEST_FILE_PENDING;
@@ -247,8 +244,9 @@ namespace IxreNo
                         // on while no data has arrived.
                         operationTimer.Enabled = true;
                         // Nothing is shown until the status carries a file name, a serial number
-                        // and a nonzero byte count.
-                        if (status.CurrentFile == "" || status.SerialNumber == "" || status.Progress == 0)
+                        // and a nonzero byte count, or reports the file complete, cancelled or
+                        // failed.
+                        if ((status.CurrentFile == "" || status.SerialNumber == "" || status.Progress == 0) && !(status.Complete || status.Canceled || status.Error))
                         {
                             return;
                         }
@@ -265,7 +263,7 @@ namespace IxreNo
                             return;
                         }
 
-                        if (status.Progress == 0)
+                        if (status.Progress == 0 && !(status.Complete || status.Canceled || status.Error))
                         {
                             return;
                         }
@@ -315,7 +313,7 @@ namespace IxreNo
                 case OperationState.REQUEST_FILE_FAILED:
                     {
                         progress = 0;
-                        statusMessage = string.Format("Operation Failed {0} of {1} files uploaded successfully", currentItem, lsvUploadList.Items.Count);
+                        statusMessage = string.Format("Operation Failed {0} of {1} files uploaded successfully", currentItem - 1, lsvUploadList.Items.Count);
                         btnClose.Enabled = true;
                         btnCancel.Enabled = false;
                         break;
@@ -323,7 +321,7 @@ namespace IxreNo
                 case OperationState.REQUEST_FILE_CANCELLED:
                     {
                         progress = 0;
-                        statusMessage = string.Format("Operation Canceled {0} of {1} files uploaded successfully", currentItem, lsvUploadList.Items.Count);
+                        statusMessage = string.Format("Operation Canceled {0} of {1} files uploaded successfully", currentItem - 1, lsvUploadList.Items.Count);
                         btnClose.Enabled = true;
                         btnCancel.Enabled = false;
                         break;

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using IxreNo;
 using Xunit;
 
@@ -25,6 +28,22 @@ namespace IxreNo.Tests
             last.DeleteAllFiles();
             Assert.False(File.Exists(stats.PathName));
             Assert.False(File.Exists(index.PathName));
+        }
+
+        [Theory]
+        [InlineData("error", "REQUEST_FILE_FAILED")]
+        [InlineData("canceled", "REQUEST_FILE_CANCELLED")]
+        [InlineData("complete", "REQUEST_FILE")]
+        public void AFileThatEndsBeforeAnyByteIsReadEndsItsStep(string flag, string next)
+        {
+            var status = new LogFileUploadStatus();
+            string json = "{\"state\":0,\"serial_number\":\"SN7\",\"file_name\":\"ERRLOG.TXT\",\"progress\":0,\"complete\":false,\"canceled\":false,\"error\":false}";
+            status.ParseJSONString(json.Replace("\"" + flag + "\":false", "\"" + flag + "\":true"));
+            var browser = new SystemHealthBrowser(null, new List<NetworkDevice>(), status, new LogFileListStatus());
+            FieldInfo state = typeof(SystemHealthBrowser).GetField("operationState", BindingFlags.Instance | BindingFlags.NonPublic);
+            state.SetValue(browser, Enum.Parse(state.FieldType, "REQUEST_FILE_PENDING"));
+            typeof(SystemHealthBrowser).GetMethod("operationTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { null, EventArgs.Empty });
+            Assert.Equal(next, state.GetValue(browser).ToString());
         }
     }
 }
