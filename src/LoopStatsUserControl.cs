@@ -20,12 +20,12 @@ namespace IxreNo
         }
         /// <summary>
         /// Binds the nine text boxes, in this fixed order, to members of obj: last second, last
-        /// pass, longest pass, count, max, min, index, sum, first sec. If fewer than ten names are
+        /// pass, longest pass, count, max, min, index, sum, first sec. If fewer than nine names are
         /// passed, nothing is rebound and the old bindings stay.
         /// </summary>
         public void SetDataBindings(LoopStatsTelemetry obj, string[] dataMembers)
         {
-            if (dataMembers.Length < 10)
+            if (dataMembers.Length < 9)
             {
                 return;
             }

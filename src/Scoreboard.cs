@@ -381,9 +381,8 @@ namespace IxreNo
             // next slot to keep is always at arraySlotsFound[0].
             arraySlotsFound.Sort((a, b) => b.CompareTo(a));
             // Walks from the last index down so RemoveAt never shifts an index still to be
-            // checked. The loop stops at 1, so the device at index 0 is always kept even when no
-            // member matched it.
-            for(int i= devices.Count - 1; i>0;i--)
+            // checked.
+            for(int i= devices.Count - 1; i>=0;i--)
             {
                 // Removes any device whose index was not matched by a member in this message, such
                 // as a device that left the network.

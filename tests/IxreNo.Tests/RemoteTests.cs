@@ -93,6 +93,28 @@ namespace IxreNo.Tests
             }
         }
 
+        [Fact]
+        public void NineMemberNamesBindTheNineBoxesAndTheHistory()
+        {
+            var control = new LoopStatsUserControl();
+            control.SetDataBindings(new LoopStatsTelemetry(), new[] { "LastSec", "LastPass", "LongestPass", "Cnt", "Max", "Min", "Index", "Sum", "FirstSec" });
+            Assert.Single(control.Controls.Find("txtFirstSec", true)[0].DataBindings);
+            Assert.NotNull(((ListBox)control.Controls.Find("lbxHistory", true)[0]).DataSource);
+        }
+
+        [Fact]
+        public void ADeviceThatLeftTheNetworkIsDroppedWhereverItStood()
+        {
+            string device = "{{\"serial_number\":\"{0}\",\"platform\":\"pico\",\"name\":\"Board {0}\"}}";
+            string message = "{{\"network\":[{{\"header\":{{\"tag\":\"T1\",\"revision\":1,\"num_devices\":2,\"game\":\"Soccer\",\"name\":\"Field\"}},\"members\":[{0}]}}]}}";
+            var list = new NetworkList();
+            list.ParseTopic(string.Format(message, string.Format(device, "SN1") + "," + string.Format(device, "SN2")));
+            list.ParseTopic(string.Format(message, string.Format(device, "SN2")));
+            Assert.Equal("SN2", Assert.Single(list.Networks[0].Devices).SerialNumber);
+            list.ParseTopic(string.Format(message, ""));
+            Assert.Empty(list.Networks[0].Devices);
+        }
+
         static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
