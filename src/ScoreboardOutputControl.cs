@@ -4,6 +4,7 @@ using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 
 using System.Drawing.Imaging;
+using System.Globalization;
 using System;
 using System.Drawing;
 using System.IO;
@@ -68,14 +69,14 @@ namespace IxreNo
                     line = sr.ReadLine();
                     offset = new Point();
                     string[] offsetString = line.Split(',');
-                    offset.X = (int)float.Parse(offsetString[0]);
-                    offset.Y = (int)float.Parse(offsetString[1]);
+                    offset.X = (int)float.Parse(offsetString[0], CultureInfo.InvariantCulture);
+                    offset.Y = (int)float.Parse(offsetString[1], CultureInfo.InvariantCulture);
 
 
                     line = sr.ReadLine();
                     offsetString = line.Split(',');
-                    board_size.Width = (int)float.Parse(offsetString[0]);
-                    board_size.Height = (int)float.Parse(offsetString[1]);
+                    board_size.Width = (int)float.Parse(offsetString[0], CultureInfo.InvariantCulture);
+                    board_size.Height = (int)float.Parse(offsetString[1], CultureInfo.InvariantCulture);
 
                     sr.ReadLine();
                     line = sr.ReadLine();
@@ -95,14 +96,15 @@ namespace IxreNo
                     digit.flags = int.Parse(line.Trim());
                     line = sr.ReadLine();
                     string[] s = line.Trim().Split(',');
-                    digit.start_x = float.Parse(s[0]);
-                    digit.start_y = float.Parse(s[1]);
+                    digit.start_x = float.Parse(s[0], CultureInfo.InvariantCulture);
+                    digit.start_y = float.Parse(s[1], CultureInfo.InvariantCulture);
                     line = sr.ReadLine();
                     s = line.Trim().Split(',');
-                    digit.size_x = float.Parse(s[0]);
-                    digit.size_y = float.Parse(s[1]);
+                    digit.size_x = float.Parse(s[0], CultureInfo.InvariantCulture);
+                    digit.size_y = float.Parse(s[1], CultureInfo.InvariantCulture);
                     line = sr.ReadLine();
                 } while (line != null && line != "");
+                sr.Close();
             }
             else
             {
@@ -138,7 +140,7 @@ namespace IxreNo
             this.digitImages[10] = System.Drawing.Image.FromFile("Digits/Solid/b.png");
 
             this.footballImages[0] = System.Drawing.Image.FromFile("Digits/Solid/football-dot_off.png");
-            this.footballImages[1] = System.Drawing.Image.FromFile("Digits/Solid/football-dot_off.png");
+            this.footballImages[1] = System.Drawing.Image.FromFile("Digits/Solid/football-dot_on.png");
 
             this.dotImagess[0] = System.Drawing.Image.FromFile("Digits/Solid/dot_off.png");
             this.dotImagess[1] = System.Drawing.Image.FromFile("Digits/Solid/dot_on.png");
@@ -160,6 +162,7 @@ namespace IxreNo
             this.repaintTimer.Enabled = true;
             this.repaintTimer.Interval = 1000;
             this.repaintTimer.Tick += RepaintTimerOnTick;
+            this.Disposed += (sender, e) => this.repaintTimer.Dispose();
 
             // Double buffering stops the blue fill and the background from flickering before the
             // digits are drawn over them.
