@@ -220,8 +220,8 @@ namespace IxreNo
             _penalty_clock.time_a.SourceValue = "2:00";
             _penalty_clock.time_b.SourceValue = "2:00";
 
-            // Only shot_clock and flags changes are forwarded by this class.
             shot_clock.PropertyChanged += shot_clock_changed;
+            penalty_clock.PropertyChanged += penalty_clock_changed;
             flags.PropertyChanged += flags_changed;
             _multigame_flags = new GenericFlags();
             multigame_flags.PropertyChanged += multigame_flags_changed;
@@ -242,9 +242,14 @@ namespace IxreNo
             OnPropertyChanged("shot_clock");
         }
 
+        private void penalty_clock_changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            OnPropertyChanged("penalty_clock");
+        }
+
         /// <summary>
-        /// Flag keys are copied flat into the result while the shot clock sits under "shot_clock";
-        /// updated is true if either part changed.
+        /// Flag keys are copied flat into the result while the clocks sit under "shot_clock" and
+        /// "penalty_clock"; updated is true if any part changed.
         /// </summary>
         public Dictionary<string, object> serialize(out bool updated)
         {
@@ -258,13 +263,16 @@ namespace IxreNo
                 foreach (string key in inner_dict.Keys)
                     dict[key] = inner_dict[key];
             }
-            // The out parameter is overwritten by the shot clock call below, so the flag result is
+            // The out parameter is overwritten by each clock call below, so the earlier results are
             // kept in updated_all and combined afterwards.
             updated = updated_all;
 
-            // The penalty clock is parsed but never serialized, so its changes are not sent.
             inner_dict = shot_clock.serialize(out updated);
             if (updated) dict["shot_clock"] = (object)inner_dict;
+            updated_all = updated_all | updated;
+
+            inner_dict = penalty_clock.serialize(out updated);
+            if (updated) dict["penalty_clock"] = (object)inner_dict;
 
             // Single | evaluates both sides, which is the same here as || since both are plain
             // bools.
@@ -526,7 +534,7 @@ namespace IxreNo
                                         _wrestling.multigame_flags, _softball.multigame_flags, _football.multigame_flags,                                       _football_practice.multigame_flags,  _soccer.multigame_flags, _hockey.multigame_flags,
                                         _track_timed.multigame_flags, _track_distance.multigame_flags, _lacrosse.multigame_flags,                              _cricket.multigame_flags,  _shot_clock.multigame_flags };
 
-            baseball.PropertyChanged += basketball_changed;
+            baseball.PropertyChanged += baseball_changed;
             basketball.PropertyChanged += basketball_changed;
             volleyball.PropertyChanged += volleyball_changed;
             wrestling.PropertyChanged += wrestling_changed;
@@ -546,6 +554,11 @@ namespace IxreNo
         private void team_names_changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             OnPropertyChanged("team_names");
+        }
+
+        private void baseball_changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            OnPropertyChanged("baseball");
         }
 
         private void basketball_changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)

@@ -29,5 +29,14 @@ namespace IxreNo.Tests
                 File.Delete("ScoreboardLayouts/Fenvedor/test.txt");
             }
         }
+
+        [Fact]
+        public void TheLacrossePenaltyClockIsSentWhenTheUserChangesIt()
+        {
+            var options = new NetworkOptions();
+            options.lacrosse.penalty_clock.time_a.Value = "3:00";
+            var lacrosse = (Dictionary<string, object>)options.serialize("Lacrosse")["lacrosse"];
+            Assert.Equal("3:00", ((Dictionary<string, object>)lacrosse["penalty_clock"])["time_a"]);
+        }
     }
 }
