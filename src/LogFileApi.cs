@@ -53,6 +53,8 @@ namespace IxreNo
             var readTask = msg.Content.ReadAsStringAsync();
             readTask.Wait();
             var json_file_names = readTask.Result;
+            msg.Dispose();
+            client.Dispose();
             try
             {
                 JObject response = JObject.Parse(json_file_names);
@@ -94,6 +96,8 @@ namespace IxreNo
             var readTask = msg.Content.ReadAsStringAsync();
             readTask.Wait();
             var json_file_content = readTask.Result;
+            msg.Dispose();
+            client.Dispose();
             try
             {
                 JObject response = JObject.Parse(json_file_content);

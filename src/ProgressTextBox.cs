@@ -14,8 +14,11 @@ namespace IxreNo
             {
                 progress = value;
 
-                PaintEventArgs e = new PaintEventArgs(this.CreateGraphics(), this.ClientRectangle);
-                this.OnPaint(e);
+                using (Graphics g = this.CreateGraphics())
+                {
+                    PaintEventArgs e = new PaintEventArgs(g, this.ClientRectangle);
+                    this.OnPaint(e);
+                }
 
             }
         }
@@ -44,13 +47,15 @@ namespace IxreNo
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            this.OnPaint(new PaintEventArgs(this.CreateGraphics(), this.ClientRectangle));
+            using (Graphics g = this.CreateGraphics())
+                this.OnPaint(new PaintEventArgs(g, this.ClientRectangle));
         }
 
         protected override void OnMouseLeave(System.EventArgs e)
         {
             base.OnMouseLeave(e);
-            this.OnPaint(new PaintEventArgs(this.CreateGraphics(), this.ClientRectangle));
+            using (Graphics g = this.CreateGraphics())
+                this.OnPaint(new PaintEventArgs(g, this.ClientRectangle));
         }
 
         protected override void OnTextChanged(System.EventArgs e)
