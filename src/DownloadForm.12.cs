@@ -1050,7 +1050,7 @@ namespace IxreNo
                     progressBar.Visible = true;
                 }
 
-                progressBar.Visible = false;
+                progressBar.Visible = true;
                 progressBar.Value = value;
             }
         }
@@ -1175,7 +1175,7 @@ namespace IxreNo
                     {
                         for (int n = 1; n <= 500; n++)
                         {
-                            listBox.Items.RemoveAt(n);
+                            listBox.Items.RemoveAt(1);
                         }
                     }
                 }

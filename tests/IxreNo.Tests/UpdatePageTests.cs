@@ -109,6 +109,7 @@ namespace IxreNo.Tests
             // (the boot list's first entry, digits boot); the stand-in holds none of ETN, Digits, data out, Pico.
             Assert.Equal("/Invalid /Invalid v1.15/v1.10 v3.12/v3.05 v2.07/v2.01 v1.30/v1.25 v2.21/v2.15 /Invalid /Invalid /Invalid",
                          Versions());
+            Assert.True(Field<ProgressBar>("pgrVersionsSemtech").Visible);   // the bar that showed the check's progress
         }
 
         [Fact]
