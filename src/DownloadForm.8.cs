@@ -52,6 +52,9 @@ namespace IxreNo {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void btnRemoteMonitoringLogFileRead_Click(object sender, EventArgs e) {
+            if (this.lbxServerLogFiles.SelectedItems.Count == 0) {
+                return;
+            }
             LogFileApi logFileApi = new LogFileApi(txtMQTTClientId.Text, cboMQTTSerialNumber.Text, txtMQTTUsername.Text, txtMQTTPassword.Text);
             string log_data = logFileApi.get_log_file(this.lbxServerLogFiles.SelectedItems[0].ToString());
             this.txtRemoteMonitoringLogFileData.Lines = log_data.Split('\r');
@@ -220,12 +223,12 @@ namespace IxreNo {
                     uint count = (uint)((downloadFile.Length - offset) > 200 ? 200 : downloadFile.Length - offset);
                     Array.Clear(packet, 0, 200);
                     Array.Copy(downloadFile, offset, packet, 0, count);
-                    command = downloadDataPacket(23, offset, count, (count < 200), packet);
+                    command = downloadDataPacket(23, offset, count, (offset + count == downloadFile.Length), packet);
                     connection.SendBytes(command);
 
-                    if (count == 200) {
+                    if (offset + count < downloadFile.Length) {
                         response = connection.ReceiveVariableLengthPacket();
-                        if (response == null ||
+                        if (response == null || response.Length < 13 ||
                            response[12] > 1) {
                             OnStatus(STATUS_FIELD.STATUS_MESSAGE, true, "Error sending message file", 0, 0);
                             return;
@@ -240,7 +243,12 @@ namespace IxreNo {
                     }
                 }
             }
-            OnStatus(STATUS_FIELD.STATUS_MESSAGE, false, "Message file send complete", 0, 0);
+            if (offset >= downloadFile.Length) {
+                OnStatus(STATUS_FIELD.STATUS_MESSAGE, false, "Message file send complete", 0, 0);
+            }
+            else {
+                OnStatus(STATUS_FIELD.STATUS_MESSAGE, true, "Error sending message file", 0, 0);
+            }
         }
 
 
@@ -272,7 +280,7 @@ namespace IxreNo {
                 readFile = connection.ReceiveVariableLengthPacket();
             }
             ScheduleFile downloaded = ScheduleFile.fromBytes(data.ToArray());
-            if (data != null) {
+            if (downloaded != null) {
                 getFileList();
                 foreach (ScheduleItems item in downloaded.scheduleItems) {
                     foreach (MessageFile file in file_id_list) {
@@ -429,7 +437,7 @@ namespace IxreNo {
 
             byte[] response = read_func();
 
-            if (response.Length < 5)
+            if (response.Length < 6)
                 return -1;
             if (response[5] >= this.cboSPDigitType.Items.Count)
                 return -2;
@@ -463,7 +471,7 @@ namespace IxreNo {
             SetVersionProgressBar(currentTab.VersionProgressBar, 50);
 
             int digit_type = getPicoDigitType();
-            string digit_type_text = (string)cboSPDigitType.Items[digit_type];
+            string digit_type_text = digit_type < 0 ? "Invalid response" : (string)cboSPDigitType.Items[digit_type];
             if (digit_type_text == cboSPDigitType.Text) {
                 SetStatusMessage(false, "Digit Type Update Successful");
             }
@@ -633,7 +641,7 @@ namespace IxreNo {
             connection.SendBytes(NetworkPackets.getPicoPacket(GetIpAddressPacket(), out read_func, this.connection));
 
             byte[] response = read_func();
-            if (response[5] >= 17) {
+            if (response.Length > 6) {
                 string ip = Encoding.Default.GetString(response, 5, response.Length - 6);
                 SetStatusMessage(false, "Device IP Address " + ip);
             }

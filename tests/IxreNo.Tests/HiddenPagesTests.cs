@@ -90,5 +90,14 @@ namespace IxreNo.Tests
                 server.Stop();
             }
         }
+
+        [Fact]
+        public void ReadingAServerLogFileWithNoneSelectedReadsNothing()
+        {
+            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(StartTests.Field<Button>(form, "btnRemoteMonitoringLogFileRead"), new object[] { EventArgs.Empty });
+
+            Assert.Equal("", StartTests.Field<TextBox>(form, "txtRemoteMonitoringLogFileData").Text);
+        }
     }
 }
