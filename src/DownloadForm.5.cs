@@ -184,13 +184,14 @@ namespace IxreNo {
                 uint price_2 = 0;
                 uint price_3 = 0;
 
-                string caption1 = (string)row.Cells["clmValueA"].Value;
-                string caption2 = (string)row.Cells["clmValueB"].Value;
-                string caption3 = (string)row.Cells["clmValueC"].Value;
+                string caption1 = (string)row.Cells["clmValueA"].Value ?? "";
+                string caption2 = (string)row.Cells["clmValueB"].Value ?? "";
+                string caption3 = (string)row.Cells["clmValueC"].Value ?? "";
                 byte count;
 
-                byte cycle_count = 1;
-                // Counts above 1 are sent minus one, which matches the +1 applied when reading.
+                byte cycle_count = 0;
+                // Counts above 1 are sent minus one, which matches the +1 applied when reading; a
+                // count of 1 goes out as 0.
                 if (byte.Parse((string)row.Cells["clmCycleCount"].Value) > 1) {
                     cycle_count = (byte)(int.Parse((string)row.Cells["clmCycleCount"].Value) - 1);
                 }
@@ -214,6 +215,10 @@ namespace IxreNo {
                         caption3 = "0";
                     }
                     bool parsed = uint.TryParse(caption1, out price_1) && uint.TryParse(caption2, out price_2) && uint.TryParse(caption3, out price_3);
+                    if (!parsed) {
+                        SetStatusMessage(true, "Invalid price in position " + (i + 1));
+                        return;
+                    }
                     caption1 = "";
                     caption2 = "";
                     caption3 = "";
@@ -713,8 +718,9 @@ namespace IxreNo {
 
             SetStatusMessage(false, string.Format("Readomg Message File {0}", messageFile.name));
             // The whole transfer is retried up to three times until the collected bytes parse as a
-            // message file. The data from a failed try is not cleared before the next one.
+            // message file. The data from a failed try is cleared before the next one.
             while (file == null && (y++ < 0x3)) {
+                input_data.Clear();
                 connection.SendBytes(messageUploadStart(0x10, (string)lstRemoteFiles.SelectedValue));
                 byte[] buffer = connection.ReceiveVariableLengthPacket();
                 while (buffer != null && buffer.Length > 0x11) {
@@ -819,12 +825,12 @@ namespace IxreNo {
                     SetProgressBar((int)(index * 100 / 3692));
                     Array.Clear(output_data, 0, DEVICE_PROGRESS_PORTION);
                     Array.Copy(data, index, output_data, 0, seg_size);
-                    // A segment shorter than 60 bytes is flagged as the last one.
-                    buffer = downloadDataPacket(19, index, seg_size, (seg_size < 60), output_data); ;
+                    // The segment that reaches the end of the data is flagged as the last one.
+                    buffer = downloadDataPacket(19, index, seg_size, (index + seg_size == data.Length), output_data); ;
                     connection.SendBytes(buffer);
-                    // Only full 60-byte segments wait for an acknowledgement. A status above 1 in
-                    // byte 12 of the reply stops the transfer.
-                    if(seg_size == 60) {
+                    // Only segments before the last wait for an acknowledgement. A status above 1
+                    // in byte 12 of the reply stops the transfer.
+                    if(index + seg_size < data.Length) {
                         buffer = connection.ReceiveVariableLengthPacket();
                         if(buffer == null || buffer.Length < 13 || buffer[12] > 1) {
                             OnStatus(STATUS_FIELD.STATUS_MESSAGE, true, "Error sending message file", 0, 0);
