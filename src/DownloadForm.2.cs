@@ -270,7 +270,7 @@ namespace IxreNo
                 // download the conversion file to the connected device
                 uint conversionSize = 0;
                 byte[] conversionImage = FirmwareFiles.ReadFirmwareFileIntoCodeImage(conversionFilePath, ref conversionSize, false);
-                this.connection.DeviceID = this.connection.ConnectedCodeBlock.PlatformID;
+                this.connection.DeviceID = connectedPlatformID;
                 this.downloadOptions = new DownloadOptions(conversionFilePath, this.connection.BlockSize, this.downloadSettings, false);
                 this.downloadThread = DownloadThread.create(this, this.downloadOptions, this.connection);
 
@@ -398,7 +398,7 @@ namespace IxreNo
                     {
                         // assume we have tried all possible ports
                         this.conversionConnectionState = CONNECTION_STATE.DEVICE_NOT_FOUND;
-                        this.timerSystemHealthConnection.Interval = 100;
+                        this.conversionTimer.Interval = 100;
                     }
                     else
                     {

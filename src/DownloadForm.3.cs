@@ -118,7 +118,8 @@ namespace IxreNo
         {
             Control editControl = e.Control;
 
-            // Add the event handler. 
+            // Add the event handler once; the grid reuses the same editing control.
+            editControl.TextChanged -= new EventHandler(on_numeric_text_change);
             editControl.TextChanged += new EventHandler(on_numeric_text_change);
         }
 
@@ -357,7 +358,7 @@ namespace IxreNo
                     // read as the group.
                     index++;    // don't care about font index
                     // if we recently switch between devices, then the data may be out of range
-                    if (buffer[index] > 12)
+                    if (buffer[index] >= this.lineControls[i].group.Items.Count)
                         buffer[index] = (byte)0;
 
                     this.lineControls[i].group.SelectedIndex = buffer[index];
