@@ -877,9 +877,14 @@ namespace IxreNo
             if (!validDevice(new byte[] { (byte)NetworkPackets._DeviceType.AR8P, (byte)NetworkPackets._DeviceType.ARBC1,
 				(byte)NetworkPackets._DeviceType.ARPITCH, (byte)NetworkPackets._DeviceType.ART10 }))
                 return;
-            // uint.Parse throws on empty, non-numeric or out-of-range text, and this method does
-            // not catch it.
-            connection.SendBytes(writeGasSerialNumber(uint.Parse(txtGasSerialNumber.Text)));
+            // Empty, non-numeric or out-of-range text is reported and nothing is sent.
+            uint serial_number;
+            if (!uint.TryParse(txtGasSerialNumber.Text, out serial_number))
+            {
+                SetStatusMessage(true, "Invalid serial number");
+                return;
+            }
+            connection.SendBytes(writeGasSerialNumber(serial_number));
         }
 
         private void btnWriteGasSerial_Click(object sender, EventArgs e)

@@ -424,7 +424,7 @@ namespace IxreNo
                         if (idx < currentTab.DeviceCount)
                         {
                             platformByte = idx < currentTab.DeviceCount - 1 ?
-                                currentTab.PlatformTranslator[deviceIndex] :
+                                currentTab.PlatformTranslator[idx] :
                                 currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
 
                             for (idx = 0; idx < this.connection.AvailableCodeBlocks.NumberSupported; ++idx)
@@ -460,7 +460,7 @@ namespace IxreNo
                     if (idx < currentTab.DeviceCount)
                     {
                         platformByte = idx < currentTab.DeviceCount - 1 ?
-                            currentTab.PlatformTranslator[deviceIndex] :
+                            currentTab.PlatformTranslator[idx] :
                             currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
 
                         for (idx = 0; idx < this.connection.AvailableCodeBlocks.NumberSupported; ++idx)
