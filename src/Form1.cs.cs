@@ -715,9 +715,11 @@ namespace IxreNo
                             healthFileStream.Close();
                         }
                     }
-                    catch   // No matter what, just close the file stream
+                    catch (Exception ex)   // Close the file stream and upload nothing
                     {
                         healthFileStream.Close();
+                        SetStatusMessage(true, ex.Message);
+                        return;
                     }
                 }
                 // The upload starts with the index file. UploadFileCallback then sends the health
@@ -769,8 +771,8 @@ namespace IxreNo
                         fileByteArray = reader.ReadBytes((int)SourceStream.Length);
                     }
                 }
-                StreamReader fileStream = new StreamReader(path);
-                string line = fileStream.ReadLine();
+                using StreamReader fileStream = new StreamReader(path);
+                string line = fileStream.ReadLine() ?? "";
                 byte[] lineByteArray = StrToByteArray(line);
                 string outputLine = "";
                 byte length = 0;
@@ -867,7 +869,7 @@ namespace IxreNo
                     timerFirmwareUpdates.Enabled = false;
                     PopulateVersionPanel(this.pnlVersions, this.connection);
                     // With no supported code blocks the timer stays off, so the state machine
-                    // stops here.
+                    // stops here and the button is turned back on.
                     if (connection.AvailableCodeBlocks.NumberSupported > 0)
                     {
                         RichTextBoxAppendHiLiteText(rtbUpdateProgress, Color.Blue, false, false, false, "\r\nFound " + connection.AvailableCodeBlocks.NumberSupported + " supported platforms");
@@ -876,6 +878,7 @@ namespace IxreNo
                     else
                     {
                         RichTextBoxAppendHiLiteText(rtbUpdateProgress, Color.Red, true, false, false, "\r\nNo supported platform available!" + "\r\n");
+                        this.btnCheckForUpdates.Enabled = true;
                         return;                     // Abort Update
                     }
                     this.firmwareUpdateState = FIRMWARE_UPDATE_STATE.INITIALIZE_UPDATE_CHECK;
