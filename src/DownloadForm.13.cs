@@ -201,9 +201,9 @@ namespace IxreNo
 				set
 				{
 					byte[] tmp = System.Text.Encoding.Default.GetBytes(value);
-					// Copies at most 33 bytes and never clears the tail, so a shorter value leaves
-					// bytes of a previous longer value in place; the getter trims only trailing
-					// NULs.
+					// Copies at most 33 bytes after clearing the old value, so a shorter value
+					// leaves no bytes of a previous longer one.
+					Array.Clear(ssid_bytes, 0, ssid_bytes.Length);
 					Array.Copy(tmp, ssid_bytes, tmp.Length < 33 ? tmp.Length : 33);
 				}
 			}
@@ -218,9 +218,9 @@ namespace IxreNo
 				set
 				{
 					byte[] tmp = System.Text.Encoding.Default.GetBytes(value);
-					// Capped at 33 even though pwd_bytes holds 65, so bytes 33 to 64 are only ever
-					// set by from_bytes.
-					Array.Copy(tmp, pwd_bytes, tmp.Length < 33 ? tmp.Length : 33);
+					// Capped at the 65 bytes pwd_bytes holds, after clearing the old value.
+					Array.Clear(pwd_bytes, 0, pwd_bytes.Length);
+					Array.Copy(tmp, pwd_bytes, tmp.Length < 65 ? tmp.Length : 65);
 				}
 			}
 
@@ -283,10 +283,8 @@ namespace IxreNo
 				i += 33;
 				Array.Copy(data, i, settings.pwd_bytes, 0, 65);
 				i += 65;
-				// These 7 bytes are zeroed in the caller's array rather than copied, so
-				// bssid_bytes of the result stays all zero and the input buffer is changed.
 				for (int index = 0; index < 7; index++)
-					data[i + index] = 0;
+					settings.bssid_bytes[index] = data[i + index];
 				i += 7;
 				settings.channel = data[i++];
 				settings.max_conn = data[i++];
@@ -307,10 +305,8 @@ namespace IxreNo
 			}
 
 			/// <summary>
-			/// Writes the layout that from_bytes reads into a fixed 140-byte buffer; with the 7
-			/// fixed fields plus NUMBER_OF_DEVICES bytes plus 11 more, the total only fits while
-			/// NUMBER_OF_DEVICES is at most 19. scan_mode is not written, so the trailing bytes
-			/// stay zero.
+			/// Writes the layout that from_bytes reads into a fixed 140-byte buffer; its 122 fixed
+			/// bytes plus NUMBER_OF_DEVICES bytes only fit while NUMBER_OF_DEVICES is at most 18.
 			/// </summary>
 			public byte[] to_bytes()
 			{
@@ -336,6 +332,7 @@ namespace IxreNo
 				i += 4;
 				data[i++] = pci_en;
 				data[i++] = listen_interval;
+				data[i++] = scan_mode;
 				data[i++] = pmf;
 
 				return data;

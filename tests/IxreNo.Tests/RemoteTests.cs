@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -113,6 +114,27 @@ namespace IxreNo.Tests
             Assert.Equal("SN2", Assert.Single(list.Networks[0].Devices).SerialNumber);
             list.ParseTopic(string.Format(message, ""));
             Assert.Empty(list.Networks[0].Devices);
+        }
+
+        [Fact]
+        public void WifiSettingsComeBackFromTheirBytesAsSet()
+        {
+            // The Pico expansion's wifi settings, as the wifi page writes them and reads them back.
+            Type type = typeof(DownloadForm).GetNestedType("AT_WIFI_SETTINGS", BindingFlags.NonPublic);
+            object settings = Activator.CreateInstance(type, true);
+            string passphrase = "a long WPA passphrase of forty-two letters";
+            type.GetProperty("ssid").SetValue(settings, "A much longer stadium name");
+            type.GetProperty("ssid").SetValue(settings, "Stadium");
+            type.GetProperty("pwd").SetValue(settings, passphrase);
+            type.GetField("scan_mode").SetValue(settings, (byte)1);
+            type.GetField("pmf").SetValue(settings, (byte)2);
+            byte[] bytes = (byte[])type.GetMethod("to_bytes").Invoke(settings, null);
+            object back = type.GetMethod("from_bytes").Invoke(null, new object[] { bytes });
+
+            Assert.Equal("Stadium", type.GetProperty("ssid").GetValue(back));
+            Assert.Equal(passphrase, type.GetProperty("pwd").GetValue(back));
+            Assert.Equal((byte)1, type.GetField("scan_mode").GetValue(back));
+            Assert.Equal((byte)2, type.GetField("pmf").GetValue(back));
         }
 
         static int FreePort()
