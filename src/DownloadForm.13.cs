@@ -647,15 +647,8 @@ namespace IxreNo
 					network.Sport = boardInfo.sport;
 
 
-					// Adds the current device once for each pair of devices and networks seen so
-					// far, so the n-th board's device appears n squared times in its network.
-					foreach (var Nd in networkDevices)
-					{
-						foreach (var Nw in networks)
-						{
-							network.Devices.Add(networkDev);
-						}
-					}
+					// Each board's network holds that board's device once.
+					network.Devices.Add(networkDev);
 				}
 
 
@@ -664,6 +657,7 @@ namespace IxreNo
 				if (this.siteSurvey.Devices.Count > 0)
 				{
 					// A zero-width dummy column is added first and removed after the real columns.
+					this.lstDevices.Columns.Clear();
 					this.lstDevices.Columns.Add("", 0, HorizontalAlignment.Center);
 					this.lstDevices.Columns.Add("Device Name", 106, HorizontalAlignment.Center);
 					this.lstDevices.Columns.Add("Setup", 60, HorizontalAlignment.Center);
@@ -671,8 +665,8 @@ namespace IxreNo
 					this.lstDevices.Columns.RemoveAt(0);
 					this.lstDevices.FullRowSelect = true;
 					this.lstDevices.AllowColumnReorder = true;
-					// This repeats the column setup on every load, so loading a second order adds
-					// the columns again.
+					// The columns of an earlier order are cleared above, so a second load does not
+					// add them again.
 					this.PopulateDeviceList();
 				}
 

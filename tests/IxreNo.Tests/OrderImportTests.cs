@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using IxreNo;
@@ -11,7 +12,7 @@ namespace IxreNo.Tests
 {
     public class OrderImportTests
     {
-        // A loopback order server that accepts one user's login and answers every order with one board, whoever asks.
+        // A loopback order server that accepts one user's login and answers every order with two boards, whoever asks.
         internal static HttpListener StartOrderServer()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
@@ -31,7 +32,7 @@ namespace IxreNo.Tests
                     string body = new StreamReader(context.Request.InputStream).ReadToEnd();
                     string reply = "";
                     if (context.Request.Url.AbsolutePath == "/order")
-                        reply = "{\"quote_number\":\"Q-1\",\"boards\":[{\"id\":\"{SHIP_MONTH}01\",\"sport\":\"football\"}]}";
+                        reply = "{\"quote_number\":\"Q-1\",\"boards\":[" + Board("{SHIP_MONTH}01", "football") + "," + Board("02", "soccer") + "]}";
                     else if (!body.Contains("\"username\":\"tech@example.com\",\"password\":\"secret\""))
                         context.Response.StatusCode = 401;
                     byte[] bytes = Encoding.UTF8.GetBytes(reply);
@@ -40,6 +41,35 @@ namespace IxreNo.Tests
                 }
             });
             return server;
+        }
+
+        static string Board(string id, string sport)
+        {
+            return "{\"id\":\"" + id + "\",\"sport\":\"" + sport + "\",\"part_number\":\"P\",\"device_name\":\"Board " + id +
+                   "\",\"platform\":\"4\",\"product_line\":\"ScoreComm\",\"serial_number\":\"" + id + "\"}";
+        }
+
+        [Fact]
+        public void EachBoardOfALoadedOrderIsTheOneDeviceOfItsNetwork()
+        {
+            HttpListener server = StartOrderServer();
+            FenvedorModel.loadModelLists();
+            DownloadForm form = new DownloadForm(LoaderAccess.InHouse);
+            try
+            {
+                Assert.True(FenvedorDRMOrder.login("tech@example.com", "secret"));
+                typeof(DownloadForm).GetMethod("btnGetOrder_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                SiteSurvey survey = StartTests.Field<SiteSurvey>(form, "siteSurvey");
+                Assert.Equal(2, survey.Networks.Count);
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(new[] { survey.Devices[i] }, survey.Networks[i].Devices);
+            }
+            finally
+            {
+                form.Dispose();
+                server.Stop();
+            }
         }
 
         [Fact]
