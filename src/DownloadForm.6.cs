@@ -418,6 +418,12 @@ namespace IxreNo
                 return;
             }
 
+            if (lstRemoteFiles.SelectedIndex < 0)
+            {
+                OnStatus(STATUS_FIELD.STATUS_MESSAGE, false, "No File Selected", 0, 0);
+                return;
+            }
+
             // The 64-byte payload holds two 32-byte fields, zero-padded: the bank name "MESSAGES1"
             // at offset 0 and the file name at offset 32.
             byte[] packet = new byte[64];
@@ -868,7 +874,7 @@ namespace IxreNo
 
         private void btnClearMqtt_Click(object sender, EventArgs e)
         {
-            dgvMqttAuth.Rows.Clear();
+            mqttUserClientBindingSource.Clear();
         }
 
         // Remote connection chosen in the settings, or null for a local connection

@@ -168,8 +168,8 @@ namespace IxreNo
             if (result == DialogResult.OK)
             {
                 MC1Api.CreateNetwork(networkWizard.UpdateResult, RemoteConnection);
+                WaitOnResponse(SelectedBoard.Network.Networks);
             }
-            WaitOnResponse(SelectedBoard.Network.Networks);
         }
 
         private void SetTextBoxDataBindings(TextBox textBox, object source, string dataMember)
@@ -181,6 +181,12 @@ namespace IxreNo
 
         private void cboMQTTSerialNumber_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (SelectedBoard != null)
+            {
+                SelectedBoard.MC1.OtaStats.PropertyChanged -= OnOtaStatusPropertyChanged;
+                SelectedBoard.Network.Devices.PropertyChanged -= OnNetworkDeviceListChanged;
+                SelectedBoard.Network.Networks.PropertyChanged -= OnNetworkListChanged;
+            }
             SelectedBoard = (FenvedorMqttBoard)cboMQTTSerialNumber.SelectedItem;
             if (SelectedBoard == null) { return; }
 
@@ -590,7 +596,7 @@ namespace IxreNo
             }
             catch
             {
-
+                SetStatusMessage(true, "Version Lookup Failed");
             }
         }
 

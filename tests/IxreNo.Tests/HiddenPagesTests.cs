@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using IxreNo;
 using Xunit;
@@ -94,10 +95,42 @@ namespace IxreNo.Tests
         [Fact]
         public void ReadingAServerLogFileWithNoneSelectedReadsNothing()
         {
-            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(StartTests.Field<Button>(form, "btnRemoteMonitoringLogFileRead"), new object[] { EventArgs.Empty });
 
             Assert.Equal("", StartTests.Field<TextBox>(form, "txtRemoteMonitoringLogFileData").Text);
+        }
+
+        [Fact]
+        public void CancellingTheNetworkWizardLeavesTheFormUsable()
+        {
+            var customer = new FenvedorMqttClient("cust");
+            customer.AddBoard("SN7");
+            typeof(DownloadForm).GetField("SelectedBoard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, customer.GetBoard("SN7"));
+            Answer<NetworkWizardPopup>(wizard => wizard.Close());
+            typeof(DownloadForm).GetMethod("btnRemoteMonitoringNetworkWizard_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+            Assert.True(form.Enabled);
+        }
+
+        [Fact]
+        public void DeletingWithNoRemoteFileSelectedKeepsTheFiles()
+        {
+            var files = StartTests.Field<System.ComponentModel.BindingList<MessageFile>>(form, "file_id_list");
+            files.Add(new MessageFile { name = "GAME1" });
+            StartTests.Field<ListBox>(form, "lstRemoteFiles").SelectedIndex = -1;
+            typeof(DownloadForm).GetMethod("deleteSelectedMessageFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+
+            Assert.Single(files);
+        }
+
+        [Fact]
+        public void ClearEmptiesTheMqttUserGrid()
+        {
+            StartTests.Field<BindingSource>(form, "mqttUserClientBindingSource").Add(new MqttUserClient(32));
+            typeof(DownloadForm).GetMethod("btnClearMqtt_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(0, StartTests.Field<BindingSource>(form, "mqttUserClientBindingSource").Count);
         }
     }
 }
