@@ -288,7 +288,7 @@ namespace IxreNo
 				}
 				catch
 				{
-
+					unresponsive++;
 				}
 			}
 			while (flag && unresponsive < 3);
@@ -312,7 +312,7 @@ namespace IxreNo
 			uint loc = NetworkPackets.LittleEndianToUint(data, 14);
 			uint offset = 0;
 			uint actual_sum = 0;
-			FileStream fs = File.OpenWrite(@"temp_file.bin");
+			FileStream fs = File.Create(@"temp_file.bin");
 			while (offset < file_length)
 			{
 				connection.SendBytes(NetworkPackets.getPicoPacket(NetworkPackets.UploadNextPacket(picoCode, offset), out task, connection));
@@ -701,6 +701,7 @@ namespace IxreNo
 			if (!deviceFound)
 			{
 				SetStatusMessage(true, "Device Not Found");
+				return;
 			}
 			else
 			{
@@ -778,6 +779,10 @@ namespace IxreNo
 			}
 			connection.StatusListener.OnStatus(STATUS_FIELD.STATUS_MESSAGE, false, "Configuration Complete", 0, 0);
 			configurationSuccess = true;
+			if (typeOfSetup != TYPE_OF_SETUP.SETUP)
+			{
+				return;
+			}
 			try
 			{
 				cboNotSetup.Items.RemoveAt(cboNotSetup.SelectedIndex);
