@@ -66,9 +66,8 @@ namespace IxreNo
             //Ths server rejects HttpClient.PostAsync() since it initiall informs the server of Expect-100 Ref #32610703 and #36883281, we have to overrride this feature of it
             client.DefaultRequestHeaders.ExpectContinue = false;
 
-            // The body is ASCII-encoded, unlike the UTF-8 start request. Any non-ASCII character
-            // in the id is sent as '?'.
-            var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.ASCII, "application/json");
+            // The body is UTF-8 encoded, like the start request.
+            var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
             // HttpClient has no DeleteAsync overload that carries a body, so the request message
             // is built by hand to attach the JSON content.
             var httpReq = new System.Net.Http.HttpRequestMessage(new System.Net.Http.HttpMethod("DELETE"), "http://192.168.4.1:8899/game");
@@ -102,10 +101,10 @@ namespace IxreNo
             if(this.txtGameId.Text.Trim() == "" || this.txtScore.Text.Trim() == "" || this.txtValue.Text.Trim() == "")
             {return;}
             Dictionary<string, object> inside2_dict = new Dictionary<string, object>();
-            // The key and value are taken untrimmed and sent as strings, so the server receives
-            // "3", not 3.
-            inside2_dict[this.txtScore.Text] = this.txtValue.Text;
-            dict["GameId"] = this.txtGameId.Text;
+            // The key and value are taken trimmed, as checked above, and sent as strings, so the
+            // server receives "3", not 3.
+            inside2_dict[this.txtScore.Text.Trim()] = this.txtValue.Text.Trim();
+            dict["GameId"] = this.txtGameId.Text.Trim();
             dict["Scores"] = inside2_dict;
             
             var json = Newtonsoft.Json.JsonConvert.SerializeObject(dict);
@@ -117,7 +116,7 @@ namespace IxreNo
             //Ths server rejects HttpClient.PostAsync() since it initiall informs the server of Expect-100 Ref #32610703 and #36883281, we have to overrride this feature of it
             client.DefaultRequestHeaders.ExpectContinue = false;
 
-            var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.ASCII, "application/json");
+            var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
             var httpReq = new System.Net.Http.HttpRequestMessage(new System.Net.Http.HttpMethod("PATCH"), "http://192.168.4.1:8899/score");
             httpReq.Content = stringContent;   
             try
@@ -165,7 +164,7 @@ namespace IxreNo
             //Ths server rejects HttpClient.PostAsync() since it initiall informs the server of Expect-100 Ref #32610703 and #36883281, we have to overrride this feature of it
             client.DefaultRequestHeaders.ExpectContinue = false;
 
-            var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.ASCII, "application/json");
+            var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
             var httpReq = new System.Net.Http.HttpRequestMessage(new System.Net.Http.HttpMethod("POST"), "http://192.168.4.1:8899/time");
             httpReq.Content = stringContent;   
             try
@@ -222,10 +221,11 @@ namespace IxreNo
             try
             {             
                 var async_response = client.GetAsync("http://192.168.4.1:8899/network");
-                // Wait(1000) returns false after one second without throwing. The .Result read
-                // below then blocks again until the request finishes, so the one-second limit does
-                // not cut the call short.
-                async_response.Wait(1000);
+                // Wait(1000) returns false after one second; the request then counts as timed out.
+                if (!async_response.Wait(1000))
+                {
+                    throw new TimeoutException();
+                }
 
                 var async_respText = async_response.Result.Content.ReadAsStringAsync();
                 async_respText.Wait();
