@@ -15,15 +15,15 @@ namespace IxreNo
     public Block(byte[] codeImage, int codeImageIndex, int blockSize, int currentBlockSize)
     {
       byteCount = currentBlockSize;
-      data = new byte[currentBlockSize];
+      data = new byte[blockSize];
 
       // Fill in the data field
-      for (int i = 0; i < currentBlockSize; i++)
+      for (int i = 0; i < blockSize; i++)
       {
         data[i] = FILL_CHAR;
       }
 
-      // Every fill byte is overwritten here, since both loops cover the same range.
+      // Only the first currentBlockSize bytes are overwritten, so a short last block keeps the fill.
       for (int i = 0; i < currentBlockSize; i++)
       {
         data[i] = codeImage[i + codeImageIndex];

@@ -14,7 +14,9 @@ namespace IxreNo.Tests
             FirmwareBlocks blocks = new FirmwareBlocks(image, 40, 48);
 
             Assert.Equal(1, blocks.GetCount());
-            Assert.Equal(image.Take(40), blocks.GetBlock(0).Data);
+            Assert.Equal(40, blocks.GetBlock(0).ByteCount);
+            // The short block is padded to the full block size with 0xFF.
+            Assert.Equal(image.Take(40).Concat(Enumerable.Repeat((byte)0xFF, 8)), blocks.GetBlock(0).Data);
         }
     }
 }
