@@ -42,7 +42,9 @@ namespace IxreNo
                                         baseAddress = (UInt32)(address + devOffset);
                                         firstFlag = true;
                                     }
-                                    if (address + devOffset > maxAddress)
+                                    // A record at the current maximum, such as the first one
+                                    // at the start of a type 4 segment, also sets the end.
+                                    if (address + devOffset >= maxAddress)
                                     {
                                         maxAddress = (UInt32)(address + devOffset);
                                         // The size runs to the end of the highest record; e.g.
@@ -86,11 +88,12 @@ namespace IxreNo
 
             catch (Exception ex)
             {
-                // With throwException false, errors are silent and size 0 is returned, which the
-                // caller treats as an empty image.
+                // Errors return size 0, which the caller treats as an empty image; only with
+                // throwException true is a message shown.
                 if (throwException)
                 {
                     LoaderApplication.ShowExceptionMessage(ex);
+                    codeImageSize = 0;
                 }
                 else
                 {
@@ -177,6 +180,7 @@ namespace IxreNo
             catch (Exception ex)
             {
                 LoaderApplication.ShowExceptionMessage(ex);
+                imageFile = new byte[0];
             }
 
             finally

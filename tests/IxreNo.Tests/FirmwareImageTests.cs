@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using IxreNo;
 using Xunit;
 
@@ -39,6 +40,13 @@ namespace IxreNo.Tests
             baseAddress = 0;
             Assert.Equal(image, FirmwareFiles.ReadFirmwareFileIntoCodeImage(path, ref baseAddress, false));
             Assert.Equal(0x10010u, baseAddress);
+
+            // The higher record may be the one at the start of its type 4 segment.
+            path = WriteTemp(Record(4, 0, 0x00, 0x01) + Record(0, 0x0000, 5, 6) +
+                             Record(4, 0, 0x00, 0x00) + Record(0, 0xFFFE, 3, 4) + Record(1, 0));
+            var read = Task.Run(() => FirmwareFiles.ReadFirmwareFileIntoCodeImage(path, ref baseAddress, false));
+            Assert.True(read.Wait(5000), "the read stopped at an error box");
+            Assert.Equal(new byte[] { 3, 4, 5, 6 }, read.Result);
         }
 
         [Fact]
