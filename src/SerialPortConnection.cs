@@ -200,7 +200,7 @@ namespace IxreNo
                         theWinUsbDevice.InitializeDevice();
                         byte[] reply = GetVersionInfo();
                         // An empty reply or a missing block list means the device did not answer
-                        // correctly, so the catch reports failure.
+                        // correctly, so the catch closes the handle and reports failure.
                         if ((reply.Length == 0) || (availableCodeBlocks == null)) { throw new Exception(); }
                         if (showStatus)
                         {
@@ -217,6 +217,7 @@ namespace IxreNo
             }
             catch
             {
+                theWinUsbDevice.CloseDeviceHandle();
                 return false;
             }
         }
@@ -298,6 +299,7 @@ namespace IxreNo
                             return true;
                         }
                     }
+                    port.Close();
                 }
                 return connected;
             }
@@ -522,13 +524,17 @@ namespace IxreNo
             byte[] checkbyte = new byte[len = 2];
             // A byte is only read after two are buffered, so a single trailing byte can stall the
             // scan until the timer fires.
-            while (checkbyte[0] != 246)
+            while (checkbyte[0] != 246 && !readTimeout)
             {
                 while (port.BytesToRead < len && !readTimeout)
                 {
                     Application.DoEvents();
                 }
-                checkbyte[0] = (Byte)port.ReadByte();
+                if (!readTimeout)
+                {
+                    checkbyte[0] = (Byte)port.ReadByte();
+                }
+                Application.DoEvents();
             }
             if (!readTimeout)
             {

@@ -97,14 +97,14 @@ namespace IxreNo.Tests
 
     public class SerialCoreTests
     {
-        static SerialPortConnection Connect(SerialPeer peer, StatusLog log)
+        static SerialPortConnection Connect(SerialPeer peer, StatusLog log, bool sp_exp = false)
         {
             // The program's UI thread has a message queue, in which the read timer ticks.
             Application.DoEvents();
             SerialPortSettings settings = new SerialPortSettings();
             settings.portName = peer.HostPort;
             SerialPortConnection connection = new SerialPortConnection(log, settings);
-            connection.Connect(1000, false);
+            connection.Connect(1000, false, sp_exp);
             return connection;
         }
 
@@ -134,6 +134,23 @@ namespace IxreNo.Tests
 
                 Assert.False(connection.IsConnected);
                 Assert.Null(connection.AvailableCodeBlocks);
+            }
+        }
+
+        [Fact]
+        public void TheVariantLinkLetsGoWhenNoAnswerFits()
+        {
+            using (var peer = new SerialPeer(frame => SerialPeer.VersionReply()))
+            {
+                // The reply holds no record with code 16: nothing connects and the port is free again.
+                SerialPortConnection connection = Connect(peer, new StatusLog(), true);
+                Assert.False(connection.IsConnected);
+                Assert.False(connection.Port.IsOpen);
+
+                // Nothing more arrives: the receive gives up empty when the read timer fires.
+                connection.Port.Open();
+                Assert.Empty(connection.ReceiveSpExpPacket());
+                connection.Close();
             }
         }
 
