@@ -565,9 +565,8 @@ namespace IxreNo
                     }
                     return false;
                 case 80:
-                    // The length check is the marker offset itself, so reading offsets up to 98311
-                    // relies on the image being longer than that.
-                    if (codeImage.Length > 98304)
+                    // The length check covers the last version offset, 98311.
+                    if (codeImage.Length > 98311)
                     {
                         if (codeImage[98304] == deviceID)
                         {

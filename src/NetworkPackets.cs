@@ -289,18 +289,18 @@ namespace IxreNo
 
         public static byte[] SetDeviceNamePacket(string deviceName)
         {
-            byte[] message = new byte[7 + deviceName.Length];
+            byte[] message = new byte[7 + System.Text.Encoding.UTF8.GetByteCount(deviceName)];
             
             message[0] =0xf6; 
-            message[1] =(byte) (7 + deviceName.Length - 1);
+            message[1] =(byte) (7 + System.Text.Encoding.UTF8.GetByteCount(deviceName) - 1);
             message[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             message[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
             message[4] = 0x00;
             message[5] = 0x07;
-            Buffer.BlockCopy(System.Text.Encoding.UTF8.GetBytes(deviceName), 0, message, 6, deviceName.Length);
+            Buffer.BlockCopy(System.Text.Encoding.UTF8.GetBytes(deviceName), 0, message, 6, System.Text.Encoding.UTF8.GetByteCount(deviceName));
 
-            message[deviceName.Length + 7 - 1] = CheckSum(message);
+            message[System.Text.Encoding.UTF8.GetByteCount(deviceName) + 7 - 1] = CheckSum(message);
 
             return message;
         }
@@ -319,10 +319,10 @@ namespace IxreNo
         public static byte[] SetModelPacket(byte productLine, string model)
         {
 
-            byte[] modelPacket = new byte[9 + model.Length];
+            byte[] modelPacket = new byte[9 + System.Text.Encoding.UTF8.GetByteCount(model)];
 
             modelPacket[0] =0xf6; 
-            modelPacket[1] = (byte)(9 + model.Length - 1);
+            modelPacket[1] = (byte)(9 + System.Text.Encoding.UTF8.GetByteCount(model) - 1);
             modelPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             modelPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
@@ -330,9 +330,9 @@ namespace IxreNo
             modelPacket[5] =0x04; // Command
             modelPacket[6] =0x00; // Parameter ID
             modelPacket[7] = productLine;
-            Buffer.BlockCopy(System.Text.Encoding.UTF8.GetBytes(model), 0, modelPacket, 8, model.Length);
+            Buffer.BlockCopy(System.Text.Encoding.UTF8.GetBytes(model), 0, modelPacket, 8, System.Text.Encoding.UTF8.GetByteCount(model));
            
-            modelPacket[9 + model.Length - 1] = CheckSum(modelPacket);
+            modelPacket[9 + System.Text.Encoding.UTF8.GetByteCount(model) - 1] = CheckSum(modelPacket);
 
             return modelPacket;
         }
@@ -709,10 +709,10 @@ namespace IxreNo
         {
             
             
-            byte[] systemHealthOpenFileQueryPacket = new byte[7 + 2 + fileName.Length];
+            byte[] systemHealthOpenFileQueryPacket = new byte[7 + 2 + System.Text.Encoding.UTF8.GetByteCount(fileName)];
 
             systemHealthOpenFileQueryPacket[0] =0xf6;
-            systemHealthOpenFileQueryPacket[1] = (byte)(8 + fileName.Length);
+            systemHealthOpenFileQueryPacket[1] = (byte)(8 + System.Text.Encoding.UTF8.GetByteCount(fileName));
             systemHealthOpenFileQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthOpenFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
@@ -802,10 +802,10 @@ namespace IxreNo
         {
             
             
-            byte[] systemHealthWriteFileQueryPacket = new byte[8 + dataString.Length];
+            byte[] systemHealthWriteFileQueryPacket = new byte[8 + System.Text.Encoding.UTF8.GetByteCount(dataString)];
 
             systemHealthWriteFileQueryPacket[0] =0xf6;
-            systemHealthWriteFileQueryPacket[1] = (byte)(7 + dataString.Length);
+            systemHealthWriteFileQueryPacket[1] = (byte)(7 + System.Text.Encoding.UTF8.GetByteCount(dataString));
 
             systemHealthWriteFileQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthWriteFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);

@@ -15,11 +15,17 @@ namespace IxreNo
             try
             {
                 // MSSerial_PortName lives in the root\WMI namespace, not root\CIMV2.
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\WMI",
-                               "SELECT * FROM MSSerial_PortName");
-                foreach (ManagementObject obj in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\WMI",
+                               "SELECT * FROM MSSerial_PortName"))
+                using (ManagementObjectCollection results = searcher.Get())
                 {
-                    listComPorts.Add(obj["PortName"].ToString());
+                    foreach (ManagementObject obj in results)
+                    {
+                        using (obj)
+                        {
+                            listComPorts.Add(obj["PortName"].ToString());
+                        }
+                    }
                 }
                 return listComPorts.ToArray();
             }
