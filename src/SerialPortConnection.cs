@@ -285,7 +285,7 @@ namespace IxreNo
                 else
                 {
                     reply = ReceiveSpExpPacket();
-                    // A zero first byte means the receive timed out and returned nothing usable.
+                    // A timed-out receive is empty, so reading its first byte throws and the catch closes the port.
                     if (reply[0] == 0) return false;
 
                     // The reply holds 6-byte records starting at offset 5. The first record whose
