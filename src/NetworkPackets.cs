@@ -289,18 +289,19 @@ namespace IxreNo
 
         public static byte[] SetDeviceNamePacket(string deviceName)
         {
-            byte[] message = new byte[7 + System.Text.Encoding.UTF8.GetByteCount(deviceName)];
+            byte[] nameBytes = System.Text.Encoding.UTF8.GetBytes(deviceName);
+            byte[] message = new byte[7 + nameBytes.Length];
             
             message[0] =0xf6; 
-            message[1] =(byte) (7 + System.Text.Encoding.UTF8.GetByteCount(deviceName) - 1);
+            message[1] =(byte) (7 + nameBytes.Length - 1);
             message[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             message[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
             message[4] = 0x00;
             message[5] = 0x07;
-            Buffer.BlockCopy(System.Text.Encoding.UTF8.GetBytes(deviceName), 0, message, 6, System.Text.Encoding.UTF8.GetByteCount(deviceName));
+            Buffer.BlockCopy(nameBytes, 0, message, 6, nameBytes.Length);
 
-            message[System.Text.Encoding.UTF8.GetByteCount(deviceName) + 7 - 1] = CheckSum(message);
+            message[nameBytes.Length + 7 - 1] = CheckSum(message);
 
             return message;
         }
@@ -319,10 +320,11 @@ namespace IxreNo
         public static byte[] SetModelPacket(byte productLine, string model)
         {
 
-            byte[] modelPacket = new byte[9 + System.Text.Encoding.UTF8.GetByteCount(model)];
+            byte[] modelBytes = System.Text.Encoding.UTF8.GetBytes(model);
+            byte[] modelPacket = new byte[9 + modelBytes.Length];
 
             modelPacket[0] =0xf6; 
-            modelPacket[1] = (byte)(9 + System.Text.Encoding.UTF8.GetByteCount(model) - 1);
+            modelPacket[1] = (byte)(9 + modelBytes.Length - 1);
             modelPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             modelPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
@@ -330,9 +332,9 @@ namespace IxreNo
             modelPacket[5] =0x04; // Command
             modelPacket[6] =0x00; // Parameter ID
             modelPacket[7] = productLine;
-            Buffer.BlockCopy(System.Text.Encoding.UTF8.GetBytes(model), 0, modelPacket, 8, System.Text.Encoding.UTF8.GetByteCount(model));
+            Buffer.BlockCopy(modelBytes, 0, modelPacket, 8, modelBytes.Length);
            
-            modelPacket[9 + System.Text.Encoding.UTF8.GetByteCount(model) - 1] = CheckSum(modelPacket);
+            modelPacket[9 + modelBytes.Length - 1] = CheckSum(modelPacket);
 
             return modelPacket;
         }

@@ -263,10 +263,6 @@ namespace IxreNo
                             return;
                         }
 
-                        if (status.Progress == 0 && !(status.Complete || status.Canceled || status.Error))
-                        {
-                            return;
-                        }
                         stepFraction = 1;
 
 
