@@ -95,8 +95,7 @@ namespace IxreNo.Tests
         [Fact]
         public void ReadingAServerLogFileWithNoneSelectedReadsNothing()
         {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(StartTests.Field<Button>(form, "btnRemoteMonitoringLogFileRead"), new object[] { EventArgs.Empty });
+            StartTests.Call(StartTests.Field<Button>(form, "btnRemoteMonitoringLogFileRead"), "OnClick", EventArgs.Empty);
 
             Assert.Equal("", StartTests.Field<TextBox>(form, "txtRemoteMonitoringLogFileData").Text);
         }
@@ -108,7 +107,7 @@ namespace IxreNo.Tests
             customer.AddBoard("SN7");
             typeof(DownloadForm).GetField("SelectedBoard", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, customer.GetBoard("SN7"));
             Answer<NetworkWizardPopup>(wizard => wizard.Close());
-            typeof(DownloadForm).GetMethod("btnRemoteMonitoringNetworkWizard_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            StartTests.Call(form, "btnRemoteMonitoringNetworkWizard_Click", null, EventArgs.Empty);
 
             Assert.True(form.Enabled);
         }
@@ -119,7 +118,7 @@ namespace IxreNo.Tests
             var files = StartTests.Field<System.ComponentModel.BindingList<MessageFile>>(form, "file_id_list");
             files.Add(new MessageFile { name = "GAME1" });
             StartTests.Field<ListBox>(form, "lstRemoteFiles").SelectedIndex = -1;
-            typeof(DownloadForm).GetMethod("deleteSelectedMessageFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            StartTests.Call(form, "deleteSelectedMessageFile");
 
             Assert.Single(files);
         }
@@ -128,7 +127,7 @@ namespace IxreNo.Tests
         public void ClearEmptiesTheMqttUserGrid()
         {
             StartTests.Field<BindingSource>(form, "mqttUserClientBindingSource").Add(new MqttUserClient(32));
-            typeof(DownloadForm).GetMethod("btnClearMqtt_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            StartTests.Call(form, "btnClearMqtt_Click", null, EventArgs.Empty);
 
             Assert.Equal(0, StartTests.Field<BindingSource>(form, "mqttUserClientBindingSource").Count);
         }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using IxreNo;
@@ -58,7 +57,7 @@ namespace IxreNo.Tests
             try
             {
                 Assert.True(FenvedorDRMOrder.login("tech@example.com", "secret"));
-                typeof(DownloadForm).GetMethod("btnGetOrder_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                StartTests.Call(form, "btnGetOrder_Click", null, EventArgs.Empty);
 
                 SiteSurvey survey = StartTests.Field<SiteSurvey>(form, "siteSurvey");
                 Assert.Equal(2, survey.Networks.Count);

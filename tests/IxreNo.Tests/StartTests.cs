@@ -16,6 +16,12 @@ namespace IxreNo.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        // Calls a private method of owner, such as a form's event handler.
+        internal static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
         [Fact]
         public void LoadLeavesTheUpdatePageAloneAndFileExitEndsTheProgram()
         {

@@ -42,7 +42,7 @@ namespace IxreNo.Tests
             var browser = new SystemHealthBrowser(null, new List<NetworkDevice>(), status, new LogFileListStatus());
             FieldInfo state = typeof(SystemHealthBrowser).GetField("operationState", BindingFlags.Instance | BindingFlags.NonPublic);
             state.SetValue(browser, Enum.Parse(state.FieldType, "REQUEST_FILE_PENDING"));
-            typeof(SystemHealthBrowser).GetMethod("operationTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { null, EventArgs.Empty });
+            StartTests.Call(browser, "operationTimer_Tick", null, EventArgs.Empty);
             Assert.Equal(next, state.GetValue(browser).ToString());
         }
     }

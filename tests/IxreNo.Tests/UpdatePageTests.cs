@@ -70,7 +70,7 @@ namespace IxreNo.Tests
         // PerformClick clicks only a button on sight, and Load removes the other pages: the click goes through OnClick.
         void Click(string button, int seconds, string enabledAtEnd = null)
         {
-            typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Button>(button), new object[] { EventArgs.Empty });
+            StartTests.Call(Field<Button>(button), "OnClick", EventArgs.Empty);
             Stopwatch clock = Stopwatch.StartNew();
             while (!Field<Button>(enabledAtEnd ?? button).Enabled)
             {
