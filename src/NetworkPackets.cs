@@ -600,7 +600,7 @@ namespace IxreNo
         }
         else
         {
-            responeMethod = conn.recievePassThrough;
+            responeMethod = conn.ReceivePassThrough;
             return MC1SendTo(bytes);
         }
     }

@@ -95,7 +95,7 @@ namespace IxreNo
         /// <summary>
         /// Default block size; callers may change it through BlockSize.
         /// </summary>
-        private byte blockSize = 213;
+        private byte blockSize = NetworkPackets.MAX_DATA_SIZE;
         private CodeBlocksSupported availableCodeBlocks;
         private CodeBlockInfo connectedCodeBlock;
         //==============================================================================
@@ -150,7 +150,6 @@ namespace IxreNo
         public byte[] GetVersionInfo()
         {
             byte[] response;
-            byte[] sendData = NetworkPackets.VersionQueryPacket();
             SendBytes(NetworkPackets.VersionQueryPacket());
             response = ReceiveVersionQueryResponsePacket();
 
@@ -178,8 +177,6 @@ namespace IxreNo
             {
                 if (!connected)
                 {
-                    Guid guid = settings.DeviceGUID;
-
                     // Finds the first device with a matching GUID that's currently plugged in.
                     foundDevice = theDeviceManagement.FindDeviceFromGuid(settings.DeviceGUID, ref devicePathName);
                     if (foundDevice)
@@ -274,7 +271,6 @@ namespace IxreNo
 
                     if (showStatus)
                     {
-                        Array values = Enum.GetValues(typeof(DeviceTypes));
                         statusListener.OnStatus(STATUS_FIELD.STATUS_MESSAGE, false, "Fenvedor device found on " + settings.portName, 0, 0);
                     }
                     connected = true;
@@ -289,10 +285,10 @@ namespace IxreNo
                     if (reply[0] == 0) return false;
 
                     // The reply holds 6-byte records starting at offset 5. The first record whose
-                    // low six bits equal 16 becomes the connected code block.
+                    // platform is the RP2040 expansion becomes the connected code block.
                     for (int i = 5; i < reply.Length - 5; i += 6)
                     {
-                        if ((reply[i] & 0x3f) == 16)
+                        if ((reply[i] & (byte)PlatformBits.PlatformNibbleMask) == (byte)PlatformNibbles.RP2040_EXPANSION)
                         {
                             ConnectedCodeBlock = new CodeBlockInfo(reply[i], true, reply[i + 4], reply[i+5],reply[i+2],reply[i+3]);
                             connected = true;
@@ -370,8 +366,7 @@ namespace IxreNo
 
         public byte ReadByte()
         {
-            byte b = (Byte)port.ReadByte();
-            return b;
+            return (byte)port.ReadByte();
         }
         /// <summary>
         /// Blocks until exactly count bytes have arrived, since one Read may return fewer bytes
@@ -413,14 +408,14 @@ namespace IxreNo
             }
         }
         //============================================================
-        public byte[] recievePassThrough()
+        public byte[] ReceivePassThrough()
         {
             var buffer = this.ReceiveVariableLengthPacket();
             if (buffer.Length > 6)
             {
                 byte[] ret = new byte[buffer.Length - 6];
                 Array.Copy(buffer, 6, ret, 1, buffer.Length - 7);
-                ret[0] = 246;
+                ret[0] = (byte)ControlChars.SYNCH;
                 return ret;
             }
             return new byte[0];
@@ -432,9 +427,9 @@ namespace IxreNo
             byte[] reply = new byte[0];
             byte[] bytes = new byte[64];
             uint bytesRead = 0;
-            uint packetSize = System.Convert.ToUInt32(64);
+            uint packetSize = 64;
             bool success = false;
-            theWinUsbDevice.ReadViaBulkTransfer(System.Convert.ToByte(theWinUsbDevice.myDevInfo.bulkInPipe), packetSize, ref bytes, ref bytesRead, ref success);
+            theWinUsbDevice.ReadViaBulkTransfer(theWinUsbDevice.myDevInfo.bulkInPipe, packetSize, ref bytes, ref bytesRead, ref success);
             if (success)
             {
                 int replyLength = bytes[1] + 1;
@@ -448,7 +443,7 @@ namespace IxreNo
         {
             bool reset = false;
             int state = 0;
-            byte[] ab1 = new byte[2];
+            byte[] header = new byte[2];
             port.ReadTimeout = settings.ReadTimeout;
             byte[] buffer = new byte[packetSize];
             readTimeout = false;
@@ -459,23 +454,23 @@ namespace IxreNo
                 {
                     if (this.port.BytesToRead > 0)
                     {
-                        ab1[state] = (byte)port.ReadByte();
+                        header[state] = (byte)port.ReadByte();
                         if (state == 1)
                         {
                             // We have both, now check them
-                            if (ab1[0] == 246
-                                && ab1[1] == (byte)(packetSize - 1))
+                            if (header[0] == (byte)ControlChars.SYNCH
+                                && header[1] == (byte)(packetSize - 1))
                             {
                                 // Now receive full packet and process
                                 reset = true;
-                                buffer[0] = ab1[0];
-                                buffer[1] = ab1[1];
+                                buffer[0] = header[0];
+                                buffer[1] = header[1];
                             }
                             else
                             {
                                 // On a mismatch the second byte becomes the first candidate, so a
                                 // header that starts at an odd offset is still found.
-                                ab1[0] = ab1[1];
+                                header[0] = header[1];
                             }
                         }
                         else
@@ -503,7 +498,7 @@ namespace IxreNo
                 throw new Exception("Read Timeout #4");
             }
             port.Read(buffer, 2, packetSize - 2);
-            if (buffer[0] != 246 || buffer[1] != (byte)(packetSize - 1))
+            if (buffer[0] != (byte)ControlChars.SYNCH || buffer[1] != (byte)(packetSize - 1))
             {
                 throw new Exception("Bad Packet");
             }
@@ -511,8 +506,8 @@ namespace IxreNo
         }
 
         /// <summary>
-        /// Reads a sp_exp frame: it skips bytes until 246, reads the length byte, then reads the
-        /// body. The result is length + 1 bytes, or empty on timeout.
+        /// Reads a sp_exp frame: it skips bytes until the SYNCH byte, reads the length byte, then
+        /// reads the body. The result is length + 1 bytes, or empty on timeout.
         /// </summary>
         public byte[] ReceiveSpExpPacket()
         {
@@ -524,7 +519,7 @@ namespace IxreNo
             byte[] checkbyte = new byte[len = 2];
             // A byte is only read after two are buffered, so a single trailing byte can stall the
             // scan until the timer fires.
-            while (checkbyte[0] != 246 && !readTimeout)
+            while (checkbyte[0] != (byte)ControlChars.SYNCH && !readTimeout)
             {
                 while (port.BytesToRead < len && !readTimeout)
                 {
@@ -578,9 +573,9 @@ namespace IxreNo
             {
                 checkbyte = new byte[255];
                 uint bytesRead = 0;
-                uint packetSize = System.Convert.ToUInt32(255);
+                uint packetSize = 255;
                 bool success = false;
-                theWinUsbDevice.ReadViaBulkTransfer(System.Convert.ToByte(theWinUsbDevice.myDevInfo.bulkInPipe), packetSize, ref checkbyte, ref bytesRead, ref success);
+                theWinUsbDevice.ReadViaBulkTransfer(theWinUsbDevice.myDevInfo.bulkInPipe, packetSize, ref checkbyte, ref bytesRead, ref success);
                 // A failed bulk read is treated like a COM timeout, so callers see an empty reply
                 // either way.
                 readTimeout = !success;
@@ -635,9 +630,9 @@ namespace IxreNo
             {
                 checkbyte = new byte[500];
                 uint bytesRead = 0;
-                uint packetSize = System.Convert.ToUInt32(100);
+                uint packetSize = 100;
                 bool success = false;
-                theWinUsbDevice.ReadViaBulkTransfer(System.Convert.ToByte(theWinUsbDevice.myDevInfo.bulkInPipe), packetSize, ref checkbyte, ref bytesRead, ref success);
+                theWinUsbDevice.ReadViaBulkTransfer(theWinUsbDevice.myDevInfo.bulkInPipe, packetSize, ref checkbyte, ref bytesRead, ref success);
                 readTimeout = !success;
             }
             else
@@ -677,7 +672,7 @@ namespace IxreNo
                 timerRead.Enabled = false;
             }
             if (!readTimeout &&
-               (checkbyte[0] == 246) &&
+               (checkbyte[0] == (byte)ControlChars.SYNCH) &&
                (checkbyte[4] == 1) &&
                (checkbyte[5] == 255) &&
                (checkbyte[6] == 0) &&
@@ -714,9 +709,9 @@ namespace IxreNo
             {
                 checkbyte = new byte[500];
                 uint bytesRead = 0;
-                uint packetSize = System.Convert.ToUInt32(100);
+                uint packetSize = 100;
                 bool success = false;
-                theWinUsbDevice.ReadViaBulkTransfer(System.Convert.ToByte(theWinUsbDevice.myDevInfo.bulkInPipe), packetSize, ref checkbyte, ref bytesRead, ref success);
+                theWinUsbDevice.ReadViaBulkTransfer(theWinUsbDevice.myDevInfo.bulkInPipe, packetSize, ref checkbyte, ref bytesRead, ref success);
                 readTimeout = !success;
             }
             else
@@ -756,7 +751,7 @@ namespace IxreNo
                 timerRead.Enabled = false;
             }
             if (!readTimeout &&
-                (checkbyte[0] == 246) &&
+                (checkbyte[0] == (byte)ControlChars.SYNCH) &&
                 (checkbyte[4] == 0) &&
                 (checkbyte[5] == 255) &&
                 (checkbyte[6] == 2) &&
@@ -791,15 +786,15 @@ namespace IxreNo
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
-                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == 246 && reply[4] == 8 && reply[5] == 255 && reply[6] == lastCommand && reply.Length >= reply[1] + 1)
+                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH && reply[4] == 8 && reply[5] == 255 && reply[6] == lastCommand && reply.Length >= reply[1] + 1)
                 {
                     // Byte 1 is the last index, so the payload runs from byte 7 to byte 1. For
                     // example, byte1 = 12 gives a 5-byte name.
                     int nameLength = reply[1] - 7;
-                    byte[] ab1 = new byte[nameLength];
-                    for (int i = 0; i < nameLength; i++) { ab1[i] = reply[i + 7]; }
+                    byte[] nameBytes = new byte[nameLength];
+                    for (int i = 0; i < nameLength; i++) { nameBytes[i] = reply[i + 7]; }
                     UTF8Encoding encoding = new UTF8Encoding();
-                    fileName = encoding.GetString(ab1);
+                    fileName = encoding.GetString(nameBytes);
                     success = true;
                 }
             }
@@ -826,7 +821,7 @@ namespace IxreNo
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
-                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == 246 
+                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH 
                     && reply[4] == 8 
                     && reply[5] == 255 
                     && reply[6] == 2)
@@ -852,17 +847,17 @@ namespace IxreNo
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
-                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == 246
+                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH
                     && reply[4] == 8
                     && reply[5] == 255
                     && reply[6] == 3
                     && reply.Length >= reply[1] + 1)
                 {
                     int dataLength = reply[1] - 7;
-                    byte[] ab1 = new byte[dataLength];
-                    for (int i = 0; i < dataLength; i++) { ab1[i] = reply[i + 7]; }
+                    byte[] dataBytes = new byte[dataLength];
+                    for (int i = 0; i < dataLength; i++) { dataBytes[i] = reply[i + 7]; }
                     UTF8Encoding encoding = new UTF8Encoding();
-                    fileData = encoding.GetString(ab1);
+                    fileData = encoding.GetString(dataBytes);
                 }
             }
             catch (Exception ) { }
@@ -883,7 +878,7 @@ namespace IxreNo
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
-                if( reply.Length != 0  && NetworkPackets.CheckSumOK(reply) && reply[0] == 246
+                if( reply.Length != 0  && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH
                     && reply[4] == 8 
                     && reply[5] == 255 
                     && reply[6] == 5)
@@ -909,7 +904,7 @@ namespace IxreNo
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
-                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == 246
+                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH
                     && reply[4] == 8
                     && reply[5] == 255
                     && reply[6] == 4)
@@ -929,9 +924,9 @@ namespace IxreNo
             {
                 checkbyte = new byte[500];
                 uint bytesRead = 0;
-                uint packetSize = System.Convert.ToUInt32(100);
+                uint packetSize = 100;
                 bool success = false;
-                theWinUsbDevice.ReadViaBulkTransfer(System.Convert.ToByte(theWinUsbDevice.myDevInfo.bulkInPipe), packetSize, ref checkbyte, ref bytesRead, ref success);
+                theWinUsbDevice.ReadViaBulkTransfer(theWinUsbDevice.myDevInfo.bulkInPipe, packetSize, ref checkbyte, ref bytesRead, ref success);
                 readTimeout = !success;
             }
             else
@@ -971,7 +966,7 @@ namespace IxreNo
                 timerRead.Enabled = false;
             }
             if (!readTimeout &&
-               (checkbyte[0] == 246) &&
+               (checkbyte[0] == (byte)ControlChars.SYNCH) &&
                (checkbyte[4] == 7) &&
                (checkbyte[5] == 255) &&
                (checkbyte[6] == 4) &&
