@@ -74,7 +74,6 @@ namespace IxreNo
             get { return VersionString(); } 
         }
 
-        // Constructor 
         public FirmwareVersion(byte deviceID, byte majorLow, byte majorHigh, byte minorLow, byte minorHigh)
         {
             // The bytes form a 32-bit number, high bytes first; the shift is done in int, so a
@@ -147,7 +146,7 @@ namespace IxreNo
 
             switch (deviceID)
             {
-                case 129:
+                case (byte)DeviceIDs.ETNController:
                     if (codeImage.Length > 23)
                     {
                         // The marker byte sits 4 bytes before the version, at offset 16.
@@ -168,7 +167,7 @@ namespace IxreNo
                     }
                     return false;
 
-                case 128:
+                case (byte)DeviceIDs.Digits:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[versionLocation[0] - 4] == deviceID)
@@ -188,8 +187,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 132:
-                case 138:
+                case (byte)DeviceIDs.Scoreboard:
+                case (byte)DeviceIDs.STScoreboard:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[versionLocation[0] - 4] == deviceID)
@@ -209,8 +208,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 133:
-                case 139:
+                case (byte)DeviceIDs.Keyboard:
+                case (byte)DeviceIDs.STKeyboard:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[versionLocation[0] - 4] == deviceID)
@@ -251,7 +250,7 @@ namespace IxreNo
 
                     return false;
 
-                case 131:
+                case (byte)DeviceIDs.Handheld:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[versionLocation[0] - 4] == deviceID)
@@ -271,8 +270,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 130:
-                case 137:
+                case (byte)DeviceIDs.Radio:
+                case (byte)DeviceIDs.STRadio:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[versionLocation[0] - 4] == deviceID)
@@ -292,8 +291,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 134:
-                case 140:
+                case (byte)DeviceIDs.MiniHandheld:
+                case (byte)DeviceIDs.STKeypadUSB:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[versionLocation[0] - 4] == deviceID)
@@ -313,8 +312,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 135:
-                case 141:
+                case (byte)DeviceIDs.MiniHandheld3:
+                case (byte)DeviceIDs.STMHH:
                     // This case needs a far longer image than the offset 16 to 23 that it reads.
                     if (codeImage.Length > 24599)
                     {
@@ -335,8 +334,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 136:
-                case 142:
+                case (byte)DeviceIDs.DataOut:
+                case (byte)DeviceIDs.STDataOut:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[16] == deviceID)
@@ -356,7 +355,7 @@ namespace IxreNo
                     }
                     return false;
 
-                case 64:
+                case (byte)DeviceIDs.DigitsBoot:
                     if (codeImage.Length > 16327)
                     {
                         if (codeImage[16320] == deviceID)
@@ -378,7 +377,7 @@ namespace IxreNo
                     }
                     return false;
 
-                case 65:
+                case (byte)DeviceIDs.ETNControllerBoot:
                     if (codeImage.Length > 16327)
                     {
                         if (codeImage[16320] == deviceID)
@@ -398,8 +397,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 66:
-                case 73:
+                case (byte)DeviceIDs.RadioBoot:
+                case (byte)DeviceIDs.STRadioBoot:
                     if (codeImage.Length > 8135)
                     {
                         if (codeImage[8128] == deviceID)
@@ -419,7 +418,7 @@ namespace IxreNo
                     }
                     return false;
 
-                case 67:
+                case (byte)DeviceIDs.HandheldBoot:
                     if (codeImage.Length > 16327)
                     {
                         if (codeImage[16320] == deviceID)
@@ -439,8 +438,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 68:
-                case 74:
+                case (byte)DeviceIDs.ScoreboardBoot:
+                case (byte)DeviceIDs.STScoreboardBoot:
                     if (codeImage.Length > 32711)
                     {
                         if (codeImage[32704] == deviceID)
@@ -460,8 +459,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 69:
-                case 75:
+                case (byte)DeviceIDs.KeyboardBoot:
+                case (byte)DeviceIDs.STKeyboardBoot:
                     if (codeImage.Length > 32711)
                     {
                         if (codeImage[32704] == deviceID)
@@ -481,9 +480,9 @@ namespace IxreNo
                     }
                     return false;
 
-                case 70:
-                case 76:
-                case 79:
+                case (byte)DeviceIDs.MiniHandheldBoot:
+                case (byte)DeviceIDs.STKeypadUSBBoot:
+                case (byte)DeviceIDs.STKeypadBoot:
                     if (codeImage.Length > 24519)
                     {
                         if (codeImage[24512] == deviceID)
@@ -503,8 +502,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 71:
-                case 77:
+                case (byte)DeviceIDs.MiniHandheld3Boot:
+                case (byte)DeviceIDs.STMHHBoot:
                     if (codeImage.Length > 24519)
                     {
                         if (codeImage[24512] == deviceID)
@@ -524,8 +523,8 @@ namespace IxreNo
                     }
                     return false;
 
-                case 72:
-                case 78:
+                case (byte)DeviceIDs.DataOutBoot:
+                case (byte)DeviceIDs.STDataOutBoot:
                     if (codeImage.Length > 32711)
                     {
                         if (codeImage[32704] == deviceID)
@@ -545,7 +544,7 @@ namespace IxreNo
                     }
                     return false;
 
-                case 144:
+                case (byte)DeviceIDs.PicoExpansionApp:
                     if (codeImage.Length > 23)
                     {
                         if (codeImage[versionLocation[0] - 4] == deviceID)
@@ -564,7 +563,7 @@ namespace IxreNo
                         }
                     }
                     return false;
-                case 80:
+                case (byte)DeviceIDs.PicoExpansionBoot:
                     // The length check covers the last version offset, 98311.
                     if (codeImage.Length > 98311)
                     {
