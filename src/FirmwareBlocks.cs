@@ -30,7 +30,7 @@ namespace IxreNo
             int currentBlockSize = numberOfBlocks > 1 ? blockSize : (int)codeImageSize;
             for (int i = 0; i < numberOfBlocks; i++)
             {
-                Block b = new Block(codeImage, i * blockSize, blockSize, (int)currentBlockSize);
+                Block b = new Block(codeImage, i * blockSize, blockSize, currentBlockSize);
                 firmwareBlocks.Add(b);
                 // Only the last block gets the shorter length, so it is set after the second to
                 // last block is added; e.g. 1000 bytes, 256 per block leaves 232 for block 3.

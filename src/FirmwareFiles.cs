@@ -15,7 +15,7 @@ namespace IxreNo
             StreamReader reader = null;
             UInt32 devOffset = 0;
             UInt32 codeImageSize = 0;
-            bool firstFlag = false;
+            bool dataRecordSeen = false;
 
             try
             {
@@ -35,30 +35,30 @@ namespace IxreNo
                             case 0:
                                 {
                                     UInt32 address = ExtractAddressField(record);
-                                    if (!firstFlag)
+                                    if (!dataRecordSeen)
                                     {
                                         // The first data record fixes the base, so later records
                                         // only move it down or move the end up.
-                                        baseAddress = (UInt32)(address + devOffset);
-                                        firstFlag = true;
+                                        baseAddress = address + devOffset;
+                                        dataRecordSeen = true;
                                     }
                                     // A record at the current maximum, such as the first one
                                     // at the start of a type 4 segment, also sets the end.
                                     if (address + devOffset >= maxAddress)
                                     {
-                                        maxAddress = (UInt32)(address + devOffset);
+                                        maxAddress = address + devOffset;
                                         // The size runs to the end of the highest record; e.g.
                                         // base 0x8000, highest record at 0x80F0 with 16 bytes
                                         // gives 0x100.
-                                        codeImageSize = (UInt32)(maxAddress - baseAddress + ExtractLengthField(record));
+                                        codeImageSize = maxAddress - baseAddress + ExtractLengthField(record);
                                     }
 
                                     if (address + devOffset < baseAddress)
                                     {
                                         // When the base moves down the image grows by the same
                                         // amount; its end, the end of the highest record, stays.
-                                        codeImageSize = (UInt32)(codeImageSize + baseAddress - (address + devOffset));
-                                        baseAddress = (UInt32)(address + devOffset);
+                                        codeImageSize = codeImageSize + baseAddress - (address + devOffset);
+                                        baseAddress = address + devOffset;
                                     }
 
                                     continue;
@@ -69,7 +69,7 @@ namespace IxreNo
                                     // data record that follows it, so it is multiplied by 65536.
                                     devOffset = ExtractExtendedAddressField(record) * 65536;
 
-                                    if (!firstFlag)
+                                    if (!dataRecordSeen)
                                     {
                                         baseAddress = devOffset;
                                     }
@@ -160,7 +160,7 @@ namespace IxreNo
 
                                     for (int i = 0; i < bytes.Length; i++)
                                     {
-                                        imageFile[(UInt32)(devOffset + address - baseAddress) + i] = bytes[i];
+                                        imageFile[devOffset + address - baseAddress + i] = bytes[i];
                                     }
                                 }
                                 break;
@@ -199,7 +199,7 @@ namespace IxreNo
 
             char MsNibbleLengthByte = record[1];
             char LsNibbleLengthByte = record[2];
-            UInt32 length = (UInt32)ExtractByteFromHexDigits((char)MsNibbleLengthByte, (char)LsNibbleLengthByte);
+            UInt32 length = ExtractByteFromHexDigits(MsNibbleLengthByte, LsNibbleLengthByte);
             return length;
         }
 
@@ -211,7 +211,7 @@ namespace IxreNo
             int index = 9;
             for (int i = 0; i < numberOfBytes; i++)
             {
-                data[i] = ExtractByteFromHexDigits((char)record[index], (char)record[index + 1]);
+                data[i] = ExtractByteFromHexDigits(record[index], record[index + 1]);
                 index = index + 2;
             }
             return data;
@@ -251,8 +251,8 @@ namespace IxreNo
         /// </summary>
         private static int HexCharToNum(char hexChar)
         {
-            if ((hexChar >= '0') && (hexChar <= '9')) return (int)(hexChar & 0x0F);
-            else if ((hexChar >= 'A') && (hexChar <= 'F')) return (int)(10 + (hexChar - 'A'));
+            if ((hexChar >= '0') && (hexChar <= '9')) return hexChar & 0x0F;
+            else if ((hexChar >= 'A') && (hexChar <= 'F')) return 10 + (hexChar - 'A');
             else throw new ArgumentException("Expected Hexidecimal Character: " + hexChar);
         }
 
