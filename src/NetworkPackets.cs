@@ -94,7 +94,7 @@ namespace IxreNo
             for (int i = 1; i < packet.Length; ++i)
                 sum = (byte)(sum + packet[i]);
 
-            return (sum == 0xAA);
+            return (sum == (byte)ControlChars.CHECK_SUM);
         }
 
         public static byte picoChecksum(byte[] packet) 
@@ -113,23 +113,23 @@ namespace IxreNo
             for (int i = 1; i < packet.Length - 1; ++i)
                 sum = (byte)(sum + packet[i]);
 
-            return (byte)(0xAA - sum);
+            return (byte)((byte)ControlChars.CHECK_SUM - sum);
         }
 
         
         public static byte[] UintToLittleEndian(uint number)
         {
             uint holder;
-            uint tensPower = 0x01000000;
+            uint placeValue = 0x01000000;
             byte[] ret = new byte[4];
 
             for (int i = 3; i >= 0; --i)
             {
-                holder = number / tensPower;
+                holder = number / placeValue;
                 ret[i] = (byte)holder;
 
-                number -= (uint)(holder * tensPower);
-                tensPower >>= 8;
+                number -= holder * placeValue;
+                placeValue >>= 8;
             }
             return ret;
         }
@@ -138,14 +138,14 @@ namespace IxreNo
         {
             uint holder;
             uint num = 0;
-            uint tensPower = 0x00000001;
+            uint placeValue = 0x00000001;
 
             for (int i = 0; i < 4; ++i)
             {
                 holder = littleEndian[i + start];
-                num += (holder * tensPower);
+                num += (holder * placeValue);
 
-                tensPower <<= 8;
+                placeValue <<= 8;
             }
 
             return num;
@@ -591,16 +591,16 @@ namespace IxreNo
         return versionQueryPacket;
     }
 
-    public static byte[] getPicoPacket(byte[] bytes, out Func<byte[]> responeMethod, SerialPortConnection conn)
+    public static byte[] getPicoPacket(byte[] bytes, out Func<byte[]> responseMethod, SerialPortConnection conn)
     {
         if (conn.Settings.PortType != PortType.USB_PORT)
         {
-            responeMethod = conn.ReceiveSpExpPacket;
+            responseMethod = conn.ReceiveSpExpPacket;
             return bytes;
         }
         else
         {
-            responeMethod = conn.ReceivePassThrough;
+            responseMethod = conn.ReceivePassThrough;
             return MC1SendTo(bytes);
         }
     }
@@ -783,21 +783,21 @@ namespace IxreNo
         {
 
 
-            byte[] networkUnidentifiedDeviceQuery = new byte[7];
+            byte[] connectionResetPacket = new byte[7];
 
-            networkUnidentifiedDeviceQuery[0] = 0xf6;
-            networkUnidentifiedDeviceQuery[1] = 6;
+            connectionResetPacket[0] = 0xf6;
+            connectionResetPacket[1] = 6;
 
-            networkUnidentifiedDeviceQuery[2] = 0xff;
-            networkUnidentifiedDeviceQuery[3] = 0xff;
+            connectionResetPacket[2] = 0xff;
+            connectionResetPacket[3] = 0xff;
 
-            networkUnidentifiedDeviceQuery[4] = 0x00;
-            networkUnidentifiedDeviceQuery[5] = 0x00;
+            connectionResetPacket[4] = 0x00;
+            connectionResetPacket[5] = 0x00;
 
 
-            networkUnidentifiedDeviceQuery[7 - 1] = CheckSum(networkUnidentifiedDeviceQuery);
+            connectionResetPacket[7 - 1] = CheckSum(connectionResetPacket);
 
-            return networkUnidentifiedDeviceQuery;
+            return connectionResetPacket;
         }
 
         public static byte[] SystemHealthWriteFileQueryPacket(string dataString)
