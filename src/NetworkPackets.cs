@@ -190,7 +190,7 @@ namespace IxreNo
             byte[] data = new byte[2];
             data[0] = 0x00; 
             data[1] = block_id;
-            return UploadQuery(0x0D, data);
+            return UploadQuery((byte)FirmwareCommands.FIRMWARE_UPLOAD_COMPLETE_QUERY, data);
         }
 
         public static byte[] UploadNextPacket(byte block_id, uint current_byte) {
@@ -199,7 +199,7 @@ namespace IxreNo
             data[1] = block_id;
             Array.Copy(UintToLittleEndian(current_byte), 0, data, 2, 4);
 
-            return UploadQuery(0x0C, data);
+            return UploadQuery((byte)FirmwareCommands.FIRMWARE_UPLOAD_DATA_QUERY, data);
         }
 
         public static byte[] UploadStartPacket(byte block_id) 
@@ -208,7 +208,7 @@ namespace IxreNo
             data[0] = 0x00;
             data[1] = block_id;
 
-            return UploadQuery (0x0B, data);
+            return UploadQuery((byte)FirmwareCommands.FIRMWARE_UPLOAD_START_QUERY, data);
         }
 
 
@@ -220,8 +220,8 @@ namespace IxreNo
             packet[1] = (byte)(firstBlock.ByteCount + 11 - 1); // Length of packet after length word
             packet[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             packet[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
-            packet[4] = 0x00; // Type
-            packet[5] = 0x13; // Write File Query
+            packet[4] = (byte)TypeChars.NETWORK;
+            packet[5] = (byte)NetworkCommands.WRITE_NETWORK_START_QUERY;
             Array.Copy(length, 0, packet, 6, 4);
             Array.Copy(firstBlock.Data, 0, packet, 10, firstBlock.ByteCount);
             packet[packet.Length - 1] = CheckSum(packet);
@@ -234,9 +234,9 @@ namespace IxreNo
         public static byte[] SetEtnLength(uint length)
         {
             byte[] payload = new byte[2];
-            payload[0] = 0x07;
+            payload[0] = (byte)ConfigSubCommands.CONFIG_ETN_LENGTH;
             payload[1] = (byte)length;
-            return createMessagePacket(0x02, 0x04, payload);
+            return createMessagePacket((byte)TypeChars.SCORE_BOARD, (byte)ScoreboardCommands.CONFIG_SUB_TYPE, payload);
 
         }
 
@@ -248,23 +248,23 @@ namespace IxreNo
         {
             byte[] usernameField = new byte[36];
             byte[] username_bytes = System.Text.Encoding.Default.GetBytes(username);
-            usernameField[0] = 0x13;
+            usernameField[0] = (byte)ConfigSubCommands.CONFIG_MQTT_USERNAME;
             // Adding in length check so that an overly long username won't cause this to fail.
             Array.Copy(username_bytes, 0, usernameField, 1, (username_bytes.Length < 35) ? username_bytes.Length : 35);
 
-            return NetworkPackets.createMessagePacket(0x02, 0x04, usernameField);
+            return NetworkPackets.createMessagePacket((byte)TypeChars.SCORE_BOARD, (byte)ScoreboardCommands.CONFIG_SUB_TYPE, usernameField);
         }
 
         // Return a packet with the new password
         public static byte[] GetUpdateMQTTPasswordPacket(String password)
         {
             byte[] passwordField = new byte[36];
-            passwordField[0] = 0x14;
+            passwordField[0] = (byte)ConfigSubCommands.CONFIG_MQTT_PASSWORD;
             byte[] password_bytes = System.Text.Encoding.Default.GetBytes(password);
             // Adding in length check so that an overly long password won't cause this to fail.
             Array.Copy(password_bytes, 0, passwordField, 1, (password_bytes.Length < 35) ? password_bytes.Length : 35);
 
-            return NetworkPackets.createMessagePacket(0x02, 0x04, passwordField);
+            return NetworkPackets.createMessagePacket((byte)TypeChars.SCORE_BOARD, (byte)ScoreboardCommands.CONFIG_SUB_TYPE, passwordField);
         }
         /****************************************************************/
 
@@ -278,8 +278,8 @@ namespace IxreNo
             packet[1] = (byte)(nextBlock.ByteCount + 8 - 1); // Length of packet after length word
             packet[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             packet[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
-            packet[4] = 0x00; // Type
-            packet[5] = 0x14; // Write File Query
+            packet[4] = (byte)TypeChars.NETWORK;
+            packet[5] = (byte)NetworkCommands.WRITE_NETWORK_BLOCK_QUERY;
             packet[6] = (byte)(blocksReported);
             Array.Copy(nextBlock.Data, 0, packet, 7, nextBlock.ByteCount);
             packet[nextBlock.ByteCount + 8 - 1] = CheckSum(packet);
@@ -297,8 +297,8 @@ namespace IxreNo
             message[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             message[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
-            message[4] = 0x00;
-            message[5] = 0x07;
+            message[4] = (byte)TypeChars.NETWORK;
+            message[5] = (byte)NetworkCommands.SET_DEVICE_NAME;
             Buffer.BlockCopy(nameBytes, 0, message, 6, nameBytes.Length);
 
             message[nameBytes.Length + 7 - 1] = CheckSum(message);
@@ -311,10 +311,10 @@ namespace IxreNo
         
 
             byte[] payload = new byte[1];
-            payload[0] = 0x01;
+            payload[0] = (byte)ConfigSubCommands.CONFIG_MODEL_QUERY;
 
 
-            return createMessagePacket(0x02, 0x04, payload);
+            return createMessagePacket((byte)TypeChars.SCORE_BOARD, (byte)ScoreboardCommands.CONFIG_SUB_TYPE, payload);
         }
 
         public static byte[] SetModelPacket(byte productLine, string model)
@@ -328,9 +328,9 @@ namespace IxreNo
             modelPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             modelPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
-            modelPacket[4] =0x02; // Type
-            modelPacket[5] =0x04; // Command
-            modelPacket[6] =0x00; // Parameter ID
+            modelPacket[4] = (byte)TypeChars.SCORE_BOARD;
+            modelPacket[5] = (byte)ScoreboardCommands.CONFIG_SUB_TYPE;
+            modelPacket[6] = (byte)ConfigSubCommands.CONFIG_SET_MODEL;
             modelPacket[7] = productLine;
             Buffer.BlockCopy(modelBytes, 0, modelPacket, 8, modelBytes.Length);
            
@@ -350,8 +350,8 @@ namespace IxreNo
             serialNumberPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             serialNumberPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
-            serialNumberPacket[4] = 0x00; // Type
-            serialNumberPacket[5] = 35; // Command
+            serialNumberPacket[4] = (byte)TypeChars.NETWORK;
+            serialNumberPacket[5] = (byte)NetworkCommands.NETWORK_GET_SERIAL_NUMBER;
 
 
             serialNumberPacket[7 - 1] = CheckSum(serialNumberPacket);
@@ -367,8 +367,8 @@ namespace IxreNo
             serialNumberBeginningPacket[1] = 10;
             serialNumberBeginningPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             serialNumberBeginningPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
-            serialNumberBeginningPacket[4] = 0x00;
-            serialNumberBeginningPacket[5] = 0x0A;
+            serialNumberBeginningPacket[4] = (byte)TypeChars.NETWORK;
+            serialNumberBeginningPacket[5] = (byte)NetworkCommands.SET_SERIAL_NUMBER;
             byte[] serialNumber4 = UintToLittleEndian(serialNumber);
             Array.Copy(serialNumber4, 0, serialNumberBeginningPacket, 6, 4);
 
@@ -387,8 +387,8 @@ namespace IxreNo
             message[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             message[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
             
-            message[4] = 0x07;
-            message[5] = 0x05;
+            message[4] = (byte)TypeChars.MINI_HANDHELD;
+            message[5] = (byte)MHHCommands.SET_CONFIG;
             message[6] = masterOrSlave;
             message[7] = masterGame;
             message[8] = slaveFunction;
@@ -404,8 +404,8 @@ namespace IxreNo
             
             message[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            message[4] = 0x07;
-            message[5] = 0x04;
+            message[4] = (byte)TypeChars.MINI_HANDHELD;
+            message[5] = (byte)MHHCommands.GET_CONFIG;
             message[7 - 1] = CheckSum(message);
 
             return message;
@@ -422,7 +422,7 @@ namespace IxreNo
                 startFirmwarePacket[0] = (byte) 0xF6;
                 startFirmwarePacket[1] = 18; // Length of packet after the sync byte
                 startFirmwarePacket[2] = 0x07; // Pico network ID
-                startFirmwarePacket[3] = 0x01; // Start Firmware Download Command Type
+                startFirmwarePacket[3] = (byte)FirmwareCommands.START_FIRMWARE_DOWNLOAD;
                 startFirmwarePacket[4] = 0x00; // BLOCK ID
                 startFirmwarePacket[5] = platformID;
                 index = 6;
@@ -433,8 +433,8 @@ namespace IxreNo
                 startFirmwarePacket[1] = 20; // Length of packet after the sync byte
                 startFirmwarePacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
                 startFirmwarePacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
-                startFirmwarePacket[4] = 0x01;
-                startFirmwarePacket[5] = 0x01;
+                startFirmwarePacket[4] = (byte)TypeChars.FIRMWARE;
+                startFirmwarePacket[5] = (byte)FirmwareCommands.START_FIRMWARE_DOWNLOAD;
                 startFirmwarePacket[6] = 0xFF;
                 startFirmwarePacket[7] = platformID;
                 index = 8;
@@ -474,7 +474,7 @@ namespace IxreNo
                 downloadDataPacket[0] = 0xF6;
                 downloadDataPacket[1] = (byte)(9 + block.ByteCount); // Length of packet after the sync byte
                 downloadDataPacket[2] = 0x07; // Network ID
-                downloadDataPacket[3] = 0x02; // Firmware Download Data Packet
+                downloadDataPacket[3] = (byte)FirmwareCommands.FIRMWARE_DOWNLOAD_DATA;
                 downloadDataPacket[4] = 0x00; // Block ID
                 index = 5;
             } 
@@ -484,8 +484,8 @@ namespace IxreNo
                 downloadDataPacket[1] = (byte)(11 + block.ByteCount); // Length of packet after the sync byte
                 downloadDataPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
                 downloadDataPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
-                downloadDataPacket[4] = 0x01;
-                downloadDataPacket[5] = 0x02;
+                downloadDataPacket[4] = (byte)TypeChars.FIRMWARE;
+                downloadDataPacket[5] = (byte)FirmwareCommands.FIRMWARE_DOWNLOAD_DATA;
                 downloadDataPacket[6] = 0xFF;
                 index = 7;
             }
@@ -517,7 +517,7 @@ namespace IxreNo
                 completePacket = new byte[15]; // 15 bytes including the trailing checksum
                 completePacket[0] = 0xF6;
                 completePacket[2] = 0x07; // Network ID
-                completePacket[3] = 0x03; // Firmware Download Complete Packet
+                completePacket[3] = (byte)FirmwareCommands.FIRMWARE_DOWNLOAD_COMPLETE;
                 completePacket[4] = 0x00; // Block ID
                 completePacket[5] = platformID;
                 index = 6;
@@ -528,8 +528,8 @@ namespace IxreNo
                 completePacket[1] = 16; // Length of packet after the sync byte
                 completePacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
                 completePacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
-                completePacket[4] = 0x01;
-                completePacket[5] = 0x03;
+                completePacket[4] = (byte)TypeChars.FIRMWARE;
+                completePacket[5] = (byte)FirmwareCommands.FIRMWARE_DOWNLOAD_COMPLETE;
                 completePacket[6] = 0xFF;
                 completePacket[7] = platformID;
                 index = 8;
@@ -563,8 +563,8 @@ namespace IxreNo
             rebootPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             rebootPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            rebootPacket[4] = 0x01;
-            rebootPacket[5] = 0x10;
+            rebootPacket[4] = (byte)TypeChars.FIRMWARE;
+            rebootPacket[5] = (byte)FirmwareCommands.REBOOT;
             rebootPacket[6] = 0x00; // Clear to Reboot 
 
             rebootPacket[8 - 1] = CheckSum(rebootPacket);
@@ -582,8 +582,8 @@ namespace IxreNo
         versionQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
         versionQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-        versionQueryPacket[4] =0x01;
-        versionQueryPacket[5] =0x00;
+        versionQueryPacket[4] = (byte)TypeChars.FIRMWARE;
+        versionQueryPacket[5] = (byte)FirmwareCommands.VERSION_QUERY;
         versionQueryPacket[6] =0x00;
 
         versionQueryPacket[8 - 1] =CheckSum(versionQueryPacket);
@@ -613,7 +613,7 @@ namespace IxreNo
 
         versionQueryPacket[2] = 0x07; // Network ID (incoming)
 
-        versionQueryPacket[3] = 0x00; // Command Type
+        versionQueryPacket[3] = (byte)FirmwareCommands.VERSION_QUERY;
         versionQueryPacket[versionQueryPacket.Length - 1] = picoChecksum(versionQueryPacket); // Checksum
 
         return versionQueryPacket;
@@ -630,8 +630,8 @@ namespace IxreNo
         deviceQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
         deviceQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-        deviceQueryPacket[ 4] =0x00; 
-        deviceQueryPacket[ 5] =0x02;
+        deviceQueryPacket[4] = (byte)TypeChars.NETWORK;
+        deviceQueryPacket[5] = (byte)NetworkCommands.DEVICE_QUERY;
         deviceQueryPacket[ 6] =0x00; 
 
 
@@ -653,8 +653,8 @@ namespace IxreNo
             firmwareDownloadStatusQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             firmwareDownloadStatusQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            firmwareDownloadStatusQueryPacket[4] =0x01;
-            firmwareDownloadStatusQueryPacket[5] =0x04;
+            firmwareDownloadStatusQueryPacket[4] = (byte)TypeChars.FIRMWARE;
+            firmwareDownloadStatusQueryPacket[5] = (byte)FirmwareCommands.FIRMWARE_DOWNLOAD_STATUS_QUERY;
             firmwareDownloadStatusQueryPacket[6] =0x00;
 
             firmwareDownloadStatusQueryPacket[8 - 1] =CheckSum(firmwareDownloadStatusQueryPacket);
@@ -676,8 +676,8 @@ namespace IxreNo
             systemHealthGetFirstFileQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthGetFirstFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            systemHealthGetFirstFileQueryPacket[4] =0x08;
-            systemHealthGetFirstFileQueryPacket[5] =0x00;
+            systemHealthGetFirstFileQueryPacket[4] = (byte)TypeChars.SYSTEM_HEALTH;
+            systemHealthGetFirstFileQueryPacket[5] = (byte)SystemHealthCommands.GET_FIRST_FILE_QUERY;
             systemHealthGetFirstFileQueryPacket[6] =0x00;
 
             systemHealthGetFirstFileQueryPacket[7] = CheckSum(systemHealthGetFirstFileQueryPacket);
@@ -697,8 +697,8 @@ namespace IxreNo
             systemHealthGetNextFileQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthGetNextFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            systemHealthGetNextFileQueryPacket[4] =0x08;
-            systemHealthGetNextFileQueryPacket[5] =0x01;
+            systemHealthGetNextFileQueryPacket[4] = (byte)TypeChars.SYSTEM_HEALTH;
+            systemHealthGetNextFileQueryPacket[5] = (byte)SystemHealthCommands.GET_NEXT_FILE_QUERY;
             systemHealthGetNextFileQueryPacket[6] =0x00;
 
 
@@ -718,8 +718,8 @@ namespace IxreNo
             systemHealthOpenFileQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthOpenFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            systemHealthOpenFileQueryPacket[4] =0x08;
-            systemHealthOpenFileQueryPacket[5] =0x02;
+            systemHealthOpenFileQueryPacket[4] = (byte)TypeChars.SYSTEM_HEALTH;
+            systemHealthOpenFileQueryPacket[5] = (byte)SystemHealthCommands.OPEN_FILE_QUERY;
             systemHealthOpenFileQueryPacket[6] =0x00; // Request ID
             systemHealthOpenFileQueryPacket[7] = mode;
 
@@ -747,8 +747,8 @@ namespace IxreNo
             systemHealthReadFileQueryPacket[2] =(Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthReadFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            systemHealthReadFileQueryPacket[4] =0x08;
-            systemHealthReadFileQueryPacket[5] =0x03;
+            systemHealthReadFileQueryPacket[4] = (byte)TypeChars.SYSTEM_HEALTH;
+            systemHealthReadFileQueryPacket[5] = (byte)SystemHealthCommands.READ_FILE_QUERY;
             systemHealthReadFileQueryPacket[6] =0x00;
             systemHealthReadFileQueryPacket[7] = numberOfBytes;
 
@@ -769,8 +769,8 @@ namespace IxreNo
             networkUnidentifiedDeviceQuery[2] = 0xff;
             networkUnidentifiedDeviceQuery[3] = 0xff;
 
-            networkUnidentifiedDeviceQuery[4] = 0x00;
-            networkUnidentifiedDeviceQuery[5] = 0x01;
+            networkUnidentifiedDeviceQuery[4] = (byte)TypeChars.NETWORK;
+            networkUnidentifiedDeviceQuery[5] = (byte)NetworkCommands.UNIDENTIFIED_DEVICE_QUERY;
             networkUnidentifiedDeviceQuery[6] = 0xFF;
 
 
@@ -791,8 +791,8 @@ namespace IxreNo
             connectionResetPacket[2] = 0xff;
             connectionResetPacket[3] = 0xff;
 
-            connectionResetPacket[4] = 0x00;
-            connectionResetPacket[5] = 0x00;
+            connectionResetPacket[4] = (byte)TypeChars.NETWORK;
+            connectionResetPacket[5] = (byte)NetworkCommands.RESET_DEVICE_ID_SEARCH;
 
 
             connectionResetPacket[7 - 1] = CheckSum(connectionResetPacket);
@@ -812,8 +812,8 @@ namespace IxreNo
             systemHealthWriteFileQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthWriteFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            systemHealthWriteFileQueryPacket[4] =0x08;
-            systemHealthWriteFileQueryPacket[5] =0x04;
+            systemHealthWriteFileQueryPacket[4] = (byte)TypeChars.SYSTEM_HEALTH;
+            systemHealthWriteFileQueryPacket[5] = (byte)SystemHealthCommands.WRITE_FILE_QUERY;
             systemHealthWriteFileQueryPacket[6] =0x00;
 
             System.Text.UTF8Encoding utfEncoding = new System.Text.UTF8Encoding();
@@ -839,8 +839,8 @@ namespace IxreNo
             systemHealthCloseFileQueryPacket[2] = (Properties.Settings.Default.OldDownloadProtocol ? (byte)0xff : (byte)0xfe);
             systemHealthCloseFileQueryPacket[3] = (Properties.Settings.Default.SendToRadio ? (byte)0xFE : (byte)0xFF);
 
-            systemHealthCloseFileQueryPacket[4] =0x08;
-            systemHealthCloseFileQueryPacket[5] =0x05;
+            systemHealthCloseFileQueryPacket[4] = (byte)TypeChars.SYSTEM_HEALTH;
+            systemHealthCloseFileQueryPacket[5] = (byte)SystemHealthCommands.CLOSE_FILE_QUERY;
             systemHealthCloseFileQueryPacket[6] =0x00;
 
             systemHealthCloseFileQueryPacket[8 - 1] = CheckSum(systemHealthCloseFileQueryPacket);
@@ -854,17 +854,17 @@ namespace IxreNo
         public static byte[] MC1AttachedQuery()
         {
             byte[] bytes = new byte[0] {};
-            return NetworkPackets.createMessagePacket(0x0C, 0x00, bytes);
+            return NetworkPackets.createMessagePacket((byte)SP_NET_MESSAGE_TYPE.SP_EXPANSION_MGS_TYPE, (byte)MC1_PASSTHROUGH_MESSAGE_CMDS.MC1_AVAILABLE_QUERY, bytes);
 
         }
         public static byte[] MC1SetResponseIface()
         {
             byte[] bytes = new byte[1] { 0xFF };
-            return NetworkPackets.createMessagePacket(0x0C, 0x01, bytes);
+            return NetworkPackets.createMessagePacket((byte)SP_NET_MESSAGE_TYPE.SP_EXPANSION_MGS_TYPE, (byte)MC1_PASSTHROUGH_MESSAGE_CMDS.MC1_SET_RESPONSE_IFACE, bytes);
         }
         public static byte[] MC1SendTo(byte[] message)
         {
-            return NetworkPackets.createMessagePacket(0x0C, 0x02, message);
+            return NetworkPackets.createMessagePacket((byte)SP_NET_MESSAGE_TYPE.SP_EXPANSION_MGS_TYPE, (byte)MC1_PASSTHROUGH_MESSAGE_CMDS.MC1_SEND_TO, message);
         }
     }
 
