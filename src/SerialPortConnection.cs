@@ -673,9 +673,9 @@ namespace IxreNo
             }
             if (!readTimeout &&
                (checkbyte[0] == (byte)ControlChars.SYNCH) &&
-               (checkbyte[4] == 1) &&
+               (checkbyte[4] == (byte)TypeChars.FIRMWARE) &&
                (checkbyte[5] == 255) &&
-               (checkbyte[6] == 0) &&
+               (checkbyte[6] == (byte)FirmwareCommands.VERSION_QUERY) &&
                NetworkPackets.CheckSumOK(checkbyte))// calc checkinfo
             {
                 int byteInfoStart = 7;
@@ -752,9 +752,9 @@ namespace IxreNo
             }
             if (!readTimeout &&
                 (checkbyte[0] == (byte)ControlChars.SYNCH) &&
-                (checkbyte[4] == 0) &&
+                (checkbyte[4] == (byte)TypeChars.NETWORK) &&
                 (checkbyte[5] == 255) &&
-                (checkbyte[6] == 2) &&
+                (checkbyte[6] == (byte)NetworkCommands.DEVICE_QUERY) &&
                 NetworkPackets.CheckSumOK(checkbyte))// calc checkinfo
             {
                 {
@@ -779,14 +779,14 @@ namespace IxreNo
             {
                 byte[] reply = ReceiveVariableLengthPacket();
                 while (reply.Length != 0 &&
-                    (reply[4] != 8 ||
+                    (reply[4] != (byte)TypeChars.SYSTEM_HEALTH ||
                     reply[5] != 255 ||
                     reply[6] != lastCommand ||
                      !NetworkPackets.CheckSumOK(reply)))
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
-                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH && reply[4] == 8 && reply[5] == 255 && reply[6] == lastCommand && reply.Length >= reply[1] + 1)
+                if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH && reply[4] == (byte)TypeChars.SYSTEM_HEALTH && reply[5] == 255 && reply[6] == lastCommand && reply.Length >= reply[1] + 1)
                 {
                     // Byte 1 is the last index, so the payload runs from byte 7 to byte 1. For
                     // example, byte1 = 12 gives a 5-byte name.
@@ -814,17 +814,17 @@ namespace IxreNo
             {
                 byte[] reply = ReceiveVariableLengthPacket();
                 while (reply.Length != 0
-                        && (reply[4] != 8 ||
+                        && (reply[4] != (byte)TypeChars.SYSTEM_HEALTH ||
                            reply[5] != 255 ||
-                           reply[6] != 2 ||
+                           reply[6] != (byte)SystemHealthCommands.OPEN_FILE_QUERY ||
                            !NetworkPackets.CheckSumOK(reply)))
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
                 if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH 
-                    && reply[4] == 8 
+                    && reply[4] == (byte)TypeChars.SYSTEM_HEALTH 
                     && reply[5] == 255 
-                    && reply[6] == 2)
+                    && reply[6] == (byte)SystemHealthCommands.OPEN_FILE_QUERY)
                 {
                     result = reply[7];
                 }
@@ -840,17 +840,17 @@ namespace IxreNo
             {
                 byte[] reply = ReceiveVariableLengthPacket();
                 while (reply.Length != 0
-                        && (reply[4] != 8 ||
+                        && (reply[4] != (byte)TypeChars.SYSTEM_HEALTH ||
                            reply[5] != 255 ||
-                           reply[6] != 3||
+                           reply[6] != (byte)SystemHealthCommands.READ_FILE_QUERY ||
                            !NetworkPackets.CheckSumOK(reply)))
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
                 if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH
-                    && reply[4] == 8
+                    && reply[4] == (byte)TypeChars.SYSTEM_HEALTH
                     && reply[5] == 255
-                    && reply[6] == 3
+                    && reply[6] == (byte)SystemHealthCommands.READ_FILE_QUERY
                     && reply.Length >= reply[1] + 1)
                 {
                     int dataLength = reply[1] - 7;
@@ -871,17 +871,17 @@ namespace IxreNo
             {
                 byte[] reply = ReceiveVariableLengthPacket();
                 while (reply.Length != 0
-                        && (reply[4] != 8 ||
+                        && (reply[4] != (byte)TypeChars.SYSTEM_HEALTH ||
                            reply[5] != 255 ||
-                           reply[6] != 5||
+                           reply[6] != (byte)SystemHealthCommands.CLOSE_FILE_QUERY ||
                            !NetworkPackets.CheckSumOK(reply)))
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
                 if( reply.Length != 0  && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH
-                    && reply[4] == 8 
+                    && reply[4] == (byte)TypeChars.SYSTEM_HEALTH 
                     && reply[5] == 255 
-                    && reply[6] == 5)
+                    && reply[6] == (byte)SystemHealthCommands.CLOSE_FILE_QUERY)
                 {
                     result = reply[7];
                 }
@@ -897,17 +897,17 @@ namespace IxreNo
             {
                 byte[] reply = ReceiveVariableLengthPacket();
                 while (reply.Length != 0
-                        && (reply[4] != 8 ||
+                        && (reply[4] != (byte)TypeChars.SYSTEM_HEALTH ||
                            reply[5] != 255 ||
-                           reply[6] != 4||
+                           reply[6] != (byte)SystemHealthCommands.WRITE_FILE_QUERY ||
                            !NetworkPackets.CheckSumOK(reply)))
                 {
                     reply = ReceiveVariableLengthPacket();
                 }
                 if (reply.Length != 0 && NetworkPackets.CheckSumOK(reply) && reply[0] == (byte)ControlChars.SYNCH
-                    && reply[4] == 8
+                    && reply[4] == (byte)TypeChars.SYSTEM_HEALTH
                     && reply[5] == 255
-                    && reply[6] == 4)
+                    && reply[6] == (byte)SystemHealthCommands.WRITE_FILE_QUERY)
                 {
                     result = reply[7];
                 }
@@ -967,9 +967,9 @@ namespace IxreNo
             }
             if (!readTimeout &&
                (checkbyte[0] == (byte)ControlChars.SYNCH) &&
-               (checkbyte[4] == 7) &&
+               (checkbyte[4] == (byte)TypeChars.MINI_HANDHELD) &&
                (checkbyte[5] == 255) &&
-               (checkbyte[6] == 4) &&
+               (checkbyte[6] == (byte)MHHCommands.GET_CONFIG) &&
                NetworkPackets.CheckSumOK(checkbyte))// calc checkinfo
             {
                 reply = checkbyte;
