@@ -105,9 +105,6 @@ namespace IxreNo
       return "<Sales Order Num>=" + salesOrderNumber + '\r';
     }
 
-    /// <summary>
-    /// Throws if index is outside the serial number list.
-    /// </summary>
     public string SerialNumberRecord(int index)
     {
       return "<Serial Num>=" + serialNumbers[index] + '\r';

@@ -22,10 +22,6 @@ namespace IxreNo
         BROADCAST = 255
     };
 
-    /// <summary>
-    /// 254 and 255 take the top of the byte range, the same values as RADIO and BROADCAST in
-    /// NetworkAddresses.
-    /// </summary>
     public enum NetworkIDs : byte
     {
         PC_ID = 254,
@@ -168,9 +164,6 @@ namespace IxreNo
         GAS_PRICE_READ_SERIAL_NUMBER
     };
 
-    /// <summary>
-    /// Values are implicit from 0 in list order; the Description text is the displayed name.
-    /// </summary>
     enum FenvedorGameList
     {
         [System.ComponentModel.Description("Baseball")]
@@ -271,10 +264,6 @@ namespace IxreNo
         RP2040_EXPANSION
     };
 
-    /// <summary>
-    /// Contract for a connection that publishes a text message under a topic; Open and Send report
-    /// success as bool.
-    /// </summary>
     interface IRemoteConnection
     {
         bool IsOpen();
@@ -302,9 +291,6 @@ namespace IxreNo
         void OnStatus(STATUS_FIELD field, bool isError, string statusMessage, int statusNumber, int statusNumber2);
     }
 
-    /// <summary>
-    /// NO_ERROR must stay 0; the other codes are set explicitly.
-    /// </summary>
     public enum NETWORK_CONFIGURE_ERRORS
     {
         NO_ERROR = 0,
@@ -413,9 +399,6 @@ namespace IxreNo
         public CheckBox messageLine;
     }
 
-    /// <summary>
-    /// File access commands numbered from 0 in member order.
-    /// </summary>
     public enum SystemHealthCommands : byte
     {
         GET_FIRST_FILE_QUERY = 0,

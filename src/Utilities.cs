@@ -4,10 +4,6 @@ namespace IxreNo
 {
     internal class Utilities
     {
-        /// <summary>
-        /// Null, empty and all-whitespace strings give true. The first non-whitespace character
-        /// gives false.
-        /// </summary>
         public static bool IsNullOrWhiteSpace(string str)
         {
             if (str != null)

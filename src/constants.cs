@@ -117,8 +117,8 @@ namespace IxreNo
     };
 
     /// <summary>
-    /// A frame is recognised by the SYNCH byte, and CHECK_SUM is a fixed byte value, not a computed
-    /// sum.
+    /// A frame starts with the SYNCH byte, and the bytes after it add up to CHECK_SUM, as
+    /// NetworkPackets.CheckSum arranges.
     /// </summary>
     public enum ControlChars : byte {
         SYNCH       = 0xF6,
