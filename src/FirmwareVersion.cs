@@ -157,7 +157,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -177,7 +177,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -198,7 +198,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -219,7 +219,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -239,7 +239,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation2[2]];
                             version.majorHigh = codeImage[versionLocation2[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -260,7 +260,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -281,7 +281,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -302,7 +302,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -324,7 +324,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -345,7 +345,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -367,7 +367,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation4[3]];
                             version.majorHigh = codeImage[versionLocation4[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -387,7 +387,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation4[3]];
                             version.majorHigh = codeImage[versionLocation4[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -408,7 +408,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation5[3]];
                             version.majorHigh = codeImage[versionLocation5[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -428,7 +428,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation4[3]];
                             version.majorHigh = codeImage[versionLocation4[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -449,7 +449,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation6[3]];
                             version.majorHigh = codeImage[versionLocation6[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -470,7 +470,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation6[3]];
                             version.majorHigh = codeImage[versionLocation6[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -492,7 +492,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation7[3]];
                             version.majorHigh = codeImage[versionLocation7[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -513,7 +513,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation7[3]];
                             version.majorHigh = codeImage[versionLocation7[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -534,7 +534,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation6[3]];
                             version.majorHigh = codeImage[versionLocation6[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -554,7 +554,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation[2]];
                             version.majorHigh = codeImage[versionLocation[3]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
@@ -574,7 +574,7 @@ namespace IxreNo
                             version.majorLow = codeImage[versionLocation8[3]];
                             version.majorHigh = codeImage[versionLocation8[4]];
 
-                            version.version = (((long)(version.majorHigh << 24) + (long)(version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow));
+                            version.version = (version.majorHigh << 24) + (version.majorLow << 16) + (version.minorHigh << 8) + version.minorLow;
 
                             version.majorVersion = (int)(version.version / 100);
                             version.minorVersion = (int)(version.version - (version.majorVersion * 100));
