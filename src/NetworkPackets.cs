@@ -177,7 +177,7 @@ namespace IxreNo
             byte[] uploadQueryPacket = new byte[data.Length + 2 + 3];
             uploadQueryPacket[0] = 0xF6; // Sync word for Via packets
             uploadQueryPacket[1] = (byte)(data.Length + 2 + 2); // Length of packet after length word
-            uploadQueryPacket[2] = 0x07; // Incomingg Network ID for Pico
+            uploadQueryPacket[2] = 0x07; // Incoming Network ID for Pico
             uploadQueryPacket[3] = command; // Upload query message type
             // Copy data into packet
             Array.Copy(data, 0, uploadQueryPacket, 4, data.Length);
