@@ -24,7 +24,7 @@ namespace IxreNo {
             byte endchar;
             int count;
 
-            if(!validDevice(new byte[] { 132, 138 })) {
+            if(!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             for(i = 0; i < MAX_GAS_POSITIONS; i++) {
@@ -173,7 +173,7 @@ namespace IxreNo {
         private void writeGroupData() {
             int i, j;
 
-            if(!validDevice(new byte[] { 132, 138 })) {
+            if(!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             for(i = 0; i < MAX_GAS_POSITIONS; i++) {
@@ -311,12 +311,10 @@ namespace IxreNo {
             set_valid_length(9);
         }
         private void caption11_CheckedChanged(object sender, EventArgs e) {
-            // Rows 11 and 12 use the constants SEMTECH_DEVICES and ARTAFLEX_DEVICES as their
-            // index.
-            set_valid_length(SEMTECH_DEVICES);
+            set_valid_length(10);
         }
         private void caption12_CheckedChanged(object sender, EventArgs e) {
-            set_valid_length(ARTAFLEX_DEVICES);
+            set_valid_length(11);
         }
         private void validate_line(LineControls line) {
 
@@ -478,7 +476,7 @@ namespace IxreNo {
             return buffer;
         }
         private void setGasModeFlag(bool state) {
-            if (!validDevice(new byte[] { 132, 138 })) {
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             int attempts = 0;
@@ -499,16 +497,16 @@ namespace IxreNo {
                 // The device is given a second to apply the model change before the flag command
                 // follows.
                 System.Threading.Thread.Sleep(1000);
-                byte par = (byte)(state ? ARTAFLEX_DEVICES : 12);
+                byte par = (byte)(state ? ConfigSubCommands.CONFIG_SET_GAS_SIGN : ConfigSubCommands.CONFIG_CLEAR_GAS_SIGN);
                 packet = getConfigCommandPacket(par);
                 connection.SendBytes(packet);
                 message = string.Format("Setting sas sign flag to {0}", state_str_on);
                 SetStatusMessage(false, message);
                 SetProgressBar(66);
 
-                // Command 13 reads the flag back. Byte 8 of the reply must be 1 for on or 0 for
+                // The query reads the flag back. Byte 8 of the reply must be 1 for on or 0 for
                 // off before the change is reported as done.
-                packet = getConfigCommandPacket(13);
+                packet = getConfigCommandPacket((byte)ConfigSubCommands.CONFIG_QUERY_GAS_SIGN);
                 connection.SendBytes(packet);
                 buffer = connection.ReceiveVariableLengthPacket();
                 // The reply is used without a null check, so this expects
@@ -541,7 +539,7 @@ namespace IxreNo {
             startFenvedorConfigOperation(new void_parameter(this.clearGasMode), new void_parameter(this.configGasStart), new void_parameter(this.configGasCleanup));
         }
         private void setAutoBrightnessFlag(bool state) {
-            if (!validDevice(new byte[] { 132, 138 })) {
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             int attempts = 0;
@@ -549,9 +547,8 @@ namespace IxreNo {
             byte[] buffer;
             byte ack = (byte)(state ? 1 : 0);
             string state_str = state ? "On" : "Off";
-            // Command 15 turns auto brightness on and 16 turns it off. Command 17 then reads the
-            // state back, and byte 8 of the reply must match.
-            byte parameter = (byte)(state ? 15 : 16);
+            // The query then reads the state back, and byte 8 of the reply must match.
+            byte parameter = (byte)(state ? ConfigSubCommands.CONFIG_SET_AUTO_BRIGHT : ConfigSubCommands.CONFIG_CLEAR_AUTO_BRIGHT);
             string message;
             while (attempts++ < 3) {
                 packet = getConfigCommandPacket(parameter);
@@ -559,7 +556,7 @@ namespace IxreNo {
                 message = string.Format("Setting auto brightness to {0}", state_str);
                 SetStatusMessage(false, message);
                 SetProgressBar(50);
-                packet = getConfigCommandPacket(17);
+                packet = getConfigCommandPacket((byte)ConfigSubCommands.CONFIG_QUERY_AUTO_BRIGHT);
                 connection.SendBytes(packet);
                 buffer = connection.ReceiveVariableLengthPacket();
                 if (buffer.Length > 8) {
@@ -673,7 +670,7 @@ namespace IxreNo {
         }
 
         private void clearMessageDirectory() {
-            if (!validDevice(new byte[] { 132, 138 })) {
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             // Each name goes into a 33-byte buffer. At most 32 bytes are copied, so byte 32 stays
@@ -702,7 +699,7 @@ namespace IxreNo {
         }
 
         private void getMessageFileData() {
-            if (!validDevice(new byte[] { 132, 138 })) {
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             // Returns quietly when no remote file is listed or selected.
@@ -803,7 +800,7 @@ namespace IxreNo {
             return NetworkPackets.createMessagePacket(2, 7, buffer);
         }
         private void startScoreboardMessageDownload() {
-            if (!validDevice(new byte[] { 132, 138 })) {
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             byte[] data = messageFile.toBytes();

@@ -61,7 +61,7 @@ namespace IxreNo
         {
             // Only devices of type 132 or 138 are polled; any other device leaves file_id_list as
             // it was.
-            if (!validDevice(new byte[] { 132, 138 }))
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard }))
             {
                 return;
             }
@@ -407,7 +407,7 @@ namespace IxreNo
         /// </summary>
         private void deleteSelectedMessageFile()
         {
-            if (!validDevice(new byte[] { 132, 138 }))
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard }))
             {
                 return;
             }

@@ -205,7 +205,7 @@ namespace IxreNo {
         /// </summary>
         private void startScoreboardScheduleDownload() {
 
-            if (!validDevice(new byte[] { 132, 138 })) {
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
 
@@ -253,7 +253,7 @@ namespace IxreNo {
 
 
         private void getScheduleFileData() {
-            if (!validDevice(new byte[] { 132, 138 })) {
+            if (!validDevice(new byte[] { (byte)DeviceIDs.Scoreboard, (byte)DeviceIDs.STScoreboard })) {
                 return;
             }
             connection.SendBytes(messageUploadStart(20, scheduleFileNames[cboScheduleType.SelectedIndex]));

@@ -232,8 +232,7 @@ namespace IxreNo
         private bool configurationSuccess;
 
         /// <summary>
-        /// Eleven is also CONFIG_SET_GAS_SIGN, the sub-command setGasModeFlag sends, and the index
-        /// of the twelfth caption row.
+        /// Eleven is the index of the twelfth caption row.
         /// </summary>
         private const int ARTAFLEX_DEVICES = 11;
 
