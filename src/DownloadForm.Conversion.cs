@@ -82,7 +82,7 @@ namespace IxreNo
         }
 
         /// <summary>
-        /// Busy-waits one second at a time for SEMTECH_DEVICES seconds while pumping messages, so
+        /// Busy-waits one second at a time for ten seconds while pumping messages, so
         /// the form keeps repainting during the reset.
         /// </summary>
         private void deviceRestartTimeout()
@@ -91,7 +91,7 @@ namespace IxreNo
             Application.DoEvents();
 
             DateTime lastSecond = DateTime.Now;
-            int timerCount = SEMTECH_DEVICES;
+            int timerCount = 10;
 
             while (timerCount > 0)
             {

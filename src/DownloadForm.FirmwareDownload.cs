@@ -1006,8 +1006,8 @@ namespace IxreNo
                             currentTab.DeviceInformation[idx].DeviceSupported = true;
 
                             // The bar advances an equal share per device, using integer division.
-                            // For example, with DEVICE_PROGRESS_PORTION at 90 and DeviceCount at
-                            // 10, each step is 10, giving FILE_PROGRESS_PORTION + 10 * idx.
+                            // For example, with DEVICE_PROGRESS_PORTION at 60 and DeviceCount at
+                            // 7, each step is 10, giving FILE_PROGRESS_PORTION + 10 * idx.
                             // DeviceCount must be above 1 to avoid a division by zero.
                             int pgPosition =
                                    FILE_PROGRESS_PORTION +

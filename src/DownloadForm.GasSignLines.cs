@@ -198,8 +198,8 @@ namespace IxreNo
             // There are 25 bytes, and the last one is the checksum over the packet.
             byte[] buffer = new byte[25];
             buffer[0] = 0xF6;
-            // Byte 1 carries MAX_GAS_POSITIONS, which the layout comment above calls ID.
-            buffer[1] = MAX_GAS_POSITIONS;
+            // Byte 1, which the layout comment above calls ID, is the index of the checksum.
+            buffer[1] = 24;
             buffer[2] = (byte)(Properties.Settings.Default.OldDownloadProtocol ? 0xFF : 0xFE);
             buffer[3] = (byte)(Properties.Settings.Default.SendToRadio ? 0xFE : 0xFF);
             buffer[4] = 0x02;   // caption

@@ -400,11 +400,11 @@ namespace IxreNo {
                     DataGridViewComboBoxCell end_cell = (DataGridViewComboBoxCell)row.Cells["clmEndType"];
                     DataGridViewComboBoxCell format_cell = (DataGridViewComboBoxCell)row.Cells["clmLengthFormat"];
                     // With no format chosen, alpha rows default to 12 and numeric rows default to
-                    // NUMBER_OF_DEVICES.
+                    // 18.
                     if (format_cell.Value != null) {
                         cfg.length = (byte)format_cell.Value;
                     } else {
-                        cfg.length = (byte)(alpha ? 12 : NUMBER_OF_DEVICES);
+                        cfg.length = (byte)(alpha ? 12 : 18);
                     }
                     object v = (object)end_cell.Value;
                     cfg.end = 0;
@@ -804,23 +804,23 @@ namespace IxreNo {
                 return;
             }
             byte[] data = messageFile.toBytes();
-            byte[] output_data = new byte[DEVICE_PROGRESS_PORTION];
+            byte[] output_data = new byte[60];
             UInt32 index = 0;
 
             SetStatusMessage(false, string.Format("Sending Message File {0}", messageFile.name));
-            byte[] buffer = createFileDownloadStart((byte)NUMBER_OF_DEVICES, messageFile.name);
+            byte[] buffer = createFileDownloadStart(0x12, messageFile.name);
             connection.SendBytes(buffer);
             buffer = connection.ReceiveVariableLengthPacket();
             // A start reply of 5 bytes or fewer skips the data loop. The result is then reported
             // as an error, unless the file is empty.
             if (buffer != null && buffer.Length > 5) {
                 while (index < data.Length) {
-                    // Data goes out in DEVICE_PROGRESS_PORTION pieces while more than 60 bytes
+                    // Data goes out in 60-byte pieces while more than 60 bytes
                     // remain. The remainder is sent last. For example, 130 bytes go out as 60, 60
                     // and 10.
-                    UInt32 seg_size = (UInt32)((data.Length - index) > 60 ? DEVICE_PROGRESS_PORTION : data.Length - (int)index);
+                    UInt32 seg_size = (UInt32)((data.Length - index) > 60 ? 60 : data.Length - (int)index);
                     SetProgressBar((int)(index * 100 / 3692));
-                    Array.Clear(output_data, 0, DEVICE_PROGRESS_PORTION);
+                    Array.Clear(output_data, 0, 60);
                     Array.Copy(data, index, output_data, 0, seg_size);
                     // The segment that reaches the end of the data is flagged as the last one.
                     buffer = downloadDataPacket(19, index, seg_size, (index + seg_size == data.Length), output_data); ;

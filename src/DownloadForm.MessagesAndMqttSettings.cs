@@ -360,12 +360,11 @@ namespace IxreNo
 
         private byte[] configMessageCenterPacket(byte value)
         {
-            // Three bytes: a length field, a device id of 254, and the value that switches the
+            // Three bytes: the config sub-command, a device id of 254, and the value that switches the
             // message-centre feature on (1) or off (0).
             byte[] packet = new byte[3];
 
-            // message length
-            packet[0] = NUMBER_OF_DEVICES;
+            packet[0] = (byte)ConfigSubCommands.CONFIG_PUMP_TOPPER_SCHEDULE;
 
             // device id
             packet[1] = 254;

@@ -23,18 +23,18 @@ namespace IxreNo
 			{
 
 				// skip command packets send to Network Bridge (source and destination = 0)
-				byte[] whatIReceived = connection.ReceivePacket(SEMTECH_DEVICES);
-				// Keep reading until a packet has the full SEMTECH_DEVICES length, has 0 and 0xff
+				byte[] whatIReceived = connection.ReceivePacket(10);
+				// Keep reading until a packet has the full 10-byte length, has 0 and 0xff
 				// at bytes 4 and 5, echoes lastCommand at byte 6 and passes the checksum. An empty
 				// array ends the loop, and other traffic on the link is dropped.
 				while (whatIReceived.Length != 0 &&
-					   (whatIReceived.Length != SEMTECH_DEVICES ||
+					   (whatIReceived.Length != 10 ||
 						whatIReceived[4] != 0 ||
 						whatIReceived[5] != 0xff ||
 						whatIReceived[6] != lastCommand ||
 						NetworkPackets.CheckSumOK(whatIReceived) == false))
 				{
-					whatIReceived = connection.ReceivePacket(SEMTECH_DEVICES);
+					whatIReceived = connection.ReceivePacket(10);
 				}					
 			
 				// The checksum and header fields are tested again because the loop also exits on
@@ -841,7 +841,7 @@ namespace IxreNo
         private byte[] writeGasSerialNumber(uint serial_number)
         {
             byte[] payload = new byte[5];
-            payload[0] = MAX_GAS_POSITIONS;    // MHH Device= MAX_GAS_POSITIONS
+            payload[0] = 24;    // MHH Device= 24
             byte[] temp = UintToLittleEndian(serial_number);
             System.Array.Copy(temp, 0, payload, 1, 4);
             return NetworkPackets.createMessagePacket((byte)NetworkPackets.CreatePacketValues.MHH_SOURCE,

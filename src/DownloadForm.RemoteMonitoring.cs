@@ -325,13 +325,13 @@ namespace IxreNo
             {
                 case "Status":
                     SetStatusMessage(false, "Status: " + status.Status);
-                    if (tabUpdates.SelectedIndex == SEMTECH_DEVICES && status.Status != status.StatusStrings[0])
+                    if (tabUpdates.SelectedIndex == (int)TabPageIndices.RemoteMonitoring && status.Status != status.StatusStrings[0])
                     {
                         SetProgressBar(status.Percent);
                     }
                     break;
                 case "Percent":
-                    if (tabUpdates.SelectedIndex == SEMTECH_DEVICES)
+                    if (tabUpdates.SelectedIndex == (int)TabPageIndices.RemoteMonitoring)
                     {
                         if (status.Status != status.StatusStrings[0])
                         {

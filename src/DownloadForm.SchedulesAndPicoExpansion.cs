@@ -554,13 +554,13 @@ namespace IxreNo {
         }
 
         private void spExpFirmwareDownload() {
-            SetVersionProgressBar(currentTab.VersionProgressBar, SEMTECH_DEVICES);
+            SetVersionProgressBar(currentTab.VersionProgressBar, 10);
             deviceIndex = 0;
             ManualDownload();
         }
 
         private void spExpFirmwareDownloadBoot() {
-            SetVersionProgressBar(currentTab.VersionProgressBar, SEMTECH_DEVICES);
+            SetVersionProgressBar(currentTab.VersionProgressBar, 10);
             deviceIndex = 1;
             ManualDownload();
         }

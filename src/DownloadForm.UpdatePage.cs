@@ -78,9 +78,9 @@ namespace IxreNo
 
                     // Two cases take their device id from the boot-id table picked in the
                     // arbitrary block combo instead of the per-device id: device index 9 on the
-                    // Semtech tab, and the SEMTECH_DEVICES slot on the Calveria tab.
-                    if ((currentTab == updateTabDetailsSemtech && deviceType == 9) ||
-                      (currentTab == updateTabDetailsCalveria && deviceType == SEMTECH_DEVICES))
+                    // Semtech tab, and the boot slot on the Calveria tab.
+                    if ((currentTab == updateTabDetailsSemtech && deviceType == (int)DeviceTypeSemtech.Boot) ||
+                      (currentTab == updateTabDetailsCalveria && deviceType == (int)DeviceType.Boot))
                     {
                         // The length check stops a combo index past the end of BootIdArray from
                         // being used. In that case the default DeviceIdArray id stays.
@@ -176,9 +176,9 @@ namespace IxreNo
                 Properties.Settings.Default.UpdateTab = 9;
                 Properties.Settings.Default.Save();
             }
-            else if (tabUpdates.SelectedIndex == SEMTECH_DEVICES)
+            else if (tabUpdates.SelectedIndex == 10)
             {
-                Properties.Settings.Default.UpdateTab = SEMTECH_DEVICES;
+                Properties.Settings.Default.UpdateTab = 10;
                 Properties.Settings.Default.Save();
             }
         }
@@ -230,9 +230,9 @@ namespace IxreNo
 
         private void btnArbitraryBlockFile_Click(object sender, EventArgs e)
         {
-            // The arbitrary boot block uses SEMTECH_DEVICES as its device index into PathNames and
+            // The arbitrary boot block uses the boot slot as its device index into PathNames and
             // DeviceIdArray.
-            BrowseFirmwareFiles(1, SEMTECH_DEVICES);
+            BrowseFirmwareFiles(1, (int)DeviceType.Boot);
         }
 
 

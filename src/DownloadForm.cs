@@ -336,7 +336,7 @@ namespace IxreNo
             }
             // The one numeric length format the code names: what a numeric position is sent with
             // when none is chosen. As with caption lengths, the label is the number.
-            GasFormatDataSource = new List<GasFormatTypes> { new GasFormatTypes((byte)NUMBER_OF_DEVICES, NUMBER_OF_DEVICES.ToString()) };
+            GasFormatDataSource = new List<GasFormatTypes> { new GasFormatTypes(18, "18") };
 
             // Mode 0 is read back as Ap, so it is not offered.
             wifiModeDictionary = new Dictionary<byte, string>();
