@@ -19,7 +19,7 @@ namespace IxreNo
         /// Must run before any conversion step, because every download indexes deviceToAppCode with
         /// toPlatform.
         /// </summary>
-        private void coversionTabInit()
+        private void conversionTabInit()
         {
 
             this.deviceToAppCode = new Dictionary<DeviceIDs, TextBox>

@@ -4434,7 +4434,7 @@ namespace IxreNo
             txtPageLine4.Name = "txtPageLine4";
             txtPageLine4.Size = new Size(260, 20);
             txtPageLine4.TabIndex = 12;
-            txtPageLine4.TextChanged += txtLinePage4_TextChanged;
+            txtPageLine4.TextChanged += txtPageLine4_TextChanged;
             //
             // cboPageLineType4
             //

@@ -285,7 +285,7 @@ namespace IxreNo
             messageFile.page[(uint)nudCurrentPage.Value].line[2].text = txtPageLine3.Text;
         }
 
-        private void txtLinePage4_TextChanged(object sender, EventArgs e)
+        private void txtPageLine4_TextChanged(object sender, EventArgs e)
         {
             messageFile.page[(uint)nudCurrentPage.Value].line[3].text = txtPageLine4.Text;
         }
@@ -489,7 +489,7 @@ namespace IxreNo
         {
             byte[] packet = new byte[2];
 
-            packet[0] = 0x16;
+            packet[0] = (byte)ConfigSubCommands.CONFIG_GET_MQTT_PASSWORD;
             // 0xfe is used when sending to the radio and 0xff otherwise. The same choice appears
             // in every read packet below.
             packet[1] = (Properties.Settings.Default.SendToRadio) ? (byte)0xfe : (byte)0xff;
@@ -500,7 +500,7 @@ namespace IxreNo
         {
             byte[] packet = new byte[2];
 
-            packet[0] = 0x15;
+            packet[0] = (byte)ConfigSubCommands.CONFIG_GET_MQTT_USERNAME;
             packet[1] = (Properties.Settings.Default.SendToRadio) ? (byte)0xfe : (byte)0xff;
             return NetworkPackets.createMessagePacket(2, 4, packet);
         }
@@ -519,8 +519,8 @@ namespace IxreNo
             // Encoding.Default is the system's ANSI code page, so text outside ASCII can read back
             // differently on other machines. The write packets use the same encoding, which keeps
             // the comparison in updateSetting consistent on one machine.
-            string mqtt_username = Encoding.Default.GetString(response, start, length).TrimEnd(new char[] { '\0' });
-            return mqtt_username;
+            string value = Encoding.Default.GetString(response, start, length).TrimEnd(new char[] { '\0' });
+            return value;
         }
 
         private string getMQTTUsername()
@@ -551,9 +551,9 @@ namespace IxreNo
             System.Threading.Thread.Sleep(1000);
             // The readback runs on the same connection right after the write, so the one-second
             // wait is all the time the device gets to apply the change.
-            string mqtt_username = getSettingDelegate();
+            string actualValue = getSettingDelegate();
 
-            if (desiredValue == mqtt_username)
+            if (desiredValue == actualValue)
             {
 
                 SetStatusMessage(false, successString);
@@ -562,7 +562,7 @@ namespace IxreNo
             {
                 // The failure text puts both the desired and the actual value in the status bar,
                 // so a failed password update shows the password in plain text.
-                string errorMessage = String.Format(failureStringFormat, desiredValue, mqtt_username);
+                string errorMessage = String.Format(failureStringFormat, desiredValue, actualValue);
 
                 success = false;
                 SetStatusMessage(true, errorMessage);
@@ -587,7 +587,7 @@ namespace IxreNo
         {
             byte[] packet = new byte[2];
 
-            packet[0] = 0x18;
+            packet[0] = (byte)ConfigSubCommands.CONFIG_GET_OTA_ENV;
             packet[1] = (Properties.Settings.Default.SendToRadio) ? (byte)0xfe : (byte)0xff;
             return NetworkPackets.createMessagePacket(2, 4, packet);
         }
@@ -600,7 +600,7 @@ namespace IxreNo
         {
             byte[] packet = new byte[17];
 
-            packet[0] = 0x17;
+            packet[0] = (byte)ConfigSubCommands.CONFIG_SET_OTA_ENV;
 
             var bytes = System.Text.Encoding.Default.GetBytes(ota_env);
             Array.Copy(bytes, 0, packet, 1, (bytes.Length < 16) ? bytes.Length : 16);
@@ -654,7 +654,7 @@ namespace IxreNo
         {
             byte[] packet = new byte[2];
 
-            packet[0] = 0x1a;
+            packet[0] = (byte)ConfigSubCommands.CONFIG_GET_OTA_SERVER;
             packet[1] = (Properties.Settings.Default.SendToRadio) ? (byte)0xfe : (byte)0xff;
             return NetworkPackets.createMessagePacket(2, 4, packet);
         }
@@ -679,7 +679,7 @@ namespace IxreNo
             // stays zero.
             byte[] packet = new byte[130];
 
-            packet[0] = 0x19;
+            packet[0] = (byte)ConfigSubCommands.CONFIG_SET_OTA_SERVER;
             packet[1] = (Properties.Settings.Default.SendToRadio) ? (byte)0xfe : (byte)0xff;
 
             var bytes = System.Text.Encoding.Default.GetBytes(server);
@@ -734,14 +734,14 @@ namespace IxreNo
             // Only the row of the first selected cell is used, even when cells from several rows
             // are selected.
             int index = selectedCells[0].RowIndex;
-            MqttUserClient qqtUserClient = (MqttUserClient)dgvMqttAuth.Rows[index].DataBoundItem;
+            MqttUserClient mqttUserClient = (MqttUserClient)dgvMqttAuth.Rows[index].DataBoundItem;
 
             SetStatusMessage(false, "Sending Scorebord MQTT Data");
             SetProgressBar(10);
             SetStatusMessage(false, "Updating Scoreboard Customer Id");
             SetProgressBar(25);
             
-            if(!sendMQTTUsernameOperation(qqtUserClient.CustomerId))
+            if(!sendMQTTUsernameOperation(mqttUserClient.CustomerId))
             {
                 return;
             }
@@ -749,14 +749,14 @@ namespace IxreNo
             SetStatusMessage(false, "Updating Scoreboard Password");
             SetProgressBar(55);
 
-            if (!sendMQTTPasswordOperation(qqtUserClient.Password))
+            if (!sendMQTTPasswordOperation(mqttUserClient.Password))
             {
                 return;
             }
             SetStatusMessage(false, "Updating Scoreboard Serial Number");
             SetProgressBar(85);
 
-            if(!setMqttSerialNumber(qqtUserClient.SerialNumber))
+            if(!setMqttSerialNumber(mqttUserClient.SerialNumber))
             {
                 return;
             }
@@ -776,7 +776,7 @@ namespace IxreNo
             DataGridViewButtonCell button = dgvMqttAuth[e.ColumnIndex, e.RowIndex] as DataGridViewButtonCell;
             if (button != null)
             {
-                MqttUserClient qqtUserClient;
+                MqttUserClient mqttUserClient;
 
                 switch (e.ColumnIndex)
                 {
@@ -784,14 +784,14 @@ namespace IxreNo
                     // not found, created. Otherwise the existing entry is updated with the
                     // password text.
                     case 4: //Sets the Password of the MQTT User Client in the Server
-                        qqtUserClient = (MqttUserClient)dgvMqttAuth.Rows[e.RowIndex].DataBoundItem;
+                        mqttUserClient = (MqttUserClient)dgvMqttAuth.Rows[e.RowIndex].DataBoundItem;
 
-                        if ((qqtUserClient.registryId == -1 || qqtUserClient.productRegistryId == -1))
+                        if ((mqttUserClient.registryId == -1 || mqttUserClient.productRegistryId == -1))
                         {
-                            int temp = qqtUserClient.find_registry(txtMqttUserPassword.Text);
+                            int temp = mqttUserClient.find_registry(txtMqttUserPassword.Text);
                             if (temp == -1)
                             {
-                                temp = qqtUserClient.create_registry(txtMqttUserPassword.Text);
+                                temp = mqttUserClient.create_registry(txtMqttUserPassword.Text);
                             }
 
                             if (temp == -1)
@@ -802,12 +802,12 @@ namespace IxreNo
 
                             // Only registryId is stored here. The product registry result is
                             // checked for -1 but not kept.
-                            qqtUserClient.registryId = temp;
+                            mqttUserClient.registryId = temp;
 
-                            temp = qqtUserClient.find_product_registry(txtMqttUserPassword.Text);
+                            temp = mqttUserClient.find_product_registry(txtMqttUserPassword.Text);
                             if (temp == -1)
                             {
-                                temp = qqtUserClient.create_product_registry(txtMqttUserPassword.Text);
+                                temp = mqttUserClient.create_product_registry(txtMqttUserPassword.Text);
                             }
 
                             if (temp == -1)
@@ -818,7 +818,7 @@ namespace IxreNo
                         }
                         else
                         {
-                            qqtUserClient.update(txtMqttUserPassword.Text);
+                            mqttUserClient.update(txtMqttUserPassword.Text);
                         }
 
                         dgvMqttAuth.UpdateCellValue(0, e.RowIndex);
@@ -839,21 +839,21 @@ namespace IxreNo
         {
             SetProgressBar(25);
             SetStatusMessage(false, "Reading Scorebord");
-            MqttUserClient qqtUserClient = new MqttUserClient(32);
+            MqttUserClient mqttUserClient = new MqttUserClient(32);
             SetProgressBar(25);
             SetStatusMessage(false, "Reading Scoreboard Customer Id");
-            qqtUserClient.CustomerId = getMQTTUsername();
+            mqttUserClient.CustomerId = getMQTTUsername();
             SetProgressBar(50);
             SetStatusMessage(false, "Reading Scoreboard Password");
-            qqtUserClient.Password = getMQTTPassword();
+            mqttUserClient.Password = getMQTTPassword();
             SetProgressBar(70);
             SetStatusMessage(false, "Reading Scoreboard Serial Number");
-            qqtUserClient.SerialNumber = getMqttSerialNumber();
+            mqttUserClient.SerialNumber = getMqttSerialNumber();
             SetProgressBar(100);
             SetStatusMessage(false, "Scoreboard Mqtt Read Successful");
             // The values read back are added as a new grid row, so reading the same device twice
             // gives two rows.
-            mqttUserClientBindingSource.Add(qqtUserClient);
+            mqttUserClientBindingSource.Add(mqttUserClient);
         }
 
         private void btnMqttReadScoreboard_Click(object sender, EventArgs e)

@@ -518,7 +518,7 @@ namespace IxreNo
             };
             currentTab = updateTabDetailsSemtech;
 
-            coversionTabInit();
+            conversionTabInit();
             InitGasWizardComponents();
             // A position's length list: caption lengths in alpha mode, price formats otherwise.
             CharacterPanelSize = CaptionLengthDataSource;
