@@ -50,7 +50,7 @@ namespace IxreNo
 
 					case SP_EXP_CONNECTION_STATE.SP_EXP_USB_FIND_EXPANSION:
 						timerSPExp.Enabled = false;
-						int exp_not_found = 0;
+						int exp_found = 0;
 						byte[] data;
 						int retry;
 						if (connection != null)
@@ -62,12 +62,12 @@ namespace IxreNo
 								data = connection.ReceiveVariableLengthPacket();
 								if (data.Length != 0 && data[7] == 1)
 								{
-									exp_not_found++;
+									exp_found++;
 									break;
 								}
 							}
 						}
-						if (exp_not_found == 1)
+						if (exp_found == 1)
 						{
 							if (connection != null)
 							{
@@ -78,13 +78,13 @@ namespace IxreNo
 									data = connection.ReceiveVariableLengthPacket();
 									if (data.Length != 0 && data[6] == 1)
 									{
-										exp_not_found++;
+										exp_found++;
 										break;
 									}
 								}
 							}
 						}
-						spExpConnectionState = exp_not_found == 2 ? SP_EXP_CONNECTION_STATE.SP_EXP_DEVICE_FOUND : SP_EXP_CONNECTION_STATE.SP_EXP_DISCOVER_PORT;
+						spExpConnectionState = exp_found == 2 ? SP_EXP_CONNECTION_STATE.SP_EXP_DEVICE_FOUND : SP_EXP_CONNECTION_STATE.SP_EXP_DISCOVER_PORT;
 						timerSPExp.Enabled = true;
 						break;
 
@@ -224,7 +224,7 @@ namespace IxreNo
 		private void updateEsp32Process()
 		{
 			int iteration = 0;
-			bool flag = false;
+			bool inProgress = false;
 			Func<byte[]> task;
 			byte[] data;
 			int unresponsive = 0;
@@ -235,7 +235,7 @@ namespace IxreNo
 			task();
 			Thread.Sleep(100);
 
-			flag = true;
+			inProgress = true;
 			do
 			{
 				iteration++;
@@ -255,14 +255,14 @@ namespace IxreNo
 
 								if (data[5] > 4)
 								{
-									flag = false;
+									inProgress = false;
 									SetStatusMessage(true, "Esp32 Update Error Unknown");
 									break;
 								}
 
 								if (data[5] != 1)
 								{
-									flag = false;
+									inProgress = false;
 								}
 								SetStatusMessage(true, "Esp32 Update Error " + Esp32UpdateErrorStrings[data[5]]);
 							}
@@ -271,7 +271,7 @@ namespace IxreNo
 								SetStatusMessage(false, "ESP32 Update: " + data[6].ToString());
 								if (data[6] == 0)       // completed
 								{
-									flag = false;
+									inProgress = false;
 								}
 							}
 						}
@@ -291,7 +291,7 @@ namespace IxreNo
 					unresponsive++;
 				}
 			}
-			while (flag && unresponsive < 3);
+			while (inProgress && unresponsive < 3);
 		}
 		private void spExpUpdateEsp32()
 		{

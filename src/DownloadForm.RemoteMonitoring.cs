@@ -28,7 +28,7 @@ namespace IxreNo
             MQTTClient = new MQTTClient("ixreno-" + rnd.Next(1000), "mqtt.vendor.example", 1883);
             MQTTClient.OnConnectionDisconnect += OnMQTTConnectionDisconnect;
             MQTTClient.OnConnectionState += OnMQTTConnectionState;
-            MQTTClient.OnMessageReceived += OnMQTTMessageRecieved;
+            MQTTClient.OnMessageReceived += OnMQTTMessageReceived;
             subscribed_topics = new List<string>();
             txtMQTTClientId.Text = Properties.Settings.Default.MQTTClientId;
             txtMQTTUsername.Text = Properties.Settings.Default.MQTTUsername;
@@ -118,7 +118,7 @@ namespace IxreNo
 
         public delegate void MQTTConnectionState(bool status);
         public delegate void MQTTDisconnect();
-        public delegate void MQTTMessageRecieved(string topic, string message);
+        public delegate void MQTTMessageReceived(string topic, string message);
 
 
 
@@ -369,31 +369,30 @@ namespace IxreNo
             Properties.Settings.Default.Save();
         }
 
-        private void ThreadSafeOnMQTTMessageRecieved(string topic, string message)
+        private void ThreadSafeOnMQTTMessageReceived(string topic, string message)
         {
-            var last = topic.Split('/');
-            var length = last.Length;
-            if (length < 3)
+            var levels = topic.Split('/');
+            if (levels.Length < 3)
                 return;
-            if (last[0] != client.CustomerId)
+            if (levels[0] != client.CustomerId)
                 return;
-            if (!client.HasBoard(last[1]))
+            if (!client.HasBoard(levels[1]))
             {
-                client.AddBoard(last[1]);
+                client.AddBoard(levels[1]);
             }
-            var sp = client.GetBoard(last[1]);
-            sp.ParseTopic(last.Skip(2).ToArray(), message);
+            var board = client.GetBoard(levels[1]);
+            board.ParseTopic(levels.Skip(2).ToArray(), message);
         }
 
        
 
-        private void OnMQTTMessageRecieved(string topic, string message)
+        private void OnMQTTMessageReceived(string topic, string message)
         {
-            var del = new MQTTMessageRecieved(ThreadSafeOnMQTTMessageRecieved);
+            var del = new MQTTMessageReceived(ThreadSafeOnMQTTMessageReceived);
             this.Invoke(del, topic, message);
         }
 
-        private void OnMQTTMessageRecievedFindCustomer(string topic, string message)
+        private void OnMQTTMessageReceivedFindCustomer(string topic, string message)
         {
 
         }

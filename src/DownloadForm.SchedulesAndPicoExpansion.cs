@@ -201,7 +201,7 @@ namespace IxreNo {
         }
 
         /// <summary>
-        /// This function is used for downloading the update to the Pico.
+        /// Sends the selected schedule file to the scoreboard.
         /// </summary>
         private void startScoreboardScheduleDownload() {
 
@@ -520,7 +520,7 @@ namespace IxreNo {
             {
                 for (int i = 5; i < response[1] - 5; i += 6)
                 {
-                    if (response[i] == 144)
+                    if (response[i] == (byte)DeviceIDs.PicoExpansionApp)
                     {
                         codeBlockInformation = new CodeBlockInfo(response[i], true, response[i + 4], response[i + 5],
                         response[i + 2], response[i + 3]);
@@ -531,7 +531,7 @@ namespace IxreNo {
                             SetVersionProgressBar(currentTab.VersionProgressBar, 100);
                         }
                     }
-                    else if (response[i] == 80)
+                    else if (response[i] == (byte)DeviceIDs.PicoExpansionBoot)
                     {
                         codeBlockInformation = new CodeBlockInfo(response[i], true, response[i + 4], response[i + 5],
                         response[i + 2], response[i + 3]);
