@@ -579,16 +579,14 @@ namespace IxreNo
         {
             this.connection.SendBytes(GetConfigQueryPacket());
             Thread.Sleep(100);
-            byte[] r = this.connection.ReceiveGetConfigResponsePacket();
-            return r;
+            return this.connection.ReceiveGetConfigResponsePacket();
         }
 
         public byte[] GetDeviceQueryInfo()
         {
             this.connection.SendBytes(DeviceQueryPacket());
             Thread.Sleep(100);
-            byte[] r = this.connection.ReceiveDeviceQueryResponsePacket();
-            return r;
+            return this.connection.ReceiveDeviceQueryResponsePacket();
         }
 
         public void InitializeMHHMasterSlave()
@@ -679,32 +677,32 @@ namespace IxreNo
                 {
                     // Game code 0 is shared. A function byte of 1 marks the BBPC variant, matching
                     // writeMHHConfigs.
-                    case 0:
+                    case (byte)MHH_MASTER_GAME_IDS.BASEBALL:
                         if (slaveFunction == 1)
                             rdoGameSelection[6].Checked = true;
                         else
                             rdoGameSelection[0].Checked = true;
                         break;
-                    case 1:
+                    case (byte)MHH_MASTER_GAME_IDS.BASKETBALL:
                         rdoGameSelection[1].Checked = true;
                         break;
-                    case 5:
+                    case (byte)MHH_MASTER_GAME_IDS.FOOTBALL:
                         rdoGameSelection[2].Checked = true;
                         break;
-                    case 7:
+                    case (byte)MHH_MASTER_GAME_IDS.SOCCER:
                         rdoGameSelection[3].Checked = true;
                         break;
-                    case 8:
+                    case (byte)MHH_MASTER_GAME_IDS.HOCKEY:
                         rdoGameSelection[4].Checked = true;
                         break;
-                    case 13:
+                    case (byte)MHH_MASTER_GAME_IDS.SHOT_CLOCK:
                         rdoGameSelection[5].Checked = true;
                         break;
-					case 14:
+					case (byte)MHH_MASTER_GAME_IDS.GAS_SIGN:
                         rdoGameSelection[7].Checked = true;
                         break;
 
-                    case 15:
+                    case (byte)MHH_MASTER_GAME_IDS.BASEBALL_PC:
                         rdoGameSelection[6].Checked = true;
                         break;
                     case 2:
