@@ -159,7 +159,7 @@ namespace IxreNo
         /// Each tab saves its own selected-device index, and settings are written to disk on every
         /// call.
         /// </summary>
-        private void HiliteContols(UpdateTabDetails tab = null)
+        private void HiliteControls(UpdateTabDetails tab = null)
         {
             if (tab == null)
             {
@@ -204,38 +204,38 @@ namespace IxreNo
 
             switch (platformByte)
             {
-                case 64:
-                case 65:
-                case 67:
+                case (byte)DeviceIDs.DigitsBoot:
+                case (byte)DeviceIDs.ETNControllerBoot:
+                case (byte)DeviceIDs.HandheldBoot:
                     {
                         offset = 16320;
                         break;
                     }
-                case 66:
-                case 73:
+                case (byte)DeviceIDs.RadioBoot:
+                case (byte)DeviceIDs.STRadioBoot:
                     {
                         offset = 12224;
                         break;
                     }
-                case 68:
-                case 72:
-                case 74:
-                case 78:
-                case 69:
-                case 75:
+                case (byte)DeviceIDs.ScoreboardBoot:
+                case (byte)DeviceIDs.DataOutBoot:
+                case (byte)DeviceIDs.STScoreboardBoot:
+                case (byte)DeviceIDs.STDataOutBoot:
+                case (byte)DeviceIDs.KeyboardBoot:
+                case (byte)DeviceIDs.STKeyboardBoot:
                     {
                         offset = 32704;
                         break;
                     }
-                case 70:
-                case 76:
-                case 71:
-                case 77:
+                case (byte)DeviceIDs.MiniHandheldBoot:
+                case (byte)DeviceIDs.STKeypadUSBBoot:
+                case (byte)DeviceIDs.MiniHandheld3Boot:
+                case (byte)DeviceIDs.STMHHBoot:
                     {
                         offset = 24512;
                         break;
                     }
-                case 80:
+                case (byte)DeviceIDs.PicoExpansionBoot:
                     {
                         offset = 102400;
                         break;
@@ -260,7 +260,7 @@ namespace IxreNo
 
             if (currentTab == updateTabPico)
             {
-                platformByte = 144;
+                platformByte = (byte)DeviceIDs.PicoExpansionApp;
             }
             else
             {
@@ -290,7 +290,7 @@ namespace IxreNo
             }
 
             // Extended addressing is turned on only for the Pico tab.
-            bool supportsExtAddressing = currentTab == updateTabPico ? true : false;
+            bool supportsExtAddressing = currentTab == updateTabPico;
 
             byte savedByte = connection.DeviceID;
             connection.DeviceID = platformByte;
@@ -596,7 +596,7 @@ namespace IxreNo
                     else
                     {
                         FirmwareVersion versionInfo = connection.PlatformVersionInfo();
-                        doDownload = (version >= versionInfo) ? true : false;
+                        doDownload = version >= versionInfo;
                     }
 
                     if (doDownload)
@@ -644,8 +644,8 @@ namespace IxreNo
                 {
                     // These two platform bytes are never flashed by the all-devices run, even when
                     // a file exists.
-                    if (platformByte == 73 ||
-                        platformByte == 130
+                    if (platformByte == (byte)DeviceIDs.STRadioBoot ||
+                        platformByte == (byte)DeviceIDs.Radio
                         )
                     {
                         continue;
@@ -666,7 +666,7 @@ namespace IxreNo
                     else
                     {
                         FirmwareVersion versionInfo = connection.PlatformVersionInfo();
-                        doDownload = (version >= versionInfo) ? true : false;
+                        doDownload = version >= versionInfo;
                     }
 
                     if (doDownload)

@@ -276,47 +276,47 @@ namespace IxreNo
 
         private void rdoETN_Click(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoDigits_Click(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoScoreboard_Click(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoKeyboard_Click(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoHandheld_Click(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoRadio_CheckedChanged(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoMiniHandheld_CheckedChanged(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoMiniHandheld3_CheckedChanged(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
         private void rdoArbitraryBlock_CheckedChanged(object sender, EventArgs e)
         {
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
         }
 
 
@@ -626,7 +626,7 @@ namespace IxreNo
             Properties.Settings.Default.BootCodeBlockSelected = cboArbitraryBlock.SelectedIndex;
             Properties.Settings.Default.Save();
 
-            HiliteContols(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsCalveria);
             UpdatePaths(UpdateDirection.RestorePaths);
             UpdatePathTips();
         }

@@ -537,8 +537,8 @@ namespace IxreNo
             rdoDeviceSelectionSemtech[deviceIndex].Checked = true;
 
             UpdatePaths(UpdateDirection.RestorePaths);
-            HiliteContols(updateTabDetailsCalveria);
-            HiliteContols(updateTabDetailsSemtech);
+            HiliteControls(updateTabDetailsCalveria);
+            HiliteControls(updateTabDetailsSemtech);
             UpdatePathTips();
 
             SetFirmwareDestination(downloadSettings.sendToRadio);
