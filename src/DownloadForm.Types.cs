@@ -185,9 +185,9 @@ namespace IxreNo
         private delegate void SetAutoProgressBarCallback(int value);
         private delegate void SetAutoVersionProgressBarCallback(int value);
         private delegate void SetFileProgressCallback(int fileIndex, int value);
-        private delegate void SetFirmwareDestinationCallback(bool isError);
-        private delegate void SetFirmwareProtocolCallback(bool isError);
-        private delegate void SetLoggedInCallback(bool isError);
+        private delegate void SetFirmwareDestinationCallback(bool sendToRadio);
+        private delegate void SetFirmwareProtocolCallback(bool oldProtocol);
+        private delegate void SetLoggedInCallback(bool loggedIn);
         private delegate void SetProgressBarCallback(int value);
         private delegate void SetProgressBarValueCallback(ProgressBar progress, int value);
         private delegate void SetStatusMessageCallback(bool isError, string message);

@@ -483,7 +483,6 @@ namespace IxreNo
                             deviceId = currentTab.PlatformTranslator[currentDevice];
                         }
 
-                        var imageSize = VersionStructureOffset(deviceId);
                         if (FirmwareVersion.VersionInCodeImage(deviceId, codeImage, out firmwareVersion))
                         {
                             if (updateDisplay)
@@ -915,56 +914,55 @@ namespace IxreNo
         }
 
         // This function is run in a multi-threaded environment
-        private void SetFirmwareDestination(bool isError)
+        private void SetFirmwareDestination(bool sendToRadio)
         {
             if (statusStrip.InvokeRequired)
             {
                 SetFirmwareDestinationCallback d = new SetFirmwareDestinationCallback(SetFirmwareDestination);
-                this.Invoke(d, new object[] { isError });
+                this.Invoke(d, new object[] { sendToRadio });
             }
             else
             {
-                // Despite its name, the flag means "send to radio" here. True gives dark green
-                // "Send to Radio", and false gives dark red "Send to Device".
-                toolStripStatusSendToRadio.ForeColor = isError ?
+                // True gives dark green "Send to Radio", and false gives dark red "Send to Device".
+                toolStripStatusSendToRadio.ForeColor = sendToRadio ?
                                               System.Drawing.Color.DarkGreen : System.Drawing.Color.DarkRed;
-                toolStripStatusSendToRadio.Text = isError ?
+                toolStripStatusSendToRadio.Text = sendToRadio ?
                                               "Send to Radio" : "Send to Device";
             }
         }
         // This function is run in a multi-threaded environment
-        private void SetFirmwareProtocol(bool isError)
+        private void SetFirmwareProtocol(bool oldProtocol)
         {
             if (statusStrip.InvokeRequired)
             {
                 SetFirmwareProtocolCallback d = new SetFirmwareProtocolCallback(SetFirmwareProtocol);
-                this.Invoke(d, new object[] { isError });
+                this.Invoke(d, new object[] { oldProtocol });
             }
             else
             {
                 // True means the old download protocol is selected. It is shown in dark green, and
                 // the new protocol in dark red.
-                toolStripStatusOldProtocol.ForeColor = isError ?
+                toolStripStatusOldProtocol.ForeColor = oldProtocol ?
                                               System.Drawing.Color.DarkGreen : System.Drawing.Color.DarkRed;
-                toolStripStatusOldProtocol.Text = isError ?
+                toolStripStatusOldProtocol.Text = oldProtocol ?
                                               "Old Protocol" : "New Protocol";
             }
         }
 
         // This function is run in a multi-threaded environment
-        private void SetLoggedIn(bool isError)
+        private void SetLoggedIn(bool loggedIn)
         {
             if (statusStrip.InvokeRequired)
             {
                 SetLoggedInCallback d = new SetLoggedInCallback(SetLoggedIn);
-                this.Invoke(d, new object[] { isError });
+                this.Invoke(d, new object[] { loggedIn });
             }
             else
             {
                 // True means logged in, shown in dark green.
-                toolStripStatusLoggedIn.ForeColor = isError ?
+                toolStripStatusLoggedIn.ForeColor = loggedIn ?
                                               System.Drawing.Color.DarkGreen : System.Drawing.Color.DarkRed;
-                toolStripStatusLoggedIn.Text = isError ?
+                toolStripStatusLoggedIn.Text = loggedIn ?
                                               "Logged In" : "Not Logged In";
             }
         }
