@@ -233,7 +233,7 @@ namespace IxreNo
 				set
 				{
 					byte[] tmp = System.Text.Encoding.Default.GetBytes(value);
-					// bssid2 has NUMBER_OF_DEVICES bytes; a value longer than that array (up to
+					// bssid2 has 18 bytes; a value longer than that array (up to
 					// the 33-byte cap) makes Array.Copy throw.
 					Array.Copy(tmp, bssid2, tmp.Length < 33 ? tmp.Length : 33);
 				}
@@ -245,14 +245,14 @@ namespace IxreNo
 				ssid_bytes = new byte[33];
 				pwd_bytes = new byte[65];
 				bssid_bytes = new byte[7];
-				bssid2 = new byte[NetworkConstants.NUMBER_OF_DEVICES];
+				bssid2 = new byte[18];
 				channel = 1;
 				enc = 0;
-				max_conn = NetworkConstants.SEMTECH_DEVICES;
+				max_conn = 10;
 				hidden = false;
 				for (int i = 0; i < 7; i++)
 					bssid_bytes[i] = 0;
-				for (int i = 0; i < NetworkConstants.NUMBER_OF_DEVICES; i++)
+				for (int i = 0; i < 18; i++)
 					bssid2[i] = 0;
 				reconn_interval = 1;
 				jap_timeout = 15;
@@ -265,9 +265,9 @@ namespace IxreNo
 
 			/// <summary>
 			/// Parses the fixed layout in the order to_bytes writes it: mode, 33-byte SSID, 65-byte
-			/// password, 7 bytes, channel, max_conn, enc, hidden, NUMBER_OF_DEVICES bytes, two
+			/// password, 7 bytes, channel, max_conn, enc, hidden, 18 bytes, two
 			/// little-endian 4-byte uints, then four single bytes. data must hold at least
-			/// 1+33+65+7+4+NUMBER_OF_DEVICES+8+4 bytes or an index exception is thrown.
+			/// 1+33+65+7+4+18+8+4 bytes or an index exception is thrown.
 			/// </summary>
 			public static AT_WIFI_SETTINGS from_bytes(byte[] data)
 			{
@@ -290,8 +290,8 @@ namespace IxreNo
 				settings.max_conn = data[i++];
 				settings.enc = data[i++];
 				settings.hidden = data[i++] > 0;
-				Array.Copy(data, i, settings.bssid2, 0, NetworkConstants.NUMBER_OF_DEVICES);
-				i += NetworkConstants.NUMBER_OF_DEVICES;
+				Array.Copy(data, i, settings.bssid2, 0, 18);
+				i += 18;
 				settings.reconn_interval = NetworkPackets.LittleEndianToUint(data, i);
 				i += 4;
 				settings.jap_timeout = NetworkPackets.LittleEndianToUint(data, i);
@@ -305,8 +305,7 @@ namespace IxreNo
 			}
 
 			/// <summary>
-			/// Writes the layout that from_bytes reads into a fixed 140-byte buffer; its 122 fixed
-			/// bytes plus NUMBER_OF_DEVICES bytes only fit while NUMBER_OF_DEVICES is at most 18.
+			/// Writes the layout that from_bytes reads into a fixed 140-byte buffer.
 			/// </summary>
 			public byte[] to_bytes()
 			{
@@ -324,8 +323,8 @@ namespace IxreNo
 				data[i++] = max_conn;
 				data[i++] = enc;
 				data[i++] = hidden ? (byte)1 : (byte)0;
-				Array.Copy(bssid2, 0, data, i, NetworkConstants.NUMBER_OF_DEVICES);
-				i += NetworkConstants.NUMBER_OF_DEVICES;
+				Array.Copy(bssid2, 0, data, i, 18);
+				i += 18;
 				Array.Copy(NetworkPackets.UintToLittleEndian(reconn_interval), 0, data, i, 4);
 				i += 4;
 				Array.Copy(NetworkPackets.UintToLittleEndian(jap_timeout), 0, data, i, 4);
@@ -436,15 +435,15 @@ namespace IxreNo
 		/// </summary>
 		public static byte GetProductLine(string productLine)
 		{
-			byte productLineStr = (byte)0;
+			byte productLineNumber = 0;
 			for (int index = 0; index < ProductLines.Length; ++index)
 			{
 				if (productLine == ProductLines[index])
 				{
-					productLineStr = (byte)(index + 1);
+					productLineNumber = (byte)(index + 1);
 				}
 			}
-			return productLineStr;
+			return productLineNumber;
 		}
 
 		/// <summary>
@@ -720,23 +719,23 @@ namespace IxreNo
 			string[] configs = null;
 			string pattern = @"([\w|\ |-]+)";
 
-			var varable = Regex.Matches(config, pattern);
-			configs = new string[varable.Count];
-			for (int i = 0; i < varable.Count; i++)
+			var matches = Regex.Matches(config, pattern);
+			configs = new string[matches.Count];
+			for (int i = 0; i < matches.Count; i++)
 			{
-				configs[i] = varable[i].Value;
+				configs[i] = matches[i].Value;
 			}
 
 			return configs;
 		}
 
-		void checkError(int num2, params string[] values)
+		void checkError(int boardNumber, params string[] values)
 		{
 			foreach (string value in values)
 			{
 				if (value == "ERROR")
 				{
-					this.SetStatusMessage(true, "Incomplete Data For Board ID " + num2);
+					this.SetStatusMessage(true, "Incomplete Data For Board ID " + boardNumber);
 				}
 			}
 		}
@@ -910,7 +909,7 @@ namespace IxreNo
 		/// Serial number pattern is mmyy-order-part-board; in March of a year ending in 25, order
 		/// 123, part X, board 4 gives "0325-123-X-4".
 		/// </summary>
-		string create_serial_number(string ordernumber, string brandedPartNumber, int num2)
+		string create_serial_number(string ordernumber, string brandedPartNumber, int boardNumber)
 		{
 			string month;
 			string year;
@@ -918,7 +917,7 @@ namespace IxreNo
 			month = DateTime.Now.Month.ToString("D2");   //date : mmyy
 			year = (DateTime.Now.Year % 100).ToString("D2");
 
-			serial_number = month + year + "-" + ordernumber + "-" + brandedPartNumber + "-" + num2.ToString();
+			serial_number = month + year + "-" + ordernumber + "-" + brandedPartNumber + "-" + boardNumber.ToString();
 
 			return serial_number;
 		}
