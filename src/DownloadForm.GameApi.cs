@@ -17,8 +17,6 @@ namespace IxreNo
 
             var json = Newtonsoft.Json.JsonConvert.SerializeObject(dict);
 
-            // A new HttpClient is built on every click and never disposed. Each request therefore
-            // opens its own connection.
             var client = new System.Net.Http.HttpClient();
             //https://stackoverflow.com/questions/46535248/c-sharp-httpcontent-content-type-application-json-not-working
             //Ths server rejects HttpClient.PostAsync() since it initiall informs the server of Expect-100 Ref #32610703 and #36883281, we have to overrride this feature of it
@@ -28,8 +26,6 @@ namespace IxreNo
             {
                 var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
                 var async_response = client.PostAsync("http://192.168.4.1:8899/game", stringContent);
-                // Any failure surfaces here as an AggregateException. This covers a refused
-                // connection, DNS failure or timeout, and it is caught below.
                 async_response.Wait();            
                 var async_respText = async_response.Result.Content.ReadAsStringAsync();
                 async_respText.Wait();
@@ -39,8 +35,6 @@ namespace IxreNo
             }
             catch (Exception ex)
             {
-                // Every exception shows as "timeout", including connection refused and bad
-                // responses. The real cause is not shown.
                 this.txtResponse.Text = "timeout";
             }
         }
@@ -66,7 +60,6 @@ namespace IxreNo
             //Ths server rejects HttpClient.PostAsync() since it initiall informs the server of Expect-100 Ref #32610703 and #36883281, we have to overrride this feature of it
             client.DefaultRequestHeaders.ExpectContinue = false;
 
-            // The body is UTF-8 encoded, like the start request.
             var stringContent = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
             // HttpClient has no DeleteAsync overload that carries a body, so the request message
             // is built by hand to attach the JSON content.
@@ -97,7 +90,6 @@ namespace IxreNo
         private void button12_Click(object sender, EventArgs e)
         {
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            // All three boxes must hold something other than whitespace, or nothing is sent.
             if(this.txtGameId.Text.Trim() == "" || this.txtScore.Text.Trim() == "" || this.txtValue.Text.Trim() == "")
             {return;}
             Dictionary<string, object> inside2_dict = new Dictionary<string, object>();
@@ -147,11 +139,8 @@ namespace IxreNo
             Dictionary<string, object> inside_time_dict = new Dictionary<string, object>();
 
             
-            // The inner dictionary is attached before it is filled. This works because the
-            // dictionary is held by reference and is serialized only afterwards.
             time_dict["Game"] = inside_time_dict;    
             inside_time_dict["Time"] = this.txtTime.Text;
-            // Running is serialized as a JSON boolean, while Time stays a string.
             inside_time_dict["Running"] = this.cbxRunning.Checked;
 
             dict["GameId"] = this.txtGameId.Text;
@@ -221,7 +210,6 @@ namespace IxreNo
             try
             {             
                 var async_response = client.GetAsync("http://192.168.4.1:8899/network");
-                // Wait(1000) returns false after one second; the request then counts as timed out.
                 if (!async_response.Wait(1000))
                 {
                     throw new TimeoutException();

@@ -494,7 +494,7 @@ namespace IxreNo
             if (buildingDirectory)
                 return;
 
-            string selectedItem = (string)GetSelectedListBoxValue(lstDirectory);
+            string selectedItem = GetSelectedListBoxValue(lstDirectory);
 
             if (selectedItem == null || selectedItem.Length == 0)
                 return;

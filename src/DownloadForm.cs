@@ -38,9 +38,6 @@ namespace IxreNo
         private List<string> subscribed_topics;
         private string SearchTopic;
         private FenvedorMqttClient client;
-        /// <summary>
-        /// The GUID is kept in braced form, which the Guid(string) constructor accepts.
-        /// </summary>
         private const string FENVEDOR_DEVICE_GUID_STRING = "{42CA71EC-CE1C-44c2-82DE-87D8D8FF6C1E}";
         private IntPtr deviceNotificationHandle = new IntPtr(0);
         private bool myDeviceDetected = false;
@@ -61,7 +58,7 @@ namespace IxreNo
         /// <summary>
         /// Each connection-state field has a timer with a matching name in the designer file, for
         /// example connectionState and timerConnection, or versionConnectionState and
-        /// timerVersionConnection. Keep such pairs together when renaming.
+        /// timerVersionConnection.
         /// </summary>
         private DownloadForm.CONNECTION_STATE connectionState;
         private DownloadForm.CONNECTION_STATE versionConnectionState;
@@ -78,10 +75,6 @@ namespace IxreNo
 
         private DeviceVersionArray deviceVersionArray;
 
-        /// <summary>
-        /// These are separate counts and are not derived from one another. Each must be updated by
-        /// hand.
-        /// </summary>
         private const int NUMBER_OF_DEVICES = 18;
         private const int SEMTECH_DEVICES = 10;
         private const int CALVERIA_DEVICES = 11;
@@ -184,10 +177,6 @@ namespace IxreNo
 
         FirmwareStatus firmwareStatus;
 
-        /// <summary>
-        /// This field is static, so every DownloadForm instance shares one value rather than
-        /// keeping its own.
-        /// </summary>
         private static byte connectedPlatform;
         private SystemHealthSelections systemHealthSelection = SystemHealthSelections.readIndexFileSelection;
 
@@ -196,10 +185,6 @@ namespace IxreNo
 
         private int healthFileIndex;
         IndexFile currentIndexFile;
-        /// <summary>
-        /// As a field, this reader outlives any single method call. Whatever opens it is
-        /// responsible for closing it.
-        /// </summary>
         System.IO.StreamReader swIndex;
 
         private DownloadForm.FIRMWARE_UPDATE_STATE firmwareUpdateState = DownloadForm.FIRMWARE_UPDATE_STATE.UPDATE_SUCCESSFUL;
