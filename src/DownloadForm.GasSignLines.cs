@@ -23,7 +23,7 @@ namespace IxreNo
                 CaptionLengthDataSource.Add(new GasFormatTypes((byte)i, i.ToString()));
             }
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < MAX_GAS_LINES; i++)
             {
                 this.lineControls[i].group = group[i];
                 this.lineControls[i].active = active[i];
@@ -126,7 +126,7 @@ namespace IxreNo
         private void on_numeric_text_change(object sender, EventArgs e)
         {
             Control s = (Control)sender;
-            int column = -1;
+            int value = -1;
             int row = -1;
 
             if (this.dgvPositionConfigs.SelectedCells.Count != 1)
@@ -149,7 +149,7 @@ namespace IxreNo
 
             // Any text that does not parse as an int, such as "12a" or a value past int range, is
             // cleared whole.
-            if (int.TryParse(s.Text, out column))
+            if (int.TryParse(s.Text, out value))
                 return;
 
             s.Text = "";
@@ -244,7 +244,7 @@ namespace IxreNo
 
             // Lines go one at a time. Each gets up to three send and reply attempts, and the write
             // stops at the first line that fails.
-            for (byte i = 0; i < 16; i++)
+            for (byte i = 0; i < MAX_GAS_LINES; i++)
             {
 
                 this.SetStatusMessage(false, string.Format("Sending Line {0}", i + 1));
@@ -272,7 +272,7 @@ namespace IxreNo
                         // Byte 8 of the reply set to 1 is taken as the line's acknowledgement.
                         if (buffer[8] == 1)
                         {
-                            this.SetStatusMessage(false, string.Format("Line {0} of {1} sent successfully", i + 1, 16));
+                            this.SetStatusMessage(false, string.Format("Line {0} of {1} sent successfully", i + 1, MAX_GAS_LINES));
                             break;
                         }
                     }
@@ -284,7 +284,7 @@ namespace IxreNo
                 }
                 // Integer division gives 6 percent per line, so 16 lines reach 96. The final call
                 // sets 100.
-                this.SetProgressBar((100 / 16) * (i + 1));
+                this.SetProgressBar((100 / MAX_GAS_LINES) * (i + 1));
             }
             this.SetProgressBar(100);
         }
@@ -336,7 +336,7 @@ namespace IxreNo
                 return;
             }
 
-            for (byte i = 0; i < 16; i++)
+            for (byte i = 0; i < MAX_GAS_LINES; i++)
             {
                 this.SetStatusMessage(false, string.Format("Reading Line {0}", i + 1));
                 byte[] sendArray = this.config_query_packet(i);
@@ -370,7 +370,7 @@ namespace IxreNo
                 }
 
                 this.SetStatusMessage(false, string.Format("Line {0} Read", i + 1));
-                this.SetProgressBar((100 / 16) * (i + 1));
+                this.SetProgressBar((100 / MAX_GAS_LINES) * (i + 1));
             }
         }
 

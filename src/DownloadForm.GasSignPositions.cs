@@ -352,7 +352,7 @@ namespace IxreNo {
                 if (RemoteConnection.GetType() == typeof(MQTTClient)) {
                     for (int i = 0; i < SelectedBoard.Scoreboard.GasLines.lines.Count; i++) {
                         // At most 16 lines are shown, even if the board reports more.
-                        if (i == 16) return;
+                        if (i == MAX_GAS_LINES) return;
                         lineControls[i].messageLine.Checked = SelectedBoard.Scoreboard.GasLines.lines[i].message_line;
                         lineControls[i].active.Checked = SelectedBoard.Scoreboard.GasLines.lines[i].active;
                         // A stored position outside the dropdown's range falls back to the first
