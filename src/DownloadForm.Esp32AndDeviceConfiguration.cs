@@ -198,7 +198,7 @@ namespace IxreNo
 			data[0] = 246;
 			data[1] = (byte)(8 + (byte)ssid.Length + (byte)pwd.Length);
 			data[2] = 5;
-			data[3] = 12;
+			data[3] = (byte)SP_EXP_DIAG_CMDS.DIAG_ESP_UPDATE;
 			data[4] = (byte)ssid.Length;
 			Array.Copy(Encoding.ASCII.GetBytes(ssid), 0, data, 5, ssid.Length);
 			data[6 + ssid.Length] = (byte)pwd.Length;
@@ -215,7 +215,7 @@ namespace IxreNo
 			data[0] = 246;
 			data[1] = 4;
 			data[2] = 5;
-			data[3] = 13;
+			data[3] = (byte)SP_EXP_DIAG_CMDS.DIAG_ESP_UPDATE_RESPONSE;
 			data[4] = NetworkPackets.picoChecksum(data);
 
 			return data;
@@ -358,7 +358,7 @@ namespace IxreNo
 			data[0] = 246;
 			data[1] = 4;
 			data[2] = 5;
-			data[3] = 14;
+			data[3] = (byte)SP_EXP_DIAG_CMDS.DIAG_ESP_VERSION;
 			data[4] = NetworkPackets.picoChecksum(data);
 
 			return data;

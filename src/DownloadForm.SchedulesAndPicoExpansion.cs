@@ -572,26 +572,26 @@ namespace IxreNo {
             cmd_bytes[0] = 0xF6;
             cmd_bytes[1] = (byte)(cmd_bytes.Length - 1);
             cmd_bytes[2] = 0x02;//dest
-            cmd_bytes[3] = 0x1E;//write wifi settings
+            cmd_bytes[3] = (byte)SP_EXP_CONFIG_CMDS.SP_EXP_WIFI_SETTINGS_WRITE;
             Array.Copy(obj_bytes, 0, cmd_bytes, 4, obj_bytes.Length);
             cmd_bytes[cmd_bytes.Length - 1] = NetworkPackets.picoChecksum(cmd_bytes);
             return cmd_bytes;
         }
 
         public static byte[] GetWifiStatePacket() {
-            byte[] cmd_bytes = new byte[] { 0xF6, 4, 5, 9, 0 };
+            byte[] cmd_bytes = new byte[] { 0xF6, 4, 5, (byte)SP_EXP_DIAG_CMDS.DIAG_GET_WIFI_STATUS, 0 };
             cmd_bytes[cmd_bytes.Length - 1] = NetworkPackets.picoChecksum(cmd_bytes);
             return cmd_bytes;
         }
 
         public static byte[] GetIpAddressPacket() {
-            byte[] cmd_bytes = new byte[] { 0xF6, 4, 5, 10, 0 };
+            byte[] cmd_bytes = new byte[] { 0xF6, 4, 5, (byte)SP_EXP_DIAG_CMDS.DIAG_GET_IP, 0 };
             cmd_bytes[cmd_bytes.Length - 1] = NetworkPackets.picoChecksum(cmd_bytes);
             return cmd_bytes;
         }
 
         public static byte[] TestWebConnectionPacket() {
-            byte[] cmd_bytes = new byte[] { 0xF6, 4, 5, 11, 0 };
+            byte[] cmd_bytes = new byte[] { 0xF6, 4, 5, (byte)SP_EXP_DIAG_CMDS.DIAG_WIFI_TEST, 0 };
             cmd_bytes[cmd_bytes.Length - 1] = NetworkPackets.picoChecksum(cmd_bytes);
             return cmd_bytes;
         }
@@ -733,7 +733,7 @@ namespace IxreNo {
             cmd_bytes[0] = 0xF6;
             cmd_bytes[1] = 4;
             cmd_bytes[2] = 0x02;//dest
-            cmd_bytes[3] = 0x1D;//read wifi settings
+            cmd_bytes[3] = (byte)SP_EXP_CONFIG_CMDS.SP_EXP_WIFI_SETTINGS_READ;
             cmd_bytes[4] = NetworkPackets.picoChecksum(cmd_bytes);
             return cmd_bytes;
         }
