@@ -106,7 +106,6 @@ namespace IxreNo {
                 dgvPositionConfigs.Rows[panel].Cells["clmCycleCount"].Value = (cycle_count + 1).ToString();
                 dgvPositionConfigs.Rows[panel].Cells["clmCycleFreq"].Value = period.ToString();
                 dgvPositionConfigs.Rows[panel].Cells["clmLeadingZero"].Value = leading_zero;
-                char akey = Encoding.ASCII.GetString(new byte[] { endchar })[0];
                 dgvPositionConfigs.Rows[panel].Cells["clmEndType"].Value = endchar;
 
                 SetProgressBar((i + 1) * 100 / MAX_GAS_POSITIONS);
@@ -253,8 +252,7 @@ namespace IxreNo {
                     SetStatusMessage(false, string.Format("Failed to position line {0}", i + 1));
                     return;
                 }
-                int prog = (int)(i + 1) * 100 / (int)MAX_GAS_POSITIONS;
-                SetProgressBar(prog);
+                SetProgressBar((i + 1) * 100 / MAX_GAS_POSITIONS);
             }
         }
         private void set_valid_length(int index) {
@@ -406,7 +404,7 @@ namespace IxreNo {
                     } else {
                         cfg.length = (byte)(alpha ? 12 : 18);
                     }
-                    object v = (object)end_cell.Value;
+                    object v = end_cell.Value;
                     cfg.end = 0;
                     if (v != null) {
                         // Only the first ASCII byte of the end text is sent.
