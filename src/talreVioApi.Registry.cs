@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace IxreNo
 {
-    class talreVioApi
+    partial class talreVioApi
     {
         static string mqtt_register_url = "https://software.vendor.example/";
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace IxreNo
 {
-    class TalreVioApi
+    partial class talreVioApi
     {
         /// <summary>
         /// Maps each supported software kind to the display name shown for it; an enum value
