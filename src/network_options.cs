@@ -135,7 +135,7 @@ namespace IxreNo
             _penalty_time = new TimeOptions();
             // A hockey penalty defaults to 2:00 for time_a; time_b keeps the TimeOptions default.
             penalty_time.time_a.SourceValue = "2:00";
-            penalty_time.PropertyChanged += penealty_time_changed;
+            penalty_time.PropertyChanged += penalty_time_changed;
         }
 
         private void flags_changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -143,7 +143,7 @@ namespace IxreNo
             OnPropertyChanged("multigame_flags");
         }
 
-        private void penealty_time_changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        private void penalty_time_changed(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             OnPropertyChanged("penalty_time");
         }
@@ -155,7 +155,7 @@ namespace IxreNo
 
             // Only penalty_time is sent; multigame flags are parsed but not serialized here.
             inner_dict = penalty_time.serialize(out updated);
-            if (updated) dict["penalty_time"] = (object)inner_dict;
+            if (updated) dict["penalty_time"] = inner_dict;
 
             return dict;
         }
@@ -268,14 +268,12 @@ namespace IxreNo
             updated = updated_all;
 
             inner_dict = shot_clock.serialize(out updated);
-            if (updated) dict["shot_clock"] = (object)inner_dict;
+            if (updated) dict["shot_clock"] = inner_dict;
             updated_all = updated_all | updated;
 
             inner_dict = penalty_clock.serialize(out updated);
-            if (updated) dict["penalty_clock"] = (object)inner_dict;
+            if (updated) dict["penalty_clock"] = inner_dict;
 
-            // Single | evaluates both sides, which is the same here as || since both are plain
-            // bools.
             updated = updated_all | updated;
             return dict;
         }
@@ -325,7 +323,7 @@ namespace IxreNo
             Dictionary<string, object> inner_dict;
 
             inner_dict = shot_clock.serialize(out updated);
-            if (updated) dict["shot_clock"] = (object)inner_dict;
+            if (updated) dict["shot_clock"] = inner_dict;
 
             return dict;
         }
@@ -364,15 +362,15 @@ namespace IxreNo
         public Dictionary<string, object> serialize(out bool updated)
         {
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            bool isUpdated = false;
+            bool homeUpdated = false;
 
             for (int i = 0; i < home.Length; i++)
             {
                 if (home[i].value_override)
-                    isUpdated = true;
+                    homeUpdated = true;
             }
             List<string> home_vals = new List<string>();
-            if (isUpdated)
+            if (homeUpdated)
             {
                 for (int i = 0; i < home.Length; i++)
                 {
@@ -386,14 +384,14 @@ namespace IxreNo
                 dict["home"] = home_vals.ToArray();
             }
 
-            bool isUpdated2 = false;
+            bool guestUpdated = false;
             for (int i = 0; i < home.Length; i++)
             {
                 if (guest[i].value_override)
-                    isUpdated2 = true;
+                    guestUpdated = true;
             }
             List<string> guest_vals = new List<string>();
-            if (isUpdated2)
+            if (guestUpdated)
             {
                 for (int i = 0; i < home.Length; i++)
                 {
@@ -402,7 +400,7 @@ namespace IxreNo
                 }
                 dict["guest"] = guest_vals.ToArray();
             }
-            updated = isUpdated2 | isUpdated;
+            updated = guestUpdated | homeUpdated;
             return dict;
         }
 
@@ -649,54 +647,54 @@ namespace IxreNo
             for (game_list_index = 0; game_list_index < (game_strings.Length + 1); game_list_index++)
             {
                 if (game_strings.Length == game_list_index)
-                    return null; ;
+                    return null;
                 if (game_strings[game_list_index].ToLower() == sport.ToLower())
                     break;
             }
             // game_strings, game_time and timeout_time share one index, so game_strings must keep
             // the same order as the time arrays and hold at most 15 names.
             inner_dict = game_time[game_list_index].serialize(out updated);
-            if (updated) dict["game_time"] = (object)inner_dict;
+            if (updated) dict["game_time"] = inner_dict;
 
             inner_dict = team_names.serialize(out updated);
-            if (updated) dict["team_names"] = (object)inner_dict;
+            if (updated) dict["team_names"] = inner_dict;
 
             // Only the chosen sport's game and timeout times are sent, but every sport's option
             // block is checked and any that changed is included regardless of the sport asked for.
             inner_dict = timeout_time[game_list_index].serialize(out updated);
-            if (updated) dict["timeout_time"] = (object)inner_dict;
+            if (updated) dict["timeout_time"] = inner_dict;
 
             // Each block is added only when its serialize reports a change, so an unchanged board
             // receives an empty dictionary rather than a full copy of its settings.
             inner_dict = baseball.serialize(out updated);
-            if (updated) dict["baseball"] = (object)inner_dict;
+            if (updated) dict["baseball"] = inner_dict;
 
             inner_dict = basketball.serialize(out updated);
-            if (updated) dict["basketball"] = (object)inner_dict;
+            if (updated) dict["basketball"] = inner_dict;
 
             inner_dict = volleyball.serialize(out updated);
-            if (updated) dict["volleyball"] = (object)inner_dict;
+            if (updated) dict["volleyball"] = inner_dict;
 
             inner_dict = wrestling.serialize(out updated);
-            if (updated) dict["wrestling"] = (object)inner_dict;
+            if (updated) dict["wrestling"] = inner_dict;
 
             inner_dict = softball.serialize(out updated);
-            if (updated) dict["softball"] = (object)inner_dict;
+            if (updated) dict["softball"] = inner_dict;
 
             inner_dict = football.serialize(out updated);
-            if (updated) dict["football"] = (object)inner_dict;
+            if (updated) dict["football"] = inner_dict;
 
             inner_dict = soccer.serialize(out updated);
-            if (updated) dict["soccer"] = (object)inner_dict;
+            if (updated) dict["soccer"] = inner_dict;
 
             inner_dict = hockey.serialize(out updated);
-            if (updated) dict["hockey"] = (object)inner_dict;
+            if (updated) dict["hockey"] = inner_dict;
 
             inner_dict = lacrosse.serialize(out updated);
-            if (updated) dict["lacrosse"] = (object)inner_dict;
+            if (updated) dict["lacrosse"] = inner_dict;
 
             inner_dict = shot_clock.serialize(out updated);
-            if (updated) dict["shot_clock"] = (object)inner_dict;
+            if (updated) dict["shot_clock"] = inner_dict;
 
             return dict;
         }
