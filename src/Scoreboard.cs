@@ -111,14 +111,14 @@ namespace IxreNo
                 JArray prices = (JArray)data[i].SelectToken("price");
                 // Only the first five prices are read, however many arrive, which keeps the index
                 // inside the fixed-size price array.
-                for (int pi = 0; pi < prices.Count && pi < 5; pi++)
+                for (int pi = 0; pi < prices.Count && pi < PositionConfigs.VALUES; pi++)
                 {
                     position.price[pi] = (uint)prices[pi];
                 }
 
                 JArray captions = (JArray)data[i].SelectToken("caption");
                 // Captions are capped at five in the same way as prices.
-                for (int pi = 0; pi < captions.Count && pi < 5; pi++)
+                for (int pi = 0; pi < captions.Count && pi < PositionConfigs.VALUES; pi++)
                 {
                     position.caption[pi] = captions[pi].ToString();
                 }
@@ -273,7 +273,7 @@ namespace IxreNo
 
             // The count is read from the message as given. It is not checked against the number of
             // entries in the devices array.
-            DeviceCount = int.Parse(json["count"].ToString()); ;
+            DeviceCount = int.Parse(json["count"].ToString());
             DeviceSearchMask = json["device_mask"].ToString();
 
             // The list is rebuilt from scratch on every message, so references to earlier
@@ -341,7 +341,7 @@ namespace IxreNo
             JToken header = network.SelectToken("header");
             // The tag is the key NetworkList uses to match networks. A header without a tag throws
             // here.
-            Tag =  header.SelectToken("tag").ToString(); ;
+            Tag =  header.SelectToken("tag").ToString();
             Revision = (int)header.SelectToken("revision");
             NumberOfDevices = (int)header.SelectToken("num_devices");
             // Game and Name update SourceValue on the existing DataPoint objects, so no property
@@ -423,15 +423,15 @@ namespace IxreNo
             {
                 // Networks are keyed by header.tag. Two entries with the same tag in one message
                 // update the same NetworkDetails, and the later entry wins.
-                NetworkDetails existingElement = networks.Find(x => x.Tag == ((JToken)network).SelectToken("header.tag").ToString());
+                NetworkDetails existingElement = networks.Find(x => x.Tag == network.SelectToken("header.tag").ToString());
                 int index = networks.IndexOf(existingElement);
 
                 if (index == -1)
                 {
                     index = networks.Count;
-                    NetworkDetails newNetworks = new NetworkDetails();
-                    networks.Add(newNetworks);
-                    UpdatedNetworks.Add(newNetworks);
+                    NetworkDetails newNetwork = new NetworkDetails();
+                    networks.Add(newNetwork);
+                    UpdatedNetworks.Add(newNetwork);
                 }
                 else
                 {
