@@ -85,7 +85,7 @@ namespace IxreNo
             return getSetPicoSettings("digit_type");
         }
 
-        private static string getPicoDeiceDiscoveryCommand()
+        private static string getPicoDeviceDiscoveryCommand()
         {
             return getPicoTopic("device_search");
         }
@@ -292,7 +292,7 @@ namespace IxreNo
 
         public static bool DeviceDiscovery(Dictionary<string, bool> device_selection, IRemoteConnection conn)
         {
-            return conn.Send(getPicoDeiceDiscoveryCommand(), Serialize(device_selection));
+            return conn.Send(getPicoDeviceDiscoveryCommand(), Serialize(device_selection));
         }
 
         public static bool CreateNetwork(Dictionary<string, object> obj, IRemoteConnection conn)
