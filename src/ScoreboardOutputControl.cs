@@ -27,14 +27,13 @@ namespace IxreNo
     {
         private System.Drawing.Image[] digitImages;
         private System.Drawing.Image[] footballImages;
-        private System.Drawing.Image[] dotImagess;
+        private System.Drawing.Image[] dotImages;
         private System.Drawing.Image[] onesImages;
         private System.Drawing.Image[] arrowLeftImages;
         private System.Drawing.Image[] arrowRightImages;
         private System.Drawing.Image background;
         private System.Drawing.Point offset;
         private System.Drawing.Size board_size;
-        int i;
         private System.Windows.Forms.Timer repaintTimer;
         public ScoreboardDigitOutput output;
 
@@ -120,7 +119,7 @@ namespace IxreNo
         {
             this.digitImages = new System.Drawing.Image[11];
             this.footballImages = new System.Drawing.Image[2];
-            this.dotImagess = new System.Drawing.Image[2];
+            this.dotImages = new System.Drawing.Image[2];
             this.onesImages = new System.Drawing.Image[2];
             this.arrowLeftImages = new System.Drawing.Image[2];
             this.arrowRightImages = new System.Drawing.Image[2];
@@ -142,8 +141,8 @@ namespace IxreNo
             this.footballImages[0] = System.Drawing.Image.FromFile("Digits/Solid/football-dot_off.png");
             this.footballImages[1] = System.Drawing.Image.FromFile("Digits/Solid/football-dot_on.png");
 
-            this.dotImagess[0] = System.Drawing.Image.FromFile("Digits/Solid/dot_off.png");
-            this.dotImagess[1] = System.Drawing.Image.FromFile("Digits/Solid/dot_on.png");
+            this.dotImages[0] = System.Drawing.Image.FromFile("Digits/Solid/dot_off.png");
+            this.dotImages[1] = System.Drawing.Image.FromFile("Digits/Solid/dot_on.png");
 
             this.onesImages[0] = System.Drawing.Image.FromFile("Digits/Solid/single_b.png");
             this.onesImages[1] = System.Drawing.Image.FromFile("Digits/Solid/single_1.png");
@@ -193,13 +192,13 @@ namespace IxreNo
         {
             this.Refresh();
         }
-        private void paintDigit(PointF start, SizeF size, Image i, PaintEventArgs e)
+        private void paintDigit(PointF start, SizeF size, Image image, PaintEventArgs e)
         {
             // The white fill goes under the image so that its transparent parts do not show the
             // background picture. Start is rounded up while size is truncated, so the fill can be
             // a pixel smaller than the image.
             e.Graphics.FillRectangle(Brushes.White, (int)Math.Ceiling(start.X), (int)Math.Ceiling(start.Y), (int)size.Width, (int)size.Height);
-            e.Graphics.DrawImage(i, new RectangleF(start, size));
+            e.Graphics.DrawImage(image, new RectangleF(start, size));
         }
         int getDigitValue(layout_digit digit)
         {
@@ -248,11 +247,11 @@ namespace IxreNo
                     return digitImages[digit_value];
                 case DIGIT_TYPES.DOT:
                     // For two-state items, any value out of range shows the off image at index 0.
-                    if (digit_value >= dotImagess.Length)
+                    if (digit_value >= dotImages.Length)
                     {
                         digit_value = 0;
                     }
-                    return dotImagess[digit_value];
+                    return dotImages[digit_value];
                 case DIGIT_TYPES.ONES:
                     if (digit_value >= onesImages.Length)
                     {
