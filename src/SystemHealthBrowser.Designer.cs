@@ -224,7 +224,7 @@ namespace IxreNo
             this.btnCancel.TabIndex = 1;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.button2_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // pgbFileUploadProgress
             // 
@@ -232,7 +232,7 @@ namespace IxreNo
             this.pgbFileUploadProgress.Name = "pgbFileUploadProgress";
             this.pgbFileUploadProgress.Size = new System.Drawing.Size(338, 23);
             this.pgbFileUploadProgress.TabIndex = 0;
-            this.pgbFileUploadProgress.Click += new System.EventHandler(this.progressBar1_Click);
+            this.pgbFileUploadProgress.Click += new System.EventHandler(this.pgbFileUploadProgress_Click);
             // 
             // selectionPage
             // 

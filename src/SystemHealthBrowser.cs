@@ -35,7 +35,7 @@ namespace IxreNo
 
         #endregion
 
-        #region Construstion
+        #region Construction
         public SystemHealthBrowser(MQTTClient client, List<NetworkDevice> devices, LogFileUploadStatus status, LogFileListStatus list)
         {
             InitializeComponent();
@@ -95,7 +95,7 @@ namespace IxreNo
 
         }
 
-        private void progressBar1_Click(object sender, EventArgs e)
+        private void pgbFileUploadProgress_Click(object sender, EventArgs e)
         {
 
         }
@@ -107,28 +107,28 @@ namespace IxreNo
         /// </summary>
         private void clbFiles_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            NetworkDevice selectziondevice = (NetworkDevice)cboDeviceList.SelectedValue;
+            NetworkDevice selectedDevice = (NetworkDevice)cboDeviceList.SelectedValue;
             if (e.NewValue == CheckState.Checked)
             {
                 foreach (ListViewItem item in this.lsvUploadList.Items)
                 {
                     // Sub-items 2 and 3 are the file name and serial number columns, in the order
                     // they are inserted below.
-                    if ((item.SubItems[2].Text + item.SubItems[3].Text) == clbFiles.Items[e.Index].ToString() + selectziondevice.SerialNumber)
+                    if ((item.SubItems[2].Text + item.SubItems[3].Text) == clbFiles.Items[e.Index].ToString() + selectedDevice.SerialNumber)
                     {
                         return;
 
                     }
                 }
-                ListViewItem linsertview = new ListViewItem(new string[] { selectziondevice.Platform, selectziondevice.DeviceName, clbFiles.Items[e.Index].ToString(), selectziondevice.SerialNumber });
-                lsvUploadList.Items.Add(linsertview);
+                ListViewItem uploadItem = new ListViewItem(new string[] { selectedDevice.Platform, selectedDevice.DeviceName, clbFiles.Items[e.Index].ToString(), selectedDevice.SerialNumber });
+                lsvUploadList.Items.Add(uploadItem);
 
             }
             else
             {
                 foreach (ListViewItem item in this.lsvUploadList.Items)
                 {
-                    if ((item.SubItems[2].Text + item.SubItems[3].Text) == clbFiles.Items[e.Index].ToString() + selectziondevice.SerialNumber)
+                    if ((item.SubItems[2].Text + item.SubItems[3].Text) == clbFiles.Items[e.Index].ToString() + selectedDevice.SerialNumber)
                     {
                         lsvUploadList.Items.Remove(item);
                     }
@@ -164,8 +164,8 @@ namespace IxreNo
         /// </summary>
         private void cboDeviceList_SelectedValueChanged(object sender, EventArgs e)
         {
-            NetworkDevice selectziondevice = (NetworkDevice)cboDeviceList.SelectedItem;
-            MC1Api.GetSystemHealthFileList(selectziondevice.SerialNumber, Client);
+            NetworkDevice selectedDevice = (NetworkDevice)cboDeviceList.SelectedItem;
+            MC1Api.GetSystemHealthFileList(selectedDevice.SerialNumber, Client);
             WaitOnResponse(fileList);
             clbFiles.Items.Clear();
 
@@ -363,7 +363,7 @@ namespace IxreNo
         /// Sets Cancel at once, and replaces it with the mapped result only when the run is in a
         /// terminal state.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             if (operationState == OperationState.REQUEST_FILE_CANCELLED || operationState == OperationState.REQUEST_FILE_FAILED || operationState == OperationState.REQUEST_FILE_COMPLETE)
