@@ -7,7 +7,7 @@ namespace IxreNo
     class ESPUpdateSettingsPopup : Form
     {
         private Button btnSave;
-        private Label espUsername;
+        private Label lblUsername;
         private TextBox txtEspUsername;
         private TextBox txtEspPassword;
         private Label lblPassword;
@@ -48,7 +48,7 @@ namespace IxreNo
         private void InitializeComponent()
         {
             btnSave = new Button();
-            espUsername = new Label();
+            lblUsername = new Label();
             txtEspUsername = new TextBox();
             txtEspPassword = new TextBox();
             lblPassword = new Label();
@@ -65,15 +65,15 @@ namespace IxreNo
             btnSave.UseVisualStyleBackColor = true;
             btnSave.Click += btnSave_Click;
             //
-            // espUsername
+            // lblUsername
             //
-            espUsername.Anchor = AnchorStyles.None;
-            espUsername.AutoSize = true;
-            espUsername.Location = new Point(28, 44);
-            espUsername.Name = "espUsername";
-            espUsername.Size = new Size(55, 13);
-            espUsername.TabIndex = 1;
-            espUsername.Text = "Username";
+            lblUsername.Anchor = AnchorStyles.None;
+            lblUsername.AutoSize = true;
+            lblUsername.Location = new Point(28, 44);
+            lblUsername.Name = "lblUsername";
+            lblUsername.Size = new Size(55, 13);
+            lblUsername.TabIndex = 1;
+            lblUsername.Text = "Username";
             //
             // txtEspUsername
             //
@@ -123,7 +123,7 @@ namespace IxreNo
             Controls.Add(txtEspPassword);
             Controls.Add(lblPassword);
             Controls.Add(txtEspUsername);
-            Controls.Add(espUsername);
+            Controls.Add(lblUsername);
             Controls.Add(btnSave);
             MaximizeBox = false;
             MinimizeBox = false;
