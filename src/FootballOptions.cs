@@ -66,10 +66,6 @@ namespace IxreNo
             return obj;
         }
 
-        /// <summary>
-        /// Unlike the other sports this indexes "multigame_flags" directly, so a missing key passes
-        /// null to GenericFlags.ParseTopic.
-        /// </summary>
         public void ParseTopic(JToken obj)
         {
             this.multigame_flags.ParseTopic(obj["multigame_flags"]);

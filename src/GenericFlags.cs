@@ -59,7 +59,7 @@ namespace IxreNo
         }
 
         /// <summary>
-        /// No sport's serialize shown here calls this, so these flags are parsed from the board but
+        /// No sport's serialize calls this, so these flags are parsed from the board but
         /// not packed for sending.
         /// </summary>
         public Dictionary<string, object> serialize(out bool updated)

@@ -30,10 +30,6 @@ namespace IxreNo
 
         
 
-        /// <summary>
-        /// The result is simply clock_options' override state, since the plain assignment replaces
-        /// the false set above.
-        /// </summary>
         public Dictionary<string, object> serialize(out bool updated)
         {
 

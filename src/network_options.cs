@@ -109,10 +109,6 @@ namespace IxreNo
             OnPropertyChanged("flags");
         }
 
-        /// <summary>
-        /// flags must come before multigame_flags only in that both throw on a missing key; either
-        /// missing key stops parsing of the rest.
-        /// </summary>
         public void ParseTopic(JToken obj)
         {
             _flags.ParseTopic(obj["flags"]);
