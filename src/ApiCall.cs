@@ -33,7 +33,7 @@ namespace IxreNo{
     ///<returns> The response body as a string </returns>
     public static string Post(string server, SupportedSoftwareEnum application, string page, string payload)
         {
-            using (var webClient = new HttpClient())
+            using (var httpClient = new HttpClient())
             {
 
                 var softwareSubDir = SoftwareSubDirectories[application];
@@ -41,7 +41,7 @@ namespace IxreNo{
 
                 var data = new StringContent(payload);
 
-                var response = webClient.PostAsync(url, data);
+                var response = httpClient.PostAsync(url, data);
                 response.Wait();
 
                 var result = response.Result.Content;
