@@ -11,7 +11,7 @@ namespace IxreNo
         private System.Windows.Forms.TextBox txtFreeSpace;
         private System.Windows.Forms.TextBox txtMinFreeSpace;
         private System.Windows.Forms.TextBox txtGetBufCalls;
-        private System.Windows.Forms.TextBox txtReleaseBuffCalls;
+        private System.Windows.Forms.TextBox txtReleaseBufCalls;
         
 
         #region Component Designer generated code
@@ -31,7 +31,7 @@ namespace IxreNo
             this.txtFreeSpace = new System.Windows.Forms.TextBox();
             this.txtMinFreeSpace = new System.Windows.Forms.TextBox();
             this.txtGetBufCalls = new System.Windows.Forms.TextBox();
-            this.txtReleaseBuffCalls = new System.Windows.Forms.TextBox();
+            this.txtReleaseBufCalls = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
             // label1
@@ -107,16 +107,16 @@ namespace IxreNo
             this.txtGetBufCalls.Size = new System.Drawing.Size(100, 20);
             this.txtGetBufCalls.TabIndex = 8;
             // 
-            // txtReleaseBuffCalls
+            // txtReleaseBufCalls
             // 
-            this.txtReleaseBuffCalls.Location = new System.Drawing.Point(121, 161);
-            this.txtReleaseBuffCalls.Name = "txtReleaseBuffCalls";
-            this.txtReleaseBuffCalls.Size = new System.Drawing.Size(100, 20);
-            this.txtReleaseBuffCalls.TabIndex = 9;
+            this.txtReleaseBufCalls.Location = new System.Drawing.Point(121, 161);
+            this.txtReleaseBufCalls.Name = "txtReleaseBufCalls";
+            this.txtReleaseBufCalls.Size = new System.Drawing.Size(100, 20);
+            this.txtReleaseBufCalls.TabIndex = 9;
             // 
             // MemStatsUserControl
             // 
-            this.Controls.Add(this.txtReleaseBuffCalls);
+            this.Controls.Add(this.txtReleaseBufCalls);
             this.Controls.Add(this.txtGetBufCalls);
             this.Controls.Add(this.txtMinFreeSpace);
             this.Controls.Add(this.txtFreeSpace);

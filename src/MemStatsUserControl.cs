@@ -29,7 +29,7 @@ namespace IxreNo
             this.SetControlDataBindings(this.txtFreeSpace, "Text", obj, dataMembers[1]);
             this.SetControlDataBindings(this.txtMinFreeSpace, "Text", obj, dataMembers[2]);
             this.SetControlDataBindings(this.txtGetBufCalls, "Text", obj, dataMembers[3]);
-            this.SetControlDataBindings(this.txtReleaseBuffCalls, "Text", obj, dataMembers[4]);
+            this.SetControlDataBindings(this.txtReleaseBufCalls, "Text", obj, dataMembers[4]);
         }
     }
 }
