@@ -12,7 +12,7 @@ namespace IxreNo
     {
         public static string[] timeOfDayStrings = { "Game", "Time of Day" };
         public static string[] ClockPitchCountStrings = { "Clock", "Pitch Count" };
-        public static string[] baseball_pc_ab_list = { "At Bat", "Pitch Count" };
+        public static string[] PitchCountAtBatStrings = { "At Bat", "Pitch Count" };
 
         private DataPoint<string> _time_of_day;
         private DataPoint<string> _clock_pitch_count;
@@ -40,7 +40,7 @@ namespace IxreNo
             this._clock_pitch_count = new DataPoint<string>();
             this.clock_pitch_count.SourceValue = ClockPitchCountStrings[0];
             this._pitch_count_at_bat = new DataPoint<string>();
-            this.pitch_count_at_bat.SourceValue = baseball_pc_ab_list[0];
+            this.pitch_count_at_bat.SourceValue = PitchCountAtBatStrings[0];
 
         }
 
