@@ -173,7 +173,7 @@ namespace IxreNo
         public LacrosseFlags()
         {
             _shot_clock_horn = new DataPoint<string>();
-            _shot_clock_horn.SourceValue = "Stutter";
+            _shot_clock_horn.SourceValue = ShotClockHorn[0];
         }
 
         public Dictionary<string, object> serialize(out bool updated)
