@@ -32,7 +32,7 @@ namespace IxreNo
             this.pgbFileUploadProgress = new System.Windows.Forms.ProgressBar();
             this.selectionPage = new System.Windows.Forms.TabPage();
             this.clbFiles = new System.Windows.Forms.CheckedListBox();
-            this.btnCloseSelction = new System.Windows.Forms.Button();
+            this.btnCloseSelection = new System.Windows.Forms.Button();
             this.operationTimer = new System.Windows.Forms.Timer(this.components);
             this.wizardPage.SuspendLayout();
             this.progressPage.SuspendLayout();
@@ -237,7 +237,7 @@ namespace IxreNo
             // selectionPage
             // 
             this.selectionPage.Controls.Add(this.clbFiles);
-            this.selectionPage.Controls.Add(this.btnCloseSelction);
+            this.selectionPage.Controls.Add(this.btnCloseSelection);
             this.selectionPage.Controls.Add(this.btnDownload);
             this.selectionPage.Controls.Add(this.label1);
             this.selectionPage.Controls.Add(this.lsvUploadList);
@@ -261,15 +261,15 @@ namespace IxreNo
             this.clbFiles.TabIndex = 8;
             this.clbFiles.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbFiles_ItemCheck);
             // 
-            // btnCloseSelction
+            // btnCloseSelection
             // 
-            this.btnCloseSelction.Location = new System.Drawing.Point(3, 335);
-            this.btnCloseSelction.Name = "btnCloseSelction";
-            this.btnCloseSelction.Size = new System.Drawing.Size(84, 23);
-            this.btnCloseSelction.TabIndex = 7;
-            this.btnCloseSelction.Text = "Close";
-            this.btnCloseSelction.UseVisualStyleBackColor = true;
-            this.btnCloseSelction.Click += new System.EventHandler(this.btnCloseSelction_Click);
+            this.btnCloseSelection.Location = new System.Drawing.Point(3, 335);
+            this.btnCloseSelection.Name = "btnCloseSelection";
+            this.btnCloseSelection.Size = new System.Drawing.Size(84, 23);
+            this.btnCloseSelection.TabIndex = 7;
+            this.btnCloseSelection.Text = "Close";
+            this.btnCloseSelection.UseVisualStyleBackColor = true;
+            this.btnCloseSelection.Click += new System.EventHandler(this.btnCloseSelection_Click);
             // 
             // operationTimer
             // 
@@ -321,7 +321,7 @@ namespace IxreNo
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.CheckedListBox clbFiles;
         private System.Windows.Forms.Timer operationTimer;
-        private System.Windows.Forms.Button btnCloseSelction;
+        private System.Windows.Forms.Button btnCloseSelection;
         private System.Windows.Forms.ColumnHeader SerialNumber;
     }
 }

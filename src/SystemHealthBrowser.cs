@@ -372,7 +372,7 @@ namespace IxreNo
             }
         }
 
-        private void btnCloseSelction_Click(object sender, EventArgs e)
+        private void btnCloseSelection_Click(object sender, EventArgs e)
         {
             lsvUploadList.Items.Clear();
             pgbFileUploadProgress.Value = 0;
