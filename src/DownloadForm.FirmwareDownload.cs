@@ -144,12 +144,12 @@ namespace IxreNo
 
             if (tab.DeviceSelection != null)
             {
-                tab.ArbitrayBlock.Enabled = tab.DeviceSelection[tab.DeviceCount - 1].Checked;
+                tab.ArbitraryBlock.Enabled = tab.DeviceSelection[tab.DeviceCount - 1].Checked;
                 // This overrides the previous line. The boot list is enabled only when the boot
                 // slot is checked and a boot entry is already selected.
-                tab.ArbitrayBlock.Enabled = tab.DeviceSelection[tab.DeviceCount - 1].Checked && tab.ArbitrayBlock.SelectedIndex >= 0;
+                tab.ArbitraryBlock.Enabled = tab.DeviceSelection[tab.DeviceCount - 1].Checked && tab.ArbitraryBlock.SelectedIndex >= 0;
 
-                tab.BootLabel.Text = tab.ArbitrayBlock.Text;
+                tab.BootLabel.Text = tab.ArbitraryBlock.Text;
             }
 
             return index;
@@ -265,12 +265,12 @@ namespace IxreNo
             else
             {
                 // The last slot in a tab's device list is the boot slot. Its platform byte comes
-                // from the boot list selection, not from PlatformTranslator, so ArbitrayBlock must
+                // from the boot list selection, not from PlatformTranslator, so ArbitraryBlock must
                 // have a selection whenever deviceIndex points at that slot.
                 platformByte =
                     deviceIndex < (currentTab.DeviceCount - 1) ?
                         currentTab.PlatformTranslator[deviceIndex] :
-                        currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
+                        currentTab.BootTranslator[currentTab.ArbitraryBlock.SelectedIndex];
             }
 
             /* Compute offset into firmwareImage of version structure */
@@ -425,7 +425,7 @@ namespace IxreNo
                         {
                             platformByte = idx < currentTab.DeviceCount - 1 ?
                                 currentTab.PlatformTranslator[idx] :
-                                currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
+                                currentTab.BootTranslator[currentTab.ArbitraryBlock.SelectedIndex];
 
                             for (idx = 0; idx < this.connection.AvailableCodeBlocks.NumberSupported; ++idx)
                             {
@@ -461,7 +461,7 @@ namespace IxreNo
                     {
                         platformByte = idx < currentTab.DeviceCount - 1 ?
                             currentTab.PlatformTranslator[idx] :
-                            currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
+                            currentTab.BootTranslator[currentTab.ArbitraryBlock.SelectedIndex];
 
                         for (idx = 0; idx < this.connection.AvailableCodeBlocks.NumberSupported; ++idx)
                         {
@@ -576,7 +576,7 @@ namespace IxreNo
                     byte platformByte =
                         idx < currentTab.DeviceCount - 1 ?
                             currentTab.PlatformTranslator[idx] :
-                            currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
+                            currentTab.BootTranslator[currentTab.ArbitraryBlock.SelectedIndex];
 
                     connection.DeviceID = platformByte;
 
@@ -971,12 +971,12 @@ namespace IxreNo
                         {
                             // This is reset on every pass so that the boot slot always reads the
                             // first entry in the boot list.
-                            currentTab.ArbitrayBlock.SelectedIndex = 0;
+                            currentTab.ArbitraryBlock.SelectedIndex = 0;
 
                             byte platform =
                                 idx < currentTab.DeviceCount - 1 ?
                                     currentTab.PlatformTranslator[idx] :
-                                    currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
+                                    currentTab.BootTranslator[currentTab.ArbitraryBlock.SelectedIndex];
 
                             connection.DeviceID = platform;
 

@@ -489,12 +489,12 @@ namespace IxreNo
         {
             Application.UseWaitCursor = true;
             this.Enabled = false;
-            prop.PropertyChanged += wait_curser_response;
+            prop.PropertyChanged += wait_cursor_response;
         }
-        private void wait_curser_response(object sender, PropertyChangedEventArgs e)
+        private void wait_cursor_response(object sender, PropertyChangedEventArgs e)
         {
             var prop = (NotifyPropertyChanged)sender;
-            prop.PropertyChanged -= wait_curser_response;
+            prop.PropertyChanged -= wait_cursor_response;
             Application.UseWaitCursor = false;
             this.Enabled = true;
         }

@@ -84,9 +84,9 @@ namespace IxreNo
                     {
                         // The length check stops a combo index past the end of BootIdArray from
                         // being used. In that case the default DeviceIdArray id stays.
-                        if (currentTab.BootIdArray.Length > currentTab.ArbitrayBlock.SelectedIndex)
+                        if (currentTab.BootIdArray.Length > currentTab.ArbitraryBlock.SelectedIndex)
                         {
-                            DeviceId = currentTab.BootIdArray[currentTab.ArbitrayBlock.SelectedIndex];
+                            DeviceId = currentTab.BootIdArray[currentTab.ArbitraryBlock.SelectedIndex];
                         }
                     }
 
@@ -468,7 +468,7 @@ namespace IxreNo
                         FirmwareVersion firmwareVersion;
                         byte deviceId;
 
-                        if (currentTab.ArbitrayBlock != null)
+                        if (currentTab.ArbitraryBlock != null)
                         {
                             // On a tab with an arbitrary block combo, the last device slot is the
                             // boot block. That slot takes its id from BootTranslator at the
@@ -476,7 +476,7 @@ namespace IxreNo
                             // devices, slots 0-7 are platform ids and slot 8 is the boot id.
                             deviceId = (currentDevice < currentTab.DeviceCount - 1)
                                                       ? currentTab.PlatformTranslator[currentDevice]
-                                                      : currentTab.BootTranslator[currentTab.ArbitrayBlock.SelectedIndex];
+                                                      : currentTab.BootTranslator[currentTab.ArbitraryBlock.SelectedIndex];
                         }
                         else
                         {
@@ -776,7 +776,7 @@ namespace IxreNo
                     // Off the UI thread the call is re-sent through Invoke and runs this method
                     // again on the UI thread. The tab is read again there, so a tab change in
                     // between can send the message elsewhere.
-                    if (currentTab.StatusMesage.InvokeRequired)
+                    if (currentTab.StatusMessage.InvokeRequired)
                     {
                         SetStatusMessageCallback d = new SetStatusMessageCallback(SetStatusMessage);
                         this.Invoke(d, new object[] { isError, message });
@@ -785,9 +785,9 @@ namespace IxreNo
                     {
                         // Errors show in red and normal status in green. The same rule is used for
                         // every tab's label below.
-                        currentTab.StatusMesage.ForeColor = isError ?
+                        currentTab.StatusMessage.ForeColor = isError ?
                                                       System.Drawing.Color.Red : System.Drawing.Color.Green;
-                        currentTab.StatusMesage.Text = message;
+                        currentTab.StatusMessage.Text = message;
                     }
                     break;
 

@@ -148,7 +148,7 @@ namespace IxreNo
             btnDownload.Enabled = false;
 
         }
-        private void wait_curser_response(object sender, PropertyChangedEventArgs e)
+        private void wait_cursor_response(object sender, PropertyChangedEventArgs e)
         {
             NotifyPropertyChanged nsender = (NotifyPropertyChanged)sender;
 

@@ -18,11 +18,11 @@ namespace IxreNo
         public Button[,] BrowserButtons;
         public Label[,] FileVersions;
         public Label[,] DeviceVersions;
-        public ComboBox ArbitrayBlock;
+        public ComboBox ArbitraryBlock;
         public Label BootLabel;
         public ProgressBar VersionProgressBar;
         public ProgressBar DownloadProgressBar;
-        public Label StatusMesage;
+        public Label StatusMessage;
 
         public byte[] PlatformTranslator;
         public byte[] BootTranslator;
