@@ -563,7 +563,7 @@ namespace IxreNo
             label126 = new Label();
             txtMqttUserPassword = new TextBox();
             btnMqttSearch = new Button();
-            bntCreateNewMqttUser = new Button();
+            btnCreateNewMqttUser = new Button();
             btnMqttReadScoreboard = new Button();
             btnClearMqtt = new Button();
             groupBox13 = new GroupBox();
@@ -595,7 +595,7 @@ namespace IxreNo
             label37 = new Label();
             cboMQTTSerialNumber = new ComboBox();
             btnRemoteMonitoringDumpToFile = new Button();
-            btnRemoteMontoringSystemHeathWizard = new Button();
+            btnRemoteMonitoringSystemHealthWizard = new Button();
             tclRemoteMonitoringTabs = new TabControl();
             scoreboardOutput = new TabPage();
             scoreboardOutputControl1 = new ScoreboardOutputControl();
@@ -5365,7 +5365,7 @@ namespace IxreNo
             groupBox14.Controls.Add(label126);
             groupBox14.Controls.Add(txtMqttUserPassword);
             groupBox14.Controls.Add(btnMqttSearch);
-            groupBox14.Controls.Add(bntCreateNewMqttUser);
+            groupBox14.Controls.Add(btnCreateNewMqttUser);
             groupBox14.Controls.Add(btnMqttReadScoreboard);
             groupBox14.Controls.Add(btnClearMqtt);
             groupBox14.Location = new Point(6, 6);
@@ -5470,13 +5470,13 @@ namespace IxreNo
             btnMqttSearch.Text = "Search";
             btnMqttSearch.Click += btnMqttSearch_Click;
             //
-            // bntCreateNewMqttUser
+            // btnCreateNewMqttUser
             //
-            bntCreateNewMqttUser.Location = new Point(6, 276);
-            bntCreateNewMqttUser.Name = "bntCreateNewMqttUser";
-            bntCreateNewMqttUser.TabIndex = 7;
-            bntCreateNewMqttUser.Text = "New User";
-            bntCreateNewMqttUser.Click += bntCreateNewMqttUser_Click;
+            btnCreateNewMqttUser.Location = new Point(6, 276);
+            btnCreateNewMqttUser.Name = "btnCreateNewMqttUser";
+            btnCreateNewMqttUser.TabIndex = 7;
+            btnCreateNewMqttUser.Text = "New User";
+            btnCreateNewMqttUser.Click += btnCreateNewMqttUser_Click;
             //
             // btnMqttReadScoreboard
             //
@@ -5629,7 +5629,7 @@ namespace IxreNo
             tabRemoteMonitor.Controls.Add(groupBox19);
             tabRemoteMonitor.Controls.Add(gbxDeviceDiscovery);
             tabRemoteMonitor.Controls.Add(btnRemoteMonitoringDumpToFile);
-            tabRemoteMonitor.Controls.Add(btnRemoteMontoringSystemHeathWizard);
+            tabRemoteMonitor.Controls.Add(btnRemoteMonitoringSystemHealthWizard);
             tabRemoteMonitor.Controls.Add(tclRemoteMonitoringTabs);
             tabRemoteMonitor.Controls.Add(progressRemoteMonitoring);
             tabRemoteMonitor.Controls.Add(lblRemoteMonitoringStatus);
@@ -5750,14 +5750,14 @@ namespace IxreNo
             btnRemoteMonitoringDumpToFile.Text = "Dump To File";
             btnRemoteMonitoringDumpToFile.Click += btnRemoteMonitoringDumpToFile_Click;
             //
-            // btnRemoteMontoringSystemHeathWizard
+            // btnRemoteMonitoringSystemHealthWizard
             //
-            btnRemoteMontoringSystemHeathWizard.Location = new Point(585, 6);
-            btnRemoteMontoringSystemHeathWizard.Name = "btnRemoteMontoringSystemHeathWizard";
-            btnRemoteMontoringSystemHeathWizard.Size = new Size(110, 23);
-            btnRemoteMontoringSystemHeathWizard.TabIndex = 3;
-            btnRemoteMontoringSystemHeathWizard.Text = "System Health";
-            btnRemoteMontoringSystemHeathWizard.Click += btnRemoteMontoringSystemHeathWizard_Click;
+            btnRemoteMonitoringSystemHealthWizard.Location = new Point(585, 6);
+            btnRemoteMonitoringSystemHealthWizard.Name = "btnRemoteMonitoringSystemHealthWizard";
+            btnRemoteMonitoringSystemHealthWizard.Size = new Size(110, 23);
+            btnRemoteMonitoringSystemHealthWizard.TabIndex = 3;
+            btnRemoteMonitoringSystemHealthWizard.Text = "System Health";
+            btnRemoteMonitoringSystemHealthWizard.Click += btnRemoteMonitoringSystemHealthWizard_Click;
             //
             // tclRemoteMonitoringTabs
             //
@@ -8602,7 +8602,7 @@ namespace IxreNo
         private TabPage tabRemoteSetup;
         private GroupBox groupBox14;
         private BindingSource bindingSource1;
-        private Button bntCreateNewMqttUser;
+        private Button btnCreateNewMqttUser;
         private GroupBox groupBox13;
         private Button btnRemoteEnvRead;
         private Button btnRemoteEnvSend;
@@ -8794,7 +8794,7 @@ namespace IxreNo
         private ColumnHeader Platform;
         private ColumnHeader SerialNumber;
         private Button btnReadNetworks;
-        private Button btnRemoteMontoringSystemHeathWizard;
+        private Button btnRemoteMonitoringSystemHealthWizard;
         private Button btnRemoteMonitoringNetworkWizard;
         private Button btnReadNetworkOptions;
         private ListView lsvNetworkList;

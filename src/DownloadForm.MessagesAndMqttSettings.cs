@@ -712,7 +712,7 @@ namespace IxreNo
             }
         }
 
-        private void bntCreateNewMqttUser_Click(object sender, EventArgs e)
+        private void btnCreateNewMqttUser_Click(object sender, EventArgs e)
         {
             mqttUserClientBindingSource.Add(new MqttUserClient(32));
         }

@@ -19,11 +19,11 @@ namespace IxreNo {
     public partial class DownloadForm : Form, IStatusListener {
 
         /// <summary>
-        /// Click responder for btnRemoteMontoringSystemHeathWizard
+        /// Click responder for btnRemoteMonitoringSystemHealthWizard
         /// </summary>
         /// <param name="sender">The object whose event is responsible for this method being called</param>
         /// <param name="e">The Event Arguments that that was provided with the event call</param>
-        private void btnRemoteMontoringSystemHeathWizard_Click(object sender, EventArgs e) {
+        private void btnRemoteMonitoringSystemHealthWizard_Click(object sender, EventArgs e) {
             SystemHealthBrowser systemHealthBrowser = new SystemHealthBrowser(this.MQTTClient, this.SelectedBoard.Network.Devices.Devices, this.SelectedBoard.MC1.LogFileStatus, SelectedBoard.MC1.LogFileList);
             DialogResult healthResponse = systemHealthBrowser.ShowDialog();
             if (healthResponse == DialogResult.OK) {
